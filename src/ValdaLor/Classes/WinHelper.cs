@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Drawing;
+
+namespace ValdaLor.Classes {
+    public class WinHelper {
+
+        [DllImport("user32.dll")]
+        public static extern int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, [In, Out] ref Point pt, int cPoints);
+    }
+}
