@@ -64,7 +64,7 @@ namespace LanriTix
 			this.mdiClient.ContextMenuStrip = this.desktopContextMenu;
 
 			// Appends to the label's designer text rather than replacing it.
-			this.dateLabel.Text += Converters.DateFormatter.CompleteFa(DateTime.Today) + " " + Converters.DateFormatter.CompleteFaWeekday(DateTime.Today);
+			this.dateLabel.Text += Converters.DateFormatter.ToPersianLongDate(DateTime.Today) + " " + Converters.DateFormatter.CompleteFaWeekday(DateTime.Today);
 			this.RefreshUserLabel();
 
 			//بررسی انقضای محصول

@@ -313,11 +313,11 @@ namespace Licensing
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158992), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159010)].ToString());
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159020), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159034)].ToString());
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159058), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159090)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159122), Converters.DateFormatter.QkkDh2funR((DateTime)reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159140)]));
+                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159122), Converters.DateFormatter.ToPersianDate((DateTime)reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159140)]));
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159160), ValdaLor.Code.Utils.ToNumberString(double.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159176)].ToString()), true));
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159198), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159230)].ToString());
                 text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159254), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159276)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159296), Converters.DateFormatter.QkkDh2funR(DateTime.Today));
+                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159296), Converters.DateFormatter.ToPersianDate(DateTime.Today));
                 if (AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                 {
                     double balance = GetAccountBalance(int.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(120964)].ToString()));

@@ -396,11 +396,11 @@ namespace LanriTix.Evidence
 			double Gh=textBoxD.GetValue();
 			if(CurrencyLabel.Currency==StringLookup.RbmHx0PjplI(62566))
 			{
-				Gh=Gh/10.0;labelDG.Text=Converters.DateFormatter.ebHAOrcTp9(Gh)+StringLookup.RbmHx0PjplI(417884);
+				Gh=Gh/10.0;labelDG.Text=Converters.DateFormatter.SpellNumber(Gh)+StringLookup.RbmHx0PjplI(417884);
 			}
 			else
 			{
-				labelDG.Text=Converters.DateFormatter.ebHAOrcTp9(Gh)+StringLookup.RbmHx0PjplI(3556)+CurrencyLabel.Currency;
+				labelDG.Text=Converters.DateFormatter.SpellNumber(Gh)+StringLookup.RbmHx0PjplI(3556)+CurrencyLabel.Currency;
 			}
 		}
 		

@@ -219,13 +219,13 @@ namespace LanriTix.Evidence
 				sv[2] = dr["PersonName"].ToString();
 				sv[3] = dr["CompanyName"].ToString();
 				sv[4] = dr["IsPayment"].ToString();
-				sv[5] = Converters.DateFormatter.ToSolarDateString(DateTime.Parse(dr["DocDate"].ToString()));
+				sv[5] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(dr["DocDate"].ToString()));
 				sv[6] = Utils.ToNumberStringList(double.Parse(dr["Amount"].ToString()),true);
 				
 				// ValueDate may be empty, and column 7 is then left unset.
 				if (dr["ValueDate"].ToString() != "")
 				{
-					sv[7] = Converters.DateFormatter.ToSolarDateString(DateTime.Parse(dr["ValueDate"].ToString()));
+					sv[7] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(dr["ValueDate"].ToString()));
 				}
 
 				sv[8] = dr["Serial"].ToString();
@@ -389,7 +389,7 @@ namespace LanriTix.Evidence
 			listView1.Items.Clear();
 			// The search text and every cell text go through the same SearchStringClear, so both
 			// sides are compared in the same normalized form.
-			string str = Converters.DateFormatter.SearchStringClear(tbSearch.Text);
+			string str = Converters.DateFormatter.Normalize(tbSearch.Text);
 			if (str == "")
 			{
 				listView1.Items.AddRange(itemList.ToArray());
@@ -403,7 +403,7 @@ namespace LanriTix.Evidence
 				{
 					for (int i = 0; i < sv.SubItems.Count; i++)
 					{
-						if (Converters.DateFormatter.SearchStringClear(sv.SubItems[i].Text).Contains(str))
+						if (Converters.DateFormatter.Normalize(sv.SubItems[i].Text).Contains(str))
 						{
 							listView1.Items.Add(sv);
 
@@ -841,11 +841,11 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
                 dt = dt.Replace("@SERIAL", dr["Serial"].ToString());
                 dt = dt.Replace("@NUMBER", dr["DocNumber"].ToString());
                 dt = dt.Replace("@BANK", dr["CompanyName"].ToString());
-                dt = dt.Replace("@DOCDATE", Converters.DateFormatter.ToSolarDateString((DateTime)dr["DocDate"]));
-                dt = dt.Replace("@VALUEDATE", Converters.DateFormatter.ToSolarDateString((DateTime)dr["ValueDate"]));
+                dt = dt.Replace("@DOCDATE", Converters.DateFormatter.ToPersianDate((DateTime)dr["DocDate"]));
+                dt = dt.Replace("@VALUEDATE", Converters.DateFormatter.ToPersianDate((DateTime)dr["ValueDate"]));
                 dt = dt.Replace("@USER", dr["UserName"].ToString());
                 dt = dt.Replace("@MEMO", dr["Memo"].ToString());
-                dt = dt.Replace("@TODAY", Converters.DateFormatter.ToSolarDateString(DateTime.Today));
+                dt = dt.Replace("@TODAY", Converters.DateFormatter.ToPersianDate(DateTime.Today));
 				
 				// The mobile number is trimmed because stored values may carry surrounding spaces.
 				smsList.Add(new SMSMessage(dr["Mobile"].ToString().Trim(),dr["CheckFamily"].ToString(),dt));

@@ -206,7 +206,7 @@ namespace LanriTix.Evidence
 				array[2] = oleDbDataReader[StringLookup.Get(175036)].ToString();
 				array[3] = oleDbDataReader[StringLookup.Get(417812)].ToString();
 				array[4] = oleDbDataReader[StringLookup.Get(471058)].ToString();
-				array[5] = Converters.DateFormatter.ToPersianDateTimeString(DateTime.Parse(oleDbDataReader[StringLookup.Get(112338)].ToString()));
+				array[5] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(oleDbDataReader[StringLookup.Get(112338)].ToString()));
 				array[6] = Utils.ToNumberStringList(double.Parse(oleDbDataReader[StringLookup.Get(417788)].ToString()), true);
 				array[7] = oleDbDataReader[StringLookup.Get(501036)].ToString();
 				array[8] = oleDbDataReader[StringLookup.Get(501058)].ToString();
@@ -215,7 +215,7 @@ namespace LanriTix.Evidence
 				// through DateTime.Parse, which would throw on an empty string.
 				if (oleDbDataReader[StringLookup.Get(471230)].ToString() != "")
 				{
-					array[10] = Converters.DateFormatter.ToPersianDateTimeString(DateTime.Parse(oleDbDataReader[StringLookup.Get(471230)].ToString()));
+					array[10] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(oleDbDataReader[StringLookup.Get(471230)].ToString()));
 				}
 				array[11] = oleDbDataReader[StringLookup.Get(471254)].ToString();
 				array[12] = oleDbDataReader[StringLookup.Get(471276)].ToString();
@@ -341,7 +341,7 @@ namespace LanriTix.Evidence
 			double num = 0.0;
 			double num2 = 0.0;
 			this.ListViewData.Items.Clear();
-			string text = Converters.DateFormatter.ConvPersianToEngNumbers(this.SearchToolStripTextBox.Text);
+			string text = Converters.DateFormatter.Normalize(this.SearchToolStripTextBox.Text);
 			if (string.IsNullOrEmpty(text))
 			{
 				this.ListViewData.Items.AddRange(this.list.ToArray());
@@ -355,7 +355,7 @@ namespace LanriTix.Evidence
 					// matches.
 					for (int i = 0; i < lvi.SubItems.Count; i++)
 					{
-						if (Converters.DateFormatter.ConvPersianToEngNumbers(lvi.SubItems[i].Text).Contains(text))
+						if (Converters.DateFormatter.Normalize(lvi.SubItems[i].Text).Contains(text))
 						{
 							this.ListViewData.Items.Add(lvi);
 							// The total is parsed back from the formatted column 6. A row whose
@@ -787,10 +787,10 @@ namespace LanriTix.Evidence
 				text2 = text2.Replace(StringLookup.Get(546228), oleDbDataReader[StringLookup.Get(417812)].ToString());
 				// Both dates are cast directly to DateTime, so both columns must be non-null. A
 				// DBNull value throws InvalidCastException.
-				text2 = text2.Replace(StringLookup.Get(546248), Converters.DateFormatter.ToPersianDateTimeString((DateTime)oleDbDataReader[StringLookup.Get(112338)]));
-				text2 = text2.Replace(StringLookup.Get(546272), Converters.DateFormatter.ToPersianDateTimeString((DateTime)oleDbDataReader[StringLookup.Get(471230)]));
+				text2 = text2.Replace(StringLookup.Get(546248), Converters.DateFormatter.ToPersianDate((DateTime)oleDbDataReader[StringLookup.Get(112338)]));
+				text2 = text2.Replace(StringLookup.Get(546272), Converters.DateFormatter.ToPersianDate((DateTime)oleDbDataReader[StringLookup.Get(471230)]));
 				text2 = text2.Replace(StringLookup.Get(159254), oleDbDataReader[StringLookup.Get(471208)].ToString());
-				text2 = text2.Replace(StringLookup.Get(159296), Converters.DateFormatter.ToPersianDateTimeString(DateTime.Today));
+				text2 = text2.Replace(StringLookup.Get(159296), Converters.DateFormatter.ToPersianDate(DateTime.Today));
 				this.smsSections.Add(new SMSMessage(oleDbDataReader[StringLookup.Get(175036)].ToString().Trim(), oleDbDataReader[StringLookup.Get(158964)].ToString(), text2));
 			}
 			oleDbDataReader.Close();

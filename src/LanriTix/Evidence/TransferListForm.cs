@@ -188,7 +188,7 @@ namespace LanriTix.Evidence
 				sS[0] = reader["Id"].ToString();
 				sS[1] = reader["Serial"].ToString();
 				sS[2] = reader["No"].ToString();
-				sS[3] = Converters.DateFormatter.GetPersianDate(DateTime.Parse(reader["Date"].ToString()));
+				sS[3] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader["Date"].ToString()));
 				sS[4] = Utils.ToNumberStringList(double.Parse(reader["Amount"].ToString()), true);
 				// Line breaks in a note are flattened to spaces so each row stays on one line.
 				sS[5] = reader["Note"].ToString().Replace(Environment.NewLine, " ");
@@ -258,7 +258,7 @@ namespace LanriTix.Evidence
 
 			// The query and every cell both pass through CharConvert, so they are compared in the
 			// same converted form. Contains then does an ordinal match.
-			string search = Converters.DateFormatter.CharConvert(this.tbSearch.Text);
+			string search = Converters.DateFormatter.Normalize(this.tbSearch.Text);
 
 			// An empty search restores all cached items and reuses totalAmount instead of
 			// reparsing amounts.
@@ -276,7 +276,7 @@ namespace LanriTix.Evidence
 					// serial 1200 adds that row one time.
 					for (int i = 0; i < item.SubItems.Count; i++)
 					{
-						if (Converters.DateFormatter.CharConvert(item.SubItems[i].Text).Contains(search))
+						if (Converters.DateFormatter.Normalize(item.SubItems[i].Text).Contains(search))
 						{
 							this.lvItems.Items.Add(item);
 

@@ -251,7 +251,7 @@ namespace LanriTix.Framework
         }
         /// <summary>
         /// Shows the items from allItems whose text matches, compares the search text and each cell
-        /// after both pass through DateFormatter.c6fAaDlfvh, and recomputes the total from the
+        /// after both pass through DateFormatter.Normalize, and recomputes the total from the
         /// shown rows only.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SearchAllBanks()
@@ -259,7 +259,7 @@ namespace LanriTix.Framework
             double t1 = 0.0;
             double t2 = 0.0;
             listOfBanks.Items.Clear();
-            string k = DateFormatter.c6fAaDlfvh(searchTextBox.Text);
+            string k = DateFormatter.Normalize(searchTextBox.Text);
             if (string.IsNullOrEmpty(k))
             {
                 listOfBanks.Items.AddRange(allItems.ToArray());
@@ -273,7 +273,7 @@ namespace LanriTix.Framework
                 {
                     for (int i = 0; i < item.SubItems.Count; i++)
                     {
-                        if (DateFormatter.c6fAaDlfvh(item.SubItems[i].Text).Contains(k))
+                        if (DateFormatter.Normalize(item.SubItems[i].Text).Contains(k))
                         {
                             listOfBanks.Items.Add(item);
                             // SubItems[2] is the balance cell. For example, matches whose balances

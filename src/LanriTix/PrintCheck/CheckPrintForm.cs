@@ -172,18 +172,18 @@ namespace LanriTix.PrintCheck
             switch (Type)
             {
                 case 0:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
                     break;
                 case 1:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
                     break;
                 case 2:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
-                    c = c + Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
+                    c = c + Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
                     break;
                 case 3:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
-                    c = c + Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
+                    c = c + Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
                     break;
             }
             if (chkSlsh.Checked)
@@ -236,11 +236,11 @@ namespace LanriTix.PrintCheck
             Data.Database.MainConnection.Close();
 
 
-            TitleFont = Fonts.FontSerializer.FontSerialize(dbFont[0]);
+            TitleFont = Fonts.FontSerializer.ConvertFont(dbFont[0]);
 
-            NumberFont = Fonts.FontSerializer.FontSerialize(dbFont[1]);
+            NumberFont = Fonts.FontSerializer.ConvertFont(dbFont[1]);
 
-            DatePFont = Fonts.FontSerializer.FontSerialize(dbFont[2]);
+            DatePFont = Fonts.FontSerializer.ConvertFont(dbFont[2]);
 
             // Setting these controls can fire their change handlers, which call SaveDB. The values
             // are already split into dbFont, so those intermediate saves do not change what is
@@ -399,18 +399,18 @@ namespace LanriTix.PrintCheck
             switch (Type)
             {
                 case 0:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
                     break;
                 case 1:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
                     break;
                 case 2:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
-                    c = c + Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
+                    c = c + Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
                     break;
                 case 3:
-                    c = Converters.DateFormatter.GetAmountString(amountTxt.GetValue() / 10) + " تومان ";
-                    c = c + Converters.DateFormatter.GetAmountString(amountTxt.GetValue()) + " ريال";
+                    c = Converters.DateFormatter.SpellNumber(amountTxt.GetValue() / 10) + " تومان ";
+                    c = c + Converters.DateFormatter.SpellNumber(amountTxt.GetValue()) + " ريال";
                     break;
             }
             if (chkSlsh.Checked)

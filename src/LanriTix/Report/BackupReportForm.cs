@@ -137,11 +137,11 @@ namespace LanriTix.Report
             string descriptionLongText = "نام جدول : ";
             if (tedDateFrom.Value != null)
             {
-                descriptionLongText += " ، تاریخ از " + Converters.DateFormatter.FormatShamsiDate(Converters.DateFormatter.ToShamsi(tedDateFrom.Value.Value));
+                descriptionLongText += " ، تاریخ از " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(tedDateFrom.Value.Value));
             }
             if (tedDateTo.Value != null)
             {
-                descriptionLongText += " تا " + Converters.DateFormatter.FormatShamsiDate(Converters.DateFormatter.ToShamsi(tedDateTo.Value.Value));
+                descriptionLongText += " تا " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(tedDateTo.Value.Value));
                 // Only the end bound moves. Choosing 10 March as the To date passes 11 March 00:00
                 // to the query, while the From value goes through unchanged.
                 accEnd = accEnd.Value.AddDays(1);
@@ -170,7 +170,7 @@ namespace LanriTix.Report
                 // tempItem holds five values in the same order as the five clbColumns entries, so
                 // list position i picks tempItem[i]. For example, with entries 0, 2 and 4 checked,
                 // a row becomes { counter, Name, Desc } and lines up with the three headers.
-                string[] tempItem = new string[] { counter.ToString(), Converters.DateFormatter.ToShamsiDateTime(backupLog.DateAndTime), backupLog.Name, backupLog.UserName, backupLog.Desc };
+                string[] tempItem = new string[] { counter.ToString(), Converters.DateFormatter.ToPersianDateTime(backupLog.DateAndTime), backupLog.Name, backupLog.UserName, backupLog.Desc };
 
                 int j = 0;
                 string[] itemArray = new string[ColumnHeaders.Count];
@@ -186,7 +186,7 @@ namespace LanriTix.Report
             }
 
             webBrowser1.Refresh();
-            webBrowser1.DocumentText = Fonts.FontSerializer.BuildTableHtml(descriptionLongText, ColumnHeaders, Items, null, defaultPaper, null);
+            webBrowser1.DocumentText = Fonts.FontSerializer.BuildReportHtml(descriptionLongText, ColumnHeaders, Items, null, defaultPaper, null);
         }
 
         private void ExportExcel_Click(object sender, EventArgs e)

@@ -164,7 +164,7 @@ namespace LanriTix.Report
                 // least nine items.
                 string[] allValue = new string[listBoxItems.Items.Count];
                 allValue[0] = count.ToString();
-                allValue[1] = ReportFormatter.DateFormatter.GetStandardDate(DateTime.Parse(dataReader["col0"].ToString()));
+                allValue[1] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(dataReader["col0"].ToString()));
                 allValue[2] = dataReader["col1"].ToString();
                 allValue[3] = Utils.ToNumberString(deposite, true);
                 allValue[4] = dataReader["col2"].ToString();
@@ -205,7 +205,7 @@ namespace LanriTix.Report
             if (AppSettings.CurrentSoftware != Softwares.Accounting && AppSettings.CurrentSoftware != Softwares.AccountingPlus && AppSettings.CurrentSoftware != Softwares.AS)
             {
                 this.webBrowser.Refresh();
-                this.webBrowser.DocumentText = HtmlReport.HtmlReportBuilder.MakeHTMLCode(title, columNames, columValues, totalValue, isShamsi, null);
+                this.webBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml(title, columNames, columValues, totalValue, isShamsi, null);
             }
         }
 

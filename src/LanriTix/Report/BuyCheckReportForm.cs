@@ -222,9 +222,9 @@ namespace LanriTix.Report
             // chosen.
             string wTitle = "چک های دریافتی از " + wCustomerTitle + wEmployeeTitle + wSupplierTitle;
             if (dtFrom != null)
-                wTitle += " از تاریخ " + DateFormatter.ToTitleDate(DateFormatter.ToPersianDate(dtFrom.Value));
+                wTitle += " از تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dtFrom.Value));
             if (dtTo != null)
-                wTitle += " تا تاریخ " + DateFormatter.ToTitleDate(DateFormatter.ToPersianDate(dtTo.Value));
+                wTitle += " تا تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dtTo.Value));
             string[] headers = new[] { "ReportHeader0", "" };
             bool printLandscape = true;
             if (cbPaperSize.SelectedIndex == 1) printLandscape = false;
@@ -302,7 +302,7 @@ namespace LanriTix.Report
                 // heading.
                 string[] values = new string[ltvFields.Items.Count];
                 values[colIndex++] = rowIndex.ToString();
-                values[colIndex++] = DateFormatter.ToPersianDateTime(DateTime.Parse(myrData[fieldValues[0]].ToString()));
+                values[colIndex++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(myrData[fieldValues[0]].ToString()));
                 values[colIndex++] = myrData[fieldValues[1]].ToString();
                 values[colIndex++] = myrData[fieldValues[2]].ToString();
                 values[colIndex++] = myrData[fieldValues[3]].ToString();
@@ -310,15 +310,15 @@ namespace LanriTix.Report
                 values[colIndex++] = myrData["Saaypr"].ToString();
                 values[colIndex++] = myrData[fieldValues[6]].ToString();
                 values[colIndex++] = myrData[fieldValues[7]].ToString();
-                values[colIndex++] = DateFormatter.ToPersianDate(DateTime.Parse(myrData["ConfirmDat"].ToString()));
-                values[colIndex++] = DateFormatter.ToPersianLongDate(DateTime.Parse(myrData[StringLookup.Get(473050)].ToString()));
+                values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData["ConfirmDat"].ToString()));
+                values[colIndex++] = Converters.DateFormatter.ToPersianLongDate(DateTime.Parse(myrData[StringLookup.Get(473050)].ToString()));
                 values[colIndex++] = myrData[fieldValues[9]].ToString();
                 values[colIndex++] = myrData[fieldValues[10]].ToString();
                 // Only this date is tested for empty before parsing. The other parsed dates must
                 // hold a value DateTime.Parse accepts, or the whole report fails.
                 if (myrData[fieldValues[11]].ToString() != "")
                 {
-                    values[colIndex++] = DateFormatter.ToPersianDate(DateTime.Parse(myrData[fieldValues[11]].ToString()));
+                    values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData[fieldValues[11]].ToString()));
                 }
                 else
                 {
@@ -355,7 +355,7 @@ namespace LanriTix.Report
             }
             myrData.Close();
             Database.MainConnection.Close();
-            ReportViewer.DocumentText = FontSerializer.ReportIndex(wTitle, fields, data, headers, printLandscape, null);
+            ReportViewer.DocumentText = Fonts.FontSerializer.BuildReportHtml(wTitle, fields, data, headers, printLandscape, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

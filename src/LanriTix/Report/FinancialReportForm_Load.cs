@@ -377,17 +377,17 @@ namespace LanriTix.Report
             string ReportName = "";
             if (dateMin != null)
             {
-                ReportName = ReportName + "" + Converters.DateFormatter.ToDisplayDate(Converters.DateFormatter.ToSolarDate(dateMin.Value));
+                ReportName = ReportName + "" + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dateMin.Value));
             }
             if (dateMax != null)
             {
-                ReportName = ReportName + "" + Converters.DateFormatter.ToDisplayDate(Converters.DateFormatter.ToSolarDate(dateMax.Value));
+                ReportName = ReportName + "" + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dateMax.Value));
             }
 
             string AmountsTitle = "";
             if (dateMin != null)
             {
-                AmountsTitle = "" + Converters.DateFormatter.ToDisplayDate(Converters.DateFormatter.ToSolarDate(dateMin.Value));
+                AmountsTitle = "" + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dateMin.Value));
             }
 
             // HeadingsArr carries the title and the final total; HeadingsArrAmounts carries the
@@ -557,10 +557,10 @@ namespace LanriTix.Report
 
                 // The first cell is a running row number, not a database column.
                 RowDataArr[i++] = CountRows.ToString();
-                RowDataArr[i++] = Converters.DateFormatter.AnotherDateTime(DateTime.Parse(SqlData["checkDate"].ToString()));
+                RowDataArr[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(SqlData["checkDate"].ToString()));
                 RowDataArr[i++] = SqlData["checkBank"].ToString();
                 RowDataArr[i++] = SqlData["checkBranch"].ToString();
-                RowDataArr[i++] = Converters.DateFormatter.ToSolarDate(DateTime.Parse(SqlData["checkDateE"].ToString()));
+                RowDataArr[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(SqlData["checkDateE"].ToString()));
                 RowDataArr[i++] = Converters.DateFormatter.ToSolarDateReverse(DateTime.Parse(SqlData["DateCashed"].ToString()));
                 RowDataArr[i++] = SqlData["MoveDesc"].ToString();
                 RowDataArr[i++] = SqlData["MoveComment"].ToString();
@@ -605,7 +605,7 @@ namespace LanriTix.Report
             // Assigning DocumentText loads the generated HTML; titles, rows, totals and
             // orientation all go into that single call.
             _BrowserReport.Refresh();
-            _BrowserReport.DocumentText = Fonts.FontSerializer.CreateReportHtml(ReportName, HeadingsSelected, ReportRows, HeadingsArr, LandScape, HeadingsArrAmounts);
+            _BrowserReport.DocumentText = Fonts.FontSerializer.BuildReportHtml(ReportName, HeadingsSelected, ReportRows, HeadingsArr, LandScape, HeadingsArrAmounts);
         }
 
         /// <summary>

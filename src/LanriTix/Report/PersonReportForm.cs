@@ -397,7 +397,7 @@ namespace LanriTix.Report
                 buffer[i++] = rowNumber.ToString();
                 // The first date column must hold text that DateTime.Parse accepts under the
                 // current culture. An empty value throws.
-                buffer[i++] = Converters.DateFormatter.ru7D3KjhIG(DateTime.Parse(dr[StringLookup.RbmHx0PjplI(498452)].ToString()));
+                buffer[i++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(dr[StringLookup.RbmHx0PjplI(498452)].ToString()));
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(470874)].ToString();
                 if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(373288) ||
                 AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499796))
@@ -457,7 +457,7 @@ namespace LanriTix.Report
                     DateTime minDate = new DateTime(1900, 1, 2);
                     if ((DateTime)dr[StringLookup.RbmHx0PjplI(499326)] > minDate)
                     {
-                        buffer[i++] = Converters.DateFormatter.QkkDh2funR((DateTime)dr[StringLookup.RbmHx0PjplI(499326)]);
+                        buffer[i++] = Converters.DateFormatter.ToPersianDate((DateTime)dr[StringLookup.RbmHx0PjplI(499326)]);
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace LanriTix.Report
                     buffer[i++] = dr[StringLookup.RbmHx0PjplI(499644)].ToString();
                     if ((DateTime)dr[StringLookup.RbmHx0PjplI(499680)] > minDate)
                     {
-                        buffer[i++] = Converters.DateFormatter.QkkDh2funR((DateTime)dr[StringLookup.RbmHx0PjplI(499680)]);
+                        buffer[i++] = Converters.DateFormatter.ToPersianDate((DateTime)dr[StringLookup.RbmHx0PjplI(499680)]);
                     }
                     else
                     {
@@ -482,7 +482,7 @@ namespace LanriTix.Report
                     }
                     if ((DateTime)dr[StringLookup.RbmHx0PjplI(499714)] > minDate)
                     {
-                        buffer[i++] = Converters.DateFormatter.QkkDh2funR((DateTime)dr[StringLookup.RbmHx0PjplI(499714)]);
+                        buffer[i++] = Converters.DateFormatter.ToPersianDate((DateTime)dr[StringLookup.RbmHx0PjplI(499714)]);
                     }
                     else
                     {
@@ -518,7 +518,7 @@ namespace LanriTix.Report
             // The reader is closed before the connection it uses.
             dr.Close();
             Data.Database.MainConnection.Close();
-            reportBrowser.DocumentText = Fonts.FontSerializer.OhKA50aFim("گزارش کنترل چک", _headerText, _data, null, bolMande, null);
+            reportBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml("گزارش کنترل چک", _headerText, _data, null, bolMande, null);
 
         }
         private void printButton_Click(object sender, System.EventArgs e)

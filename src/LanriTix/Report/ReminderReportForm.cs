@@ -149,11 +149,11 @@ namespace LanriTix.Report
             
             if (st.HasValue)
             {
-                header += " از تاریخ " + Converters.DateFormatter.ToPersianNumbers(Converters.DateFormatter.ToPersianDate(st.Value));
+                header += " از تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(st.Value));
             }
             if (ed.HasValue)
             {
-                header += " تا تاریخ " + Converters.DateFormatter.ToPersianNumbers(Converters.DateFormatter.ToPersianDate(ed.Value));
+                header += " تا تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(ed.Value));
             }
             
             // CheckedItems keeps list order, so the headers line up with the projection loop
@@ -181,7 +181,7 @@ namespace LanriTix.Report
                 string[] row = new string[checkedListBox2.Items.Count];
                 row[i++] = counter.ToString();
                 row[i++] = reader[SqlText[0]].ToString();
-                row[i++] = Converters.DateFormatter.ToCustomString(DateTime.Parse(reader[SqlText[1]].ToString()));
+                row[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader[SqlText[1]].ToString()));
                 row[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader["PaymentEvent"].ToString()));
                 row[i++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(reader["NewDate"].ToString()));
                 row[i++] =reader[SqlText[3]].ToString();
@@ -217,7 +217,7 @@ namespace LanriTix.Report
             // Assigning DocumentText redraws the preview, with the orientation flag and title
             // passed to the table builder.
             webBrowser1.DocumentText =
-                Fonts.FontSerializer.ShowHTMLTable(header, columnsHeader, rows, null, Landscape, null);
+                Fonts.FontSerializer.BuildReportHtml(header, columnsHeader, rows, null, Landscape, null);
 
         }
         /// <summary>

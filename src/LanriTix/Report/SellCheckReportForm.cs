@@ -242,11 +242,11 @@ namespace LanriTix.Report
 
 			if (fDate.HasValue)
 			{
-                strTafsilTitle = strTafsilTitle + StringLookup.RbmHx0PjplI(429718) + Converters.DateFormatter.lMWDTegoVh(Converters.DateFormatter.QkkDh2funR(fDate.Value));
+                strTafsilTitle = strTafsilTitle + StringLookup.RbmHx0PjplI(429718) + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(fDate.Value));
 			}
 			if (sDate.HasValue)
 			{
-                strTafsilTitle = strTafsilTitle + StringLookup.RbmHx0PjplI(429744) + Converters.DateFormatter.lMWDTegoVh(Converters.DateFormatter.QkkDh2funR(sDate.Value));
+                strTafsilTitle = strTafsilTitle + StringLookup.RbmHx0PjplI(429744) + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(sDate.Value));
 			}
 
 			string[] rowhead = new string[2] {StringLookup.RbmHx0PjplI(464930), ""};
@@ -356,7 +356,7 @@ namespace LanriTix.Report
                 string[] field = new string[ColumnCheckedListBox.Items.Count];
 
 				field[fi++] = strcnt.ToString();
-				field[fi++] = Converters.DateFormatter.ru7D3KjhIG(DateTime.Parse(masterData["Date"].ToString()));
+				field[fi++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(masterData["Date"].ToString()));
 				field[fi++] = masterData["Factor"].ToString();
 				field[fi++] = masterData["Dalil"].ToString();
 				field[fi++] = masterData["Title"].ToString();
@@ -364,8 +364,8 @@ namespace LanriTix.Report
 				field[fi++] = masterData["FullName"].ToString();
 				field[fi++] = masterData["name"].ToString();
 				field[fi++] = masterData["code"].ToString();
-				field[fi++] = Converters.DateFormatter.QkkDh2funR(DateTime.Parse(masterData[StringLookup.RbmHx0PjplI(112338)].ToString()));
-				field[fi++] = Converters.DateFormatter.GBeDgQqthu(DateTime.Parse(masterData[StringLookup.RbmHx0PjplI(501970)].ToString()));
+				field[fi++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(masterData[StringLookup.RbmHx0PjplI(112338)].ToString()));
+				field[fi++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(masterData[StringLookup.RbmHx0PjplI(501970)].ToString()));
 				field[fi++] = masterData["cashier"].ToString();
 				field[fi++] = masterData["currentstore"].ToString();
 				field[fi++] = masterData[StringLookup.RbmHx0PjplI(501058)].ToString();
@@ -375,7 +375,7 @@ namespace LanriTix.Report
 				// empty cell is written instead.
 				if (masterData["settlmentDate"].ToString() != "")
 				{
-					field[fi++] = Converters.DateFormatter.QkkDh2funR(DateTime.Parse(masterData["settlmentDate"].ToString()));
+					field[fi++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(masterData["settlmentDate"].ToString()));
 				}
 				else
 				{
@@ -419,7 +419,7 @@ namespace LanriTix.Report
 			masterData.Close();
 			Database.MainConnection.Close();
 
-			EasyWebBrowser.DocumentText = Fonts.FontSerializer.OhKA50aFim(strTafsilTitle,
+			EasyWebBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml(strTafsilTitle,
 			                                                             columnsname,
 			                                                             info,
 			                                                             rowhead,

@@ -216,7 +216,7 @@ namespace LanriTix.Report
             Database.MainConnection.Close();
             // The title, headers and rows go to the HTML builder; the result becomes the browser
             // document that the print and PDF handlers use.
-            reportBrowser.DocumentText = HtmlReport.HtmlReportBuilder.OhKA50aFim("日间手术施行情况统计报表", columnHeaders, tableRows, null, showNumber, null);
+            reportBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml("日间手术施行情况统计报表", columnHeaders, tableRows, null, showNumber, null);
 
         }
 

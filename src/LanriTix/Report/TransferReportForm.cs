@@ -211,11 +211,11 @@ namespace LanriTix.Report
 
             if (startdate != null)
             {
-                titr += " از تاریخ: " + DateFormatter.ToPersianDigits(DateFormatter.ToJalali(startdate.Value));
+                titr += " از تاریخ: " + DateFormatter.ToPersianDigits(DateFormatter.ToPersianDate(startdate.Value));
             }
             if (enddate != null)
             {
-                titr += " تا تاریخ: " + DateFormatter.ToPersianDigits(DateFormatter.ToJalali(enddate.Value));
+                titr += " تا تاریخ: " + DateFormatter.ToPersianDigits(DateFormatter.ToPersianDate(enddate.Value));
             }
 
 
@@ -262,10 +262,10 @@ namespace LanriTix.Report
                 // A DBNull value reads as an empty string, which DateTime.Parse and double.Parse
                 // reject. ConfirmDate, ConfirmEnd, ReceiveDate and Amount must therefore be
                 // non-null in every row.
-                row[i1++] = DateFormatter.ToJalaliWithTime(DateTime.Parse(dr["ConfirmDate"].ToString()));
+                row[i1++] = DateFormatter.ToPersianDateTime(DateTime.Parse(dr["ConfirmDate"].ToString()));
                 row[i1++] = dr["ConfirmationID"].ToString();
-                row[i1++] = DateFormatter.ToJalali(DateTime.Parse(dr["ConfirmEnd"].ToString()));
-                row[i1++] = DateFormatter.ToJalaliLong(DateTime.Parse(dr["ReceiveDate"].ToString()));
+                row[i1++] = DateFormatter.ToPersianDate(DateTime.Parse(dr["ConfirmEnd"].ToString()));
+                row[i1++] = DateFormatter.ToPersianLongDate(DateTime.Parse(dr["ReceiveDate"].ToString()));
                 row[i1++] = dr["CustomerName"].ToString();
                 row[i1++] = dr["SecurityTypeName"].ToString();
                 row[i1++] = dr["SecurityNumber"].ToString();

@@ -182,11 +182,11 @@ namespace LanriTix.Report
             // day.
             if (txtFromDate.Value != null)
             {
-                reportLog += StringCore.FromDate + Converters.DateFormatter.FormatDate(Converters.DateFormatter.ToPersianDate(txtFromDate.Value.Value));
+                reportLog += StringCore.FromDate + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(txtFromDate.Value.Value));
             }
             if (txtToDate.Value != null)
             {
-                reportLog += StringCore.ToDate + Converters.DateFormatter.FormatDate(Converters.DateFormatter.ToPersianDate(txtToDate.Value.Value));
+                reportLog += StringCore.ToDate + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(txtToDate.Value.Value));
                 // Only the value passed to the query moves one day later; for example, a to-date
                 // of the 10th is sent as the 11th.
                 toDate = toDate.Value.AddDays(1);
@@ -229,7 +229,7 @@ namespace LanriTix.Report
                 rowList.Add(ledgerList);
             }
             wbMain.Refresh();
-            wbMain.DocumentText = Fonts.FontSerializer.GenerateEasyCacheReport(reportLog, columnList, rowList, null, isMirror, null);
+            wbMain.DocumentText = Fonts.FontSerializer.BuildReportHtml(reportLog, columnList, rowList, null, isMirror, null);
         }
 
         private void btnExcel_Click(object sender, EventArgs e)

@@ -67,7 +67,7 @@ namespace LanriTix.Tools
                     message = message.Replace("#NAME#", _customers[i].FifthText);
                     message = message.Replace("#LASTNAME#", _customers[i].FirstText);
                     message = message.Replace("#COMPANY#", _customers[i].SecondText);
-                    message = message.Replace("#DATETIME#", Converters.DateFormatter.ToShortAfgDateString(DateTime.Today));
+                    message = message.Replace("#DATETIME#", Converters.DateFormatter.ToPersianDate(DateTime.Today));
 
                     messages.Add(new ValdaLor.Code.SMSMessage(_customers[i].ThirdText, _customers[i].FourthText, message));
                 }

@@ -138,7 +138,7 @@ namespace ValdaLor.Classes
             // The maximum capacity is 20, so input longer than 20 characters after trimming makes
             // Append throw.
             StringBuilder sb = new StringBuilder(str.Length, 20);
-            sb.Append(Converters.DateFormatter.CoreToLatinDigits(str.Trim()));
+            sb.Append(Converters.DateFormatter.FarsiToEnglishNo(str.Trim()));
             // A trailing minus is moved to the front, so "250-" becomes "-250".
             if (sb.Length > 0 && sb[sb.Length - 1] == '-')
             {
