@@ -105,9 +105,10 @@ namespace AppState
             // default of false.
             IsTrialMode = false;
 
-            // All text-message settings start empty rather than null.
+            // SmsSenderId names the data file beside the program and SmsTemplate its password, as
+            // Database reads them. The other text-message settings start empty rather than null.
             SmsApiKey      = "";
-            SmsSenderId    = "";
+            SmsSenderId    = @"\Data.mdb";
             SmsTemplate    = "";
             SmsUserName    = "";
             SmsPassword    = "";

@@ -7,8 +7,8 @@ using System.Reflection;
 using System.Collections.Generic;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.Classes.Constants;
-using ValdaLor.Code.SMS;
+using static ValdaLor.Classes.Constants;
+using static ValdaLor.Code.SMS;
 using AppState;
 
 namespace Data
@@ -21,7 +21,7 @@ namespace Data
 	/// </summary>
 	internal class Database
 	{
-		private static string TstrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppSettings.SupportUrl + ";Jet OLEDB:Database Password=" + AppSettings.CompanyName;
+		private static string TstrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppSettings.AppDirectory + AppSettings.SmsSenderId + ";Jet OLEDB:Database Password=" + AppSettings.SmsTemplate;
 		public static OleDbConnection MainConnection = new OleDbConnection(TstrConn);
 		/// <summary>
 		/// LocalConnection is never reassigned, so it keeps pointing at the default file even after
@@ -98,7 +98,7 @@ namespace Data
 			}
 
 			if (OrderByGrow >= 0)
-				StrSql += " AND " + OrderByField + " ASC" + OrderByGrow.ToString();
+				StrSql += " AND " + OrderByField + " <> " + OrderByGrow.ToString();
 
 			if (!ConnOpened)
 				Utils.OpenConnection();
@@ -782,7 +782,7 @@ namespace Data
 
 		public static bool CheckDataFileExists()
 		{
-			string path = AppSettings.AppDirectory + @"C:\" + AppSettings.SupportUrl + @"\Logo.jpg";
+			string path = AppSettings.AppDirectory + AppSettings.SmsSenderId;
 			if (!File.Exists(path))
 			{
 				MessageBoxFa.Show("فایل با این مسیر وجود ندارد " + path, "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);

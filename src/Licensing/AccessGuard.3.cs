@@ -9,7 +9,7 @@ namespace Licensing
    /// edition. Each check that matches shows one message and returns false, so the user only ever
    /// sees the first reason found.
    /// </summary>
-   internal class AccessGuard : Data.Database
+   internal partial class AccessGuard : Data.Database
    {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool IsModuleAllowed(int c)

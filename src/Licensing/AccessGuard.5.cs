@@ -5,7 +5,7 @@ using System.Linq;
 using System.Data.Common;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Controls;
 using Data;
 using Strings;

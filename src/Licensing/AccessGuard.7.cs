@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ValdaLor.SystemTools;
 using ValdaLor.Classes;
 using System.Data.OleDb;
 using System.Windows.Forms;

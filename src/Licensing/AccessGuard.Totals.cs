@@ -1,7 +1,7 @@
 using System;
 using System.Data.OleDb;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using yK9r96aFGciXalOJend;
 
 namespace Licensing

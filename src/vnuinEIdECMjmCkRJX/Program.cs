@@ -90,7 +90,7 @@ namespace vnuinEIdECMjmCkRJX {
                 // Server and version checks apply only in remote mode.
                 if (Data.Database.UseRemoteServer)
                 {
-                    if (!LicenseGuard.VerifyServer(Data.Database.MainConnection, AppState.AppSettings.ProductId))
+                    if (!LicenseGuard.VerifyServer(Data.Database.MainConnection, AppState.AppSettings.CurrentSoftware))
                     {
                         Data.Database.ConfirmAndRestart();
                         return;

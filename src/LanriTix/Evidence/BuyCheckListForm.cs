@@ -220,7 +220,7 @@ namespace LanriTix.Evidence
 				sv[3] = dr["CompanyName"].ToString();
 				sv[4] = dr["IsPayment"].ToString();
 				sv[5] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(dr["DocDate"].ToString()));
-				sv[6] = Utils.ToNumberStringList(double.Parse(dr["Amount"].ToString()),true);
+				sv[6] = Utils.ToNumberString(double.Parse(dr["Amount"].ToString()),true);
 				
 				// ValueDate may be empty, and column 7 is then left unset.
 				if (dr["ValueDate"].ToString() != "")
@@ -281,7 +281,7 @@ namespace LanriTix.Evidence
 			// command can reopen the connection.
 			Database.MainConnection.Close();
 			
-			sumStatusLabel.Text = Constants.SumAmountColon + Utils.ToNumberStringList(sumMoney,true) + Environment.NewLine + CurrencyLabel.Currency;
+			sumStatusLabel.Text = Constants.SumAmountColon + Utils.ToNumberString(sumMoney,true) + Environment.NewLine + CurrencyLabel.Currency;
 			sumNumberStatusLabel.Text = listView1.Items.Count.ToString();
 			
 			// A reload clears the selection, so every selection-dependent button is disabled until
@@ -423,7 +423,7 @@ namespace LanriTix.Evidence
 				}
 			}
 
-            sumStatusLabel.Text = Constants.SumAmountColon + Utils.ToNumberStringList(sum,true) + Environment.NewLine + CurrencyLabel.Currency;
+            sumStatusLabel.Text = Constants.SumAmountColon + Utils.ToNumberString(sum,true) + Environment.NewLine + CurrencyLabel.Currency;
             sumNumberStatusLabel.Text = listView1.Items.Count.ToString();
 
             toolBarButton4.Enabled = false;

@@ -207,7 +207,7 @@ namespace LanriTix.Evidence
 				array[3] = oleDbDataReader[StringLookup.Get(417812)].ToString();
 				array[4] = oleDbDataReader[StringLookup.Get(471058)].ToString();
 				array[5] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(oleDbDataReader[StringLookup.Get(112338)].ToString()));
-				array[6] = Utils.ToNumberStringList(double.Parse(oleDbDataReader[StringLookup.Get(417788)].ToString()), true);
+				array[6] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringLookup.Get(417788)].ToString()), true);
 				array[7] = oleDbDataReader[StringLookup.Get(501036)].ToString();
 				array[8] = oleDbDataReader[StringLookup.Get(501058)].ToString();
 				array[9] = oleDbDataReader[StringLookup.Get(67688)].ToString();
@@ -263,7 +263,7 @@ namespace LanriTix.Evidence
 			}
 			oleDbDataReader.Close();
 			Database.MainConnection.Close();
-			this.TotalStatusLabel.Text = StringLookup.Get(544768) + Utils.ToNumberStringList(this.TotalAmount, true) + StringLookup.Get(3556) + CurrencyLabel.Currency;
+			this.TotalStatusLabel.Text = StringLookup.Get(544768) + Utils.ToNumberString(this.TotalAmount, true) + StringLookup.Get(3556) + CurrencyLabel.Currency;
 			this.CountStatusLabel.Text = this.ListViewData.Items.Count.ToString();
 			this.EditToolStripButton.Enabled = (this.SelectedDeleteToolStripButton.Enabled = (this.SelectAndPrintToolStripButton.Enabled = (this.PrintToolStripButton.Enabled = (this.DocPrintToolStripButton.Enabled = (this.SMSToolStripButton.Enabled = (this.IssueToolStripButton.Enabled = (this.ReturnToolStripButton.Enabled = (this.CancelToolStripButton.Enabled = (this.TransferToolStripButton.Enabled = (this.CheckPrintToolStripButton.Enabled = false))))))))));
 			this.ListViewData.Visible = true;
@@ -371,7 +371,7 @@ namespace LanriTix.Evidence
 					}
 				}
 			}
-			this.TotalStatusLabel.Text = StringLookup.Get(544768) + Utils.ToNumberStringList(num, true) + StringLookup.Get(3556) + CurrencyLabel.Currency;
+			this.TotalStatusLabel.Text = StringLookup.Get(544768) + Utils.ToNumberString(num, true) + StringLookup.Get(3556) + CurrencyLabel.Currency;
 			this.CountStatusLabel.Text = this.ListViewData.Items.Count.ToString();
 			this.EditToolStripButton.Enabled = (this.SelectedDeleteToolStripButton.Enabled = (this.SelectAndPrintToolStripButton.Enabled = (this.PrintToolStripButton.Enabled = (this.DocPrintToolStripButton.Enabled = (this.SMSToolStripButton.Enabled = (this.IssueToolStripButton.Enabled = (this.ReturnToolStripButton.Enabled = (this.CancelToolStripButton.Enabled = (this.TransferToolStripButton.Enabled = (this.CheckPrintToolStripButton.Enabled = false))))))))));
 		}

@@ -189,7 +189,7 @@ namespace LanriTix.Evidence
 				sS[1] = reader["Serial"].ToString();
 				sS[2] = reader["No"].ToString();
 				sS[3] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader["Date"].ToString()));
-				sS[4] = Utils.ToNumberStringList(double.Parse(reader["Amount"].ToString()), true);
+				sS[4] = Utils.ToNumberString(double.Parse(reader["Amount"].ToString()), true);
 				// Line breaks in a note are flattened to spaces so each row stays on one line.
 				sS[5] = reader["Note"].ToString().Replace(Environment.NewLine, " ");
 
@@ -209,7 +209,7 @@ namespace LanriTix.Evidence
 
 			Database.MainConnection.Close();
 
-			this.lbTotalValue.Text = "مجموع: " + Utils.ToNumberStringList(this.totalAmount, true) + " " + CurrencyLabel.Currency;
+			this.lbTotalValue.Text = "مجموع: " + Utils.ToNumberString(this.totalAmount, true) + " " + CurrencyLabel.Currency;
 
 			this.lbCountValue.Text = this.lvItems.Items.Count.ToString();
 
@@ -298,7 +298,7 @@ namespace LanriTix.Evidence
 				}
 			}
 
-			this.lbTotalValue.Text = "مجموع: " + Utils.ToNumberStringList(totalVal, true) + " " + CurrencyLabel.Currency;
+			this.lbTotalValue.Text = "مجموع: " + Utils.ToNumberString(totalVal, true) + " " + CurrencyLabel.Currency;
 			this.lbCountValue.Text = this.lvItems.Items.Count.ToString();
 
 			this.btnRemove.Enabled = this.btnSummary.Enabled = 

@@ -120,10 +120,10 @@ namespace LanriTix.Framework
                     int j = 1;
                     string[] str = new string[listOfBanks.Columns.Count];
                     str[j++] = dr[StringLookup.RbmHx0PjplI(175218)].ToString();
-                    str[j++] = Utils.ToNumberStringList(bal, true);
+                    str[j++] = Utils.ToNumberString(bal, true);
                     if (AppSettings.CurrentSoftware != Constants.Softwares.Bourse)
                     {
-                        str[j++] = Utils.ToNumberStringList(tinv, true);
+                        str[j++] = Utils.ToNumberString(tinv, true);
                     }
                     str[j++] = dr[StringLookup.RbmHx0PjplI(464634)].ToString();
                     str[j++] = dr[StringLookup.RbmHx0PjplI(464650)].ToString();
@@ -156,7 +156,7 @@ namespace LanriTix.Framework
             }
             dr.Close();
             Database.MainConnection.Close();
-            sumLabel.Text = StringLookup.RbmHx0PjplI(518350) + Utils.ToNumberStringList(sum, true) + StringLookup.RbmHx0PjplI(3556) + CurrencyLabel.Currency;
+            sumLabel.Text = StringLookup.RbmHx0PjplI(518350) + Utils.ToNumberString(sum, true) + StringLookup.RbmHx0PjplI(3556) + CurrencyLabel.Currency;
             countLabel.Text = listOfBanks.Items.Count.ToString();
 
             // Reloading clears the selection, so the buttons that act on SelectedItems[0] are
@@ -293,7 +293,7 @@ namespace LanriTix.Framework
                     }
                 }
             }
-            sumLabel.Text = StringLookup.RbmHx0PjplI(518350) + Utils.ToNumberStringList(t1, true) + StringLookup.RbmHx0PjplI(3556) + CurrencyLabel.Currency;
+            sumLabel.Text = StringLookup.RbmHx0PjplI(518350) + Utils.ToNumberString(t1, true) + StringLookup.RbmHx0PjplI(3556) + CurrencyLabel.Currency;
             countLabel.Text = listOfBanks.Items.Count.ToString();
             deleteButton.Enabled = editButton.Enabled = favoritesButton.Enabled = (purchaseButton.Enabled = showPaymentButton.Enabled = false);
 

@@ -1,0 +1,43 @@
+-- The database the program works on, in its plainest form: the tables and columns that the
+-- program's plain SQL names, and the rows it needs to start and log in. The build makes the
+-- data file (Data.mdb beside the program) from this script when none is there.
+
+-- Program state: 14 licence and server mode, 16 the version the data file records, 17 the
+-- program's name.
+CREATE TABLE ProgStatus (ProgID INTEGER PRIMARY KEY, ProgStatus TEXT, IsRegistered BIT, InstallDate DATETIME, GUID TEXT, SMSFlag BIT, SMSPass TEXT);
+INSERT INTO ProgStatus (ProgID, ProgStatus, IsRegistered, InstallDate, GUID, SMSFlag, SMSPass) VALUES
+(14, '', 0, NULL, '', 0, ''),
+(16, '3.3.0.0', 0, NULL, '', 0, ''),
+(17, 'مجموعه نرم افزاری چک', 0, NULL, '', 0, '');
+
+-- Settings, read row by row in this order by DisplayInfo.
+CREATE TABLE tblConfig (ID INTEGER PRIMARY KEY, Name TEXT(50), Value TEXT, Value2 TEXT);
+INSERT INTO tblConfig (ID, Name, Value) VALUES
+(1, 'Name', ''),
+(2, 'Tel', ''),
+(3, 'Address', ''),
+(4, 'Fonts', 'Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt#100#80#60#300'),
+(5, 'Backup', 'False#7#'),
+(6, 'Round', '1000#1000'),
+(7, 'Currency', 'ریال'),
+(8, 'ConstDesc', ''),
+(9, 'Columns', '1 1 1'),
+(10, 'Config32', '2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2'),
+(11, 'Texts', '####'),
+(12, 'Signs', '2########'),
+(13, 'Background', '0#255#192#128#0'),
+(14, 'LastCheckUpdate', '01/01/2017 00:00:00'),
+(15, 'SoftwareFont', '0'),
+(16, 'SearchCount', '100'),
+(17, 'Tax', ''),
+(18, 'ExtraFonts', 'Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt');
+
+-- Users and the menu items each may use.
+CREATE TABLE dUser (ID INTEGER PRIMARY KEY, UserName TEXT(50), Password TEXT(50), FirstName TEXT(50), LastName TEXT(50), RegTime DATETIME);
+INSERT INTO dUser (ID, UserName, Password, FirstName, LastName, RegTime) VALUES (1, 'admin', 'admin', 'مدیر', 'سیستم', '2024-01-01 00:00:00');
+CREATE TABLE dAccess (ID INTEGER PRIMARY KEY, UserID INTEGER, Access TEXT(50));
+
+CREATE TABLE Logs (ID INTEGER PRIMARY KEY, Name TEXT(255), Type INTEGER, DateAndTime DATETIME, Desc TEXT, UserID INTEGER, UserName TEXT(50));
+
+-- Documents.
+CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER);
