@@ -39,5 +39,23 @@ CREATE TABLE dAccess (ID INTEGER PRIMARY KEY, UserID INTEGER, Access TEXT(50));
 
 CREATE TABLE Logs (ID INTEGER PRIMARY KEY, Name TEXT(255), Type INTEGER, DateAndTime DATETIME, Desc TEXT, UserID INTEGER, UserName TEXT(50));
 
--- Documents.
-CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER);
+-- Persons, the groups they are filed under, and their per-person settings.
+CREATE TABLE tblPersonType (priPTypeID INTEGER PRIMARY KEY, stpName TEXT(50));
+CREATE TABLE tblPersons (priPersonID INTEGER PRIMARY KEY, priPTypeID INTEGER, intPersonCondition INTEGER, stpCode TEXT(50), stpName TEXT(50), stpFamily TEXT(50), stpPosition TEXT(50), stpEmail TEXT(100), stpPersonID TEXT(20), stpWebSite TEXT(100), stpAddress TEXT(255), stpCardCode TEXT(50), stpDescription TEXT(255), stpMobile TEXT(20), bitIsCustomer BIT, bitIsSupplier BIT, bitIsEnabled BIT);
+CREATE TABLE tblSetting (ID INTEGER PRIMARY KEY, priPersonID INTEGER, stpName TEXT(50), stpValue TEXT(255));
+CREATE VIEW qryPerson AS SELECT * FROM tblPersons;
+CREATE VIEW qryReseller AS SELECT priPTypeID, stpName FROM tblPersonType;
+
+-- Bank accounts (and the banks that cheques name).
+CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255));
+
+-- Received cheques.
+CREATE TABLE BuyCheck (ID INTEGER PRIMARY KEY, DocNumber INTEGER, CheckNumber TEXT(50), DocDate DATETIME, ValueDate DATETIME, Amount DOUBLE, CheckFamily TEXT(50), Currency TEXT(20), Serial TEXT(50), Memo TEXT, Cross_Person INTEGER, CrossCompany INTEGER, IsFinished INTEGER, IsPayment INTEGER, CUser INTEGER);
+CREATE TABLE Related_Buy_Checks (ID INTEGER PRIMARY KEY, BuyCheckID INTEGER);
+
+-- Paid cheques.
+CREATE TABLE CheckFaktor (id INTEGER PRIMARY KEY, drjft INTEGER, chshsab TEXT(50), mablaghfaktor DOUBLE, TankhahFa INTEGER, hesab_kol TEXT(100), CFaEntity INTEGER, hesab_tafsili TEXT(100), mDateCheck DATETIME, TarikhFaktor DATETIME, tozih TEXT, Tedad TEXT(50), pcshrh TEXT(255), MNsorat TEXT(50), Marj TEXT(1), VaziatCheck TEXT(1), CartNo TEXT(50), DueStatus INTEGER, DueRemaining INTEGER, Information TEXT(255), Reference TEXT(50), CrTime DATETIME, CrUserID INTEGER, EditDate DATETIME, EditUserID INTEGER);
+CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, TankhahFa INTEGER, TotalDue DOUBLE, AddUserID INTEGER, AddDate DATETIME);
+
+-- Documents (transfers between accounts); DocNo is the document's number within its DocType.
+CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);
