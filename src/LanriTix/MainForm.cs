@@ -68,13 +68,13 @@ namespace LanriTix
 			this.RefreshUserLabel();
 
 			//بررسی انقضای محصول
-			DateTime ExpirationDate = new DateTime(vnuinEIdECMjmCkRJX.LicenseState.Guard.ExpirationDate.Ticks);
+			DateTime ExpirationDate = new DateTime(vnuinEIdECMjmCkRJX.Program.Guard.ExpirationDate.Ticks);
 			// Days truncates the fraction, so 31 days 23 hours gives 31 and still shows the
 			// warning. After expiry the value is zero or negative and still passes the < 32 test.
 			TimeSpan Expiration = ExpirationDate.Subtract(new DateTime((System.DateTime.Now.Ticks)));
 			int ExpirationDays = Expiration.Days;
 
-			if (vnuinEIdECMjmCkRJX.LicenseState.Guard.IsRegistered)
+			if (vnuinEIdECMjmCkRJX.Program.Guard.IsRegistered)
 			{
 				this.registerMenuItem.Visible = false;
 				this.registerButton.Visible = false;
@@ -261,7 +261,7 @@ namespace LanriTix
 			//تنظیم تگ برای منوهای برنامه
 			int TMenuCount = menuStrip1.Items.Count - 6;
 			// Tags are 1-based "menu.item", for example the third item of the second menu gets
-			// "2.3". UserAccess.SubMenuTag rows are matched against these strings, so reordering
+			// "2.3". dAccess.Access rows are matched against these strings, so reordering
 			// menus or their items changes which entries a user is denied.
 			for (int i = 0; i < TMenuCount; i++)
 			{
@@ -289,7 +289,7 @@ namespace LanriTix
 				}
 				this.usersMenuItem.Visible = this.usersMenuItem.Enabled = false;
 
-				OleDbCommand AccessCmd = new OleDbCommand("SELECT * FROM UserAccess WHERE UserID=@UserID ORDER BY ID", Data.Database.MainConnection);
+				OleDbCommand AccessCmd = new OleDbCommand("SELECT * FROM dAccess WHERE UserID=@UserID ORDER BY ID", Data.Database.MainConnection);
 				AccessCmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
 				OleDbDataReader r = AccessCmd.ExecuteReader();
 				while (r.Read())
@@ -304,7 +304,7 @@ namespace LanriTix
 							ToolStripMenuItem SubMenu = (ToolStripMenuItem)TMenu.DropDownItems[j];
 							if (SubMenu.Text != "خروج")
 							{
-								if (SubMenu.Tag.ToString() == r["SubMenuTag"].ToString())
+								if (SubMenu.Tag.ToString() == r["Access"].ToString())
 								{
 									SubMenu.Visible = false;
 									SubMenu.Enabled = false;
@@ -319,7 +319,7 @@ namespace LanriTix
 						// Every toolbar item must be a ToolStripButton with a non-null Tag, or
 						// this loop throws.
 						ToolStripButton KStrip = (ToolStripButton)this.mainToolbar.Items[i];
-						if (KStrip.Tag.ToString() == r["SubMenuTag"].ToString())
+						if (KStrip.Tag.ToString() == r["Access"].ToString())
 						{
 							KStrip.Visible = false;
 							KStrip.Enabled = false;
@@ -331,7 +331,7 @@ namespace LanriTix
 					{
 						// Every desktop context item needs a non-null Tag for the same reason.
 						ToolStripMenuItem KStrip = (ToolStripMenuItem)this.desktopContextMenu.Items[i];
-						if (KStrip.Tag.ToString() == r["SubMenuTag"].ToString())
+						if (KStrip.Tag.ToString() == r["Access"].ToString())
 						{
 							KStrip.Visible = false;
 							KStrip.Enabled = false;
@@ -536,7 +536,7 @@ namespace LanriTix
 
 		private void RegisterForm(object sender, EventArgs e)
 		{
-			new ActivationHost.ActivationForm(ValdaLor.EasyLock.ActivationType.Extension, vnuinEIdECMjmCkRJX.LicenseState.Guard, Data.Database.LocalConnection).ShowDialog();
+			new ActivationHost.ActivationForm(ValdaLor.EasyLock.ActivationType.Extension, vnuinEIdECMjmCkRJX.Program.Guard, Data.Database.LocalConnection).ShowDialog();
 
 		}
 

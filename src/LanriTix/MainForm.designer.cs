@@ -264,7 +264,7 @@ namespace LanriTix
             this.bankButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.bankButton.Name = "bankButton";
             this.bankButton.Size = new System.Drawing.Size(62, 66);
-            this.bankButton.Tag = "1.2";
+            this.bankButton.Tag = "1.3";
             this.bankButton.Text = "حساب بانکی";
             this.bankButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.bankButton.Click += new System.EventHandler(this.BankForm);
@@ -276,7 +276,7 @@ namespace LanriTix
             this.buyCheckButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buyCheckButton.Name = "buyCheckButton";
             this.buyCheckButton.Size = new System.Drawing.Size(76, 66);
-            this.buyCheckButton.Tag = "1.3";
+            this.buyCheckButton.Tag = "2.1";
             this.buyCheckButton.Text = "چک دریافتی";
             this.buyCheckButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.buyCheckButton.ToolTipText = "ثبت چک دریافتی";
@@ -289,7 +289,7 @@ namespace LanriTix
             this.sellCheckButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.sellCheckButton.Name = "sellCheckButton";
             this.sellCheckButton.Size = new System.Drawing.Size(73, 66);
-            this.sellCheckButton.Tag = "1.4";
+            this.sellCheckButton.Tag = "2.2";
             this.sellCheckButton.Text = "چک پرداختی";
             this.sellCheckButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.sellCheckButton.ToolTipText = "ثبت چک پرداختی";
@@ -302,7 +302,7 @@ namespace LanriTix
             this.printCheckButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.printCheckButton.Name = "printCheckButton";
             this.printCheckButton.Size = new System.Drawing.Size(57, 66);
-            this.printCheckButton.Tag = "1.5";
+            this.printCheckButton.Tag = "3.1";
             this.printCheckButton.Text = "چاپ چک";
             this.printCheckButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.printCheckButton.ToolTipText = "چاپ چک پرداختی";
@@ -315,11 +315,11 @@ namespace LanriTix
             this.buyCheckReportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buyCheckReportButton.Name = "buyCheckReportButton";
             this.buyCheckReportButton.Size = new System.Drawing.Size(113, 66);
-            this.buyCheckReportButton.Tag = "1.9";
+            this.buyCheckReportButton.Tag = "5.3";
             this.buyCheckReportButton.Text = "گردش چک دریافتی";
             this.buyCheckReportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.buyCheckReportButton.ToolTipText = "گردش چک دریافتی";
-            this.buyCheckReportButton.Click += new System.EventHandler(this.BuyCheckReportForm);
+            this.buyCheckReportButton.Click += new System.EventHandler(this.BuyCheckReportWindow);
             // 
             // sellCheckReportButton
             // 
@@ -328,11 +328,11 @@ namespace LanriTix
             this.sellCheckReportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.sellCheckReportButton.Name = "sellCheckReportButton";
             this.sellCheckReportButton.Size = new System.Drawing.Size(110, 66);
-            this.sellCheckReportButton.Tag = "1.10";
+            this.sellCheckReportButton.Tag = "5.4";
             this.sellCheckReportButton.Text = "گردش چک انتقالی";
             this.sellCheckReportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.sellCheckReportButton.ToolTipText = "گردش چک انتقالی";
-            this.sellCheckReportButton.Click += new System.EventHandler(this.SellCheckReportForm);
+            this.sellCheckReportButton.Click += new System.EventHandler(this.SellCheckReportWindow);
             // 
             // financialReportButton
             // 
@@ -341,7 +341,7 @@ namespace LanriTix
             this.financialReportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.financialReportButton.Name = "financialReportButton";
             this.financialReportButton.Size = new System.Drawing.Size(95, 66);
-            this.financialReportButton.Tag = "1.11";
+            this.financialReportButton.Tag = "5.6";
             this.financialReportButton.Text = "خروجی مالی";
             this.financialReportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.financialReportButton.ToolTipText = "گزارشات خروجی مالی";
@@ -354,7 +354,7 @@ namespace LanriTix
             this.backupButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.backupButton.Name = "backupButton";
             this.backupButton.Size = new System.Drawing.Size(76, 66);
-            this.backupButton.Tag = "1.1.8";
+            this.backupButton.Tag = "7.1";
             this.backupButton.Text = "پشتیبان گیری";
             this.backupButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.backupButton.Click += new System.EventHandler(this.BackupForm);
@@ -366,7 +366,7 @@ namespace LanriTix
             this.registerButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.registerButton.Name = "registerButton";
             this.registerButton.Size = new System.Drawing.Size(86, 66);
-            this.registerButton.Tag = "1.1";
+            this.registerButton.Tag = "";
             this.registerButton.Text = "محافظ صفحه";
             this.registerButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.registerButton.Click += new System.EventHandler(this.RegisterForm);
@@ -573,7 +573,7 @@ namespace LanriTix
             this.bankReportMenuItem.Name = "bankReportMenuItem";
             this.bankReportMenuItem.Size = new System.Drawing.Size(222, 22);
             this.bankReportMenuItem.Text = "گردش حساب های بانکی";
-            this.bankReportMenuItem.Click += new System.EventHandler(this.BankReport);
+            this.bankReportMenuItem.Click += new System.EventHandler(this.BankReportForm);
             // 
             // buyCheckReportMenuItem
             // 
@@ -581,7 +581,7 @@ namespace LanriTix
             this.buyCheckReportMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F6;
             this.buyCheckReportMenuItem.Size = new System.Drawing.Size(222, 22);
             this.buyCheckReportMenuItem.Text = "گردش چک دریافتی";
-            this.buyCheckReportMenuItem.Click += new System.EventHandler(this.BuyCheckReportForm);
+            this.buyCheckReportMenuItem.Click += new System.EventHandler(this.BuyCheckReportWindow);
             // 
             // sellCheckReportMenuItem
             // 
@@ -589,7 +589,7 @@ namespace LanriTix
             this.sellCheckReportMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F7;
             this.sellCheckReportMenuItem.Size = new System.Drawing.Size(222, 22);
             this.sellCheckReportMenuItem.Text = "گردش چک پرداختی";
-            this.sellCheckReportMenuItem.Click += new System.EventHandler(this.SellCheckReportForm);
+            this.sellCheckReportMenuItem.Click += new System.EventHandler(this.SellCheckReportWindow);
             // 
             // transferReportMenuItem
             // 
@@ -906,7 +906,7 @@ namespace LanriTix
             this.ctxAccountsMenuItem.Image = global::LanriTix.Properties.Resources.GetBitmap017();
             this.ctxAccountsMenuItem.Name = "ctxAccountsMenuItem";
             this.ctxAccountsMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxAccountsMenuItem.Tag = "1.2";
+            this.ctxAccountsMenuItem.Tag = "1.3";
             this.ctxAccountsMenuItem.Text = "مدیریت حساب ها";
             this.ctxAccountsMenuItem.Click += new System.EventHandler(this.BankForm);
             // 
@@ -915,7 +915,7 @@ namespace LanriTix
             this.ctxBuyChecksMenuItem.Name = "ctxBuyChecksMenuItem";
             this.ctxBuyChecksMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.ctxBuyChecksMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxBuyChecksMenuItem.Tag = "1.3";
+            this.ctxBuyChecksMenuItem.Tag = "2.1";
             this.ctxBuyChecksMenuItem.Text = "چک های دریافتی";
             this.ctxBuyChecksMenuItem.Click += new System.EventHandler(this.BuyCheckListForm);
             // 
@@ -924,7 +924,7 @@ namespace LanriTix
             this.ctxSellChecksMenuItem.Name = "ctxSellChecksMenuItem";
             this.ctxSellChecksMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.ctxSellChecksMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxSellChecksMenuItem.Tag = "1.4";
+            this.ctxSellChecksMenuItem.Tag = "2.2";
             this.ctxSellChecksMenuItem.Text = "چک های پرداختی";
             this.ctxSellChecksMenuItem.Click += new System.EventHandler(this.SellCheckListForm);
             // 
@@ -933,7 +933,7 @@ namespace LanriTix
             this.ctxPrintCheckMenuItem.Image = global::LanriTix.Properties.Resources.GetBitmap020();
             this.ctxPrintCheckMenuItem.Name = "ctxPrintCheckMenuItem";
             this.ctxPrintCheckMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxPrintCheckMenuItem.Tag = "1.5";
+            this.ctxPrintCheckMenuItem.Tag = "3.1";
             this.ctxPrintCheckMenuItem.Text = "چاپ چک";
             this.ctxPrintCheckMenuItem.Click += new System.EventHandler(this.PrintMonth);
             // 
@@ -943,25 +943,25 @@ namespace LanriTix
             this.ctxBuyCheckReportMenuItem.Name = "ctxBuyCheckReportMenuItem";
             this.ctxBuyCheckReportMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F6;
             this.ctxBuyCheckReportMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxBuyCheckReportMenuItem.Tag = "1.9";
+            this.ctxBuyCheckReportMenuItem.Tag = "5.3";
             this.ctxBuyCheckReportMenuItem.Text = "گردش چک دریافتی";
-            this.ctxBuyCheckReportMenuItem.Click += new System.EventHandler(this.BuyCheckReportForm);
+            this.ctxBuyCheckReportMenuItem.Click += new System.EventHandler(this.BuyCheckReportWindow);
             // 
             // ctxSellCheckReportMenuItem
             // 
             this.ctxSellCheckReportMenuItem.Name = "ctxSellCheckReportMenuItem";
             this.ctxSellCheckReportMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F7;
             this.ctxSellCheckReportMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxSellCheckReportMenuItem.Tag = "1.10";
+            this.ctxSellCheckReportMenuItem.Tag = "5.4";
             this.ctxSellCheckReportMenuItem.Text = "گردش چک پرداختی";
-            this.ctxSellCheckReportMenuItem.Click += new System.EventHandler(this.SellCheckReportForm);
+            this.ctxSellCheckReportMenuItem.Click += new System.EventHandler(this.SellCheckReportWindow);
             // 
             // ctxFinancialReportMenuItem
             // 
             this.ctxFinancialReportMenuItem.Name = "ctxFinancialReportMenuItem";
             this.ctxFinancialReportMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F8;
             this.ctxFinancialReportMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxFinancialReportMenuItem.Tag = "1.11";
+            this.ctxFinancialReportMenuItem.Tag = "5.6";
             this.ctxFinancialReportMenuItem.Text = "خروجی مالی";
             this.ctxFinancialReportMenuItem.Click += new System.EventHandler(this.TransferReport);
             // 
@@ -970,7 +970,7 @@ namespace LanriTix
             this.ctxBackupMenuItem.Image = global::LanriTix.Properties.Resources.GetBitmap031();
             this.ctxBackupMenuItem.Name = "ctxBackupMenuItem";
             this.ctxBackupMenuItem.Size = new System.Drawing.Size(222, 22);
-            this.ctxBackupMenuItem.Tag = "1.1.8";
+            this.ctxBackupMenuItem.Tag = "7.1";
             this.ctxBackupMenuItem.Text = "پشتیبان گیری";
             this.ctxBackupMenuItem.Click += new System.EventHandler(this.BackupForm);
             // 

@@ -12,7 +12,7 @@ namespace Security
 	internal class LicenseGuard
 	{
 		public string ProductAddress;
-		public DateTime ExpirationDate = DateTime.MinValue;
+		public DateTime ExpirationDate = DateTime.Today;
 		public bool IsRegistered = false;
 
 		public LicenseGuard(string productAddress)
