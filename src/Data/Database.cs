@@ -35,6 +35,14 @@ namespace Data
 		public static bool UseRemoteServer = false;
 		public static string ServerPath = "";
 
+		/// <summary>
+		/// Declared so that the connections above are built when Database is first used, after
+		/// Program's static constructor has set the data file's path, and not earlier.
+		/// </summary>
+		static Database()
+		{
+		}
+
 		public static DBField FindFieldBySubId(int subId, DBField[] fields)
 		{
 			return fields.FirstOrDefault(x => x.SubID == subId);
