@@ -236,6 +236,7 @@ namespace ValdaLor.Classes
             if (edit == false)
             {
                 fields.Add(new DBQueryField(@"DateAndTime", DateTime.Now, DBDataType.DateTime));
+                fields.Add(new DBQueryField(@"UserName", Classes.User.CurrentUser.UserName, DBDataType.String));
             }
 
             return fields;
