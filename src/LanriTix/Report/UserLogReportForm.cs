@@ -178,8 +178,6 @@ namespace LanriTix.Report
             // when the saved paper size was neither A4 nor A5.
             Boolean isMirror = cmbPaperSize.SelectedIndex != 1;
             String reportLog = StringCore.LogReports;
-            // The title is formatted before toDate is moved forward, so it still shows the chosen
-            // day.
             if (txtFromDate.Value != null)
             {
                 reportLog += StringCore.FromDate + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(txtFromDate.Value.Value));
@@ -187,9 +185,6 @@ namespace LanriTix.Report
             if (txtToDate.Value != null)
             {
                 reportLog += StringCore.ToDate + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(txtToDate.Value.Value));
-                // Only the value passed to the query moves one day later; for example, a to-date
-                // of the 10th is sent as the 11th.
-                toDate = toDate.Value.AddDays(1);
             }
 
             int? userID;
@@ -399,7 +394,7 @@ namespace LanriTix.Report
         {
             for (int i = 0; i < lstColumn.Items.Count; i++)
             {
-                lstColumn.SetItemChecked(i, true);
+                lstColumn.SetItemChecked(i, !lstColumn.GetItemChecked(i));
             }
         }
 
@@ -833,8 +828,8 @@ namespace LanriTix.Report
             StringCore.DateRange3,
             StringCore.DateRange4,
             StringCore.DateRange5,
-            StringCore.FromDateTitle,
-            StringCore.ToDateTitle,
+            StringCore.DateRange6,
+            StringCore.DateRange7,
             StringCore.DateRange8});
             this.cmbDDates.Name = "cmbDDates";
             this.cmbDDates.Size = new Size(80, 22);

@@ -24,4 +24,14 @@ namespace ValdaLor.Code
 
 		public string SubName;
 	}
+
+	/// <summary>
+	/// The values of the DisplayInfo settings PaperSize and DateLanguage.
+	/// </summary>
+	public static class GeneralEnums
+	{
+		public enum PaperSize { A4 = 1, A5 = 2 }
+
+		public enum DateLanguage { English = 1 }
+	}
 }
