@@ -38,6 +38,12 @@ namespace ValdaLor
             };
         }
 
+        /// <summary>The box keeps the size its window gives it, also on a tool strip.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return Size;
+        }
+
         public DateTime? Value
         {
             get { return current; }
@@ -116,6 +122,7 @@ namespace ValdaLor
     {
         public ToolStripEasyDateTime() : base(new EasyDateTime())
         {
+            Size = new Size(100, 21);
         }
 
         private EasyDateTime Date { get { return (EasyDateTime)Control; } }
