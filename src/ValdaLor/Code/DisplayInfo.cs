@@ -414,7 +414,8 @@ namespace ValdaLor.Code
         }
         /// <summary>
         /// Unlike SaveValues, this neither reloads nor updates ShowValues. ShowValues keeps its old
-        /// contents until the next Read.
+        /// contents until the next Read. Besides Config32 it writes the rows of the currency,
+        /// background, software font and search count, which Read takes from rows of their own.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]public void Save()
         {
@@ -427,8 +428,20 @@ namespace ValdaLor.Code
             // past index 90 is overwritten with 0.
             for (int i = 0; i < 50; i++) strValues = strValues + "#0";
             Database.ExecuteCommand("update [tblConfig] set [Value]='" + strValues + "' where [Name]='Config32'");
+            SaveRow("Currency", Currency);
+            SaveRow("Background", BackgroundIndex + "#" + BackgroundColor.R + "#" + BackgroundColor.G + "#" + BackgroundColor.B + "#" + BackgroundLayoutIndex);
+            SaveRow("SoftwareFont", SoftwareFontIndex.ToString());
+            SaveRow("SearchCount", SearchCount.ToString());
+            CurrencyLabel.Currency = Currency;
             Database.MainConnection.Close();
 
+        }
+        private void SaveRow(string name, string value)
+        {
+            OleDbCommand cmd = new OleDbCommand("update [tblConfig] set [Value]=? where [Name]=?", Database.MainConnection);
+            cmd.Parameters.AddWithValue("@Value", value);
+            cmd.Parameters.AddWithValue("@Name", name);
+            cmd.ExecuteNonQuery();
         }
         #endregion
     }
