@@ -1,0 +1,76 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AppState;
+using LanriTix;
+using ValdaLor.Code;
+using ValdaLor.SettingsUC;
+using Xunit;
+
+namespace ProgramTests
+{
+	public class SettingsTests : ProgramTest
+	{
+		[Fact]
+		public void FontToolbarAndBackgroundHoldAfterRestart()
+		{
+			TestDb.LoggedIn();
+			// The fonts folder beside the program is empty here, so the second font comes from the system.
+			if (Utils.SoftwareFonts.Families.Length == 0)
+				Utils.SoftwareFonts.AddFontFile(Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).First());
+			MainSettingsForm f = new MainSettingsForm(0);
+			f.Show();
+			Ui.Get<ComboBox>(f, "cmbFont").SelectedIndex = 1;
+			Ui.Get<ComboBox>(f, "cmbMainToolbar").SelectedIndex = 0;
+			Ui.Get<Button>(f, "btnBackColor").BackColor = Color.FromArgb(10, 20, 30);
+			Ui.Get<NumericUpDown>(f, "numSearchCount").Value = 50;
+			Ui.Click(f, "btnSave");
+			f.Dispose();
+
+			Utils.InitValues();
+			Assert.Equal(1, Utils.DisplayData.SoftwareFontIndex);
+			Assert.Equal(Utils.SoftwareFonts.Families[0].Name, Utils.DisplayData.SoftwareFont.Name);
+			Assert.Equal(1, Utils.DisplayData.MainToolbarImageSize);
+			Assert.Equal(Color.FromArgb(10, 20, 30), Utils.DisplayData.BackgroundColor);
+			Assert.Equal(50, Utils.DisplayData.SearchCount);
+			Assert.Equal(2, Utils.DisplayData.ToolbarImageSize);
+		}
+
+		[Fact]
+		public void DeletingChequesEmptiesThemAndNothingElse()
+		{
+			TestDb.LoggedIn();
+			foreach (string table in new[] { "BuyCheck", "Related_Buy_Checks", "CheckFaktor", "BankDoc", "tblPersons", "FinancialCompanies", "Logs" })
+				TestDb.Exec("INSERT INTO " + table + " DEFAULT VALUES");
+			TestDb.Exec("INSERT INTO DueCheckTable (TotalDue) VALUES (1)");
+			MainSettingsForm f = new MainSettingsForm(7);
+			f.Show();
+			Assert.Equal("pageDelete", Ui.Get<TabControl>(f, "tabControl").SelectedTab.Name);
+			CheckedListBox kinds = Ui.Get<CheckedListBox>(f, "clbDelete");
+			kinds.SetItemChecked(0, true);
+			kinds.SetItemChecked(1, true);
+			Ui.Messages(() => Ui.Click(f, "btnDelete"), false);
+			Assert.Equal(1, TestDb.Scalar("SELECT Count(*) FROM BuyCheck"));
+			Ui.Messages(() => Ui.Click(f, "btnDelete"));
+			f.Dispose();
+
+			foreach (string table in new[] { "BuyCheck", "Related_Buy_Checks", "CheckFaktor", "DueCheckTable" })
+				Assert.Equal(0, TestDb.Scalar("SELECT Count(*) FROM " + table));
+			foreach (string table in new[] { "BankDoc", "tblPersons", "FinancialCompanies", "Logs" })
+				Assert.Equal(1, TestDb.Scalar("SELECT Count(*) FROM " + table));
+		}
+
+		[Fact]
+		public void SettingsWindowHasTheSmsPatternsPage()
+		{
+			TestDb.LoggedIn();
+			MainSettingsForm f = new MainSettingsForm(0);
+			f.Show();
+			TabPage page = Ui.Get<TabControl>(f, "tabControl").TabPages["pageSMS"];
+			Assert.Equal(Lang.SMSPatterns, page.Text);
+			Assert.Equal(AppSettings.Patterns.Length, page.Controls.OfType<PatternSettings>().Single().Controls.OfType<ListView>().Single().Items.Count);
+			f.Dispose();
+		}
+	}
+}
