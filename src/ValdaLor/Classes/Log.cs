@@ -67,6 +67,7 @@ namespace ValdaLor.Classes
             // New entries are attributed to the logged-in user, so CurrentUser has to be set
             // first.
             UserID = Classes.User.CurrentUser.ID;
+            UserName = Classes.User.CurrentUser.UserName;
         }
 
         /// <summary>
@@ -231,6 +232,7 @@ namespace ValdaLor.Classes
             fields.Add(new DBQueryField(@"Type", log.Type, DBDataType.Integer));
             fields.Add(new DBQueryField(@"Desc", log.Desc, DBDataType.String));
             fields.Add(new DBQueryField(@"UserID", log.UserID, DBDataType.Integer));
+            fields.Add(new DBQueryField(@"UserName", log.UserName, DBDataType.String));
             // The timestamp is written only on insert and always as the current time. Edits keep
             // the stored value, and the DateAndTime property is never written.
             if (edit == false)

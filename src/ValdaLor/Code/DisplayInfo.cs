@@ -189,7 +189,7 @@ namespace ValdaLor.Code
             char[] SepRow = { '#' };
             char[] SepCol = { ' ' };
             Utils.OpenConnection();
-            OleDbDataReader DMReader = new OleDbCommand("select [Value] from [tblConfig]", Database.MainConnection).ExecuteReader();
+            OleDbDataReader DMReader = new OleDbCommand("select [Value], [Value2] from [tblConfig]", Database.MainConnection).ExecuteReader();
             #region Values
 
             // Rows are read in this order: name, tel, address, fonts, backup, rounding, currency,
