@@ -40,12 +40,13 @@ namespace LanriTix.Backup
 
 			ValdaLor.Code.Utils.OpenConnection();
 
-			OleDbDataReader dr = new OleDbCommand("Select ModuleSetting from Version", 
+			OleDbDataReader dr = new OleDbCommand("Select [Value] from [tblConfig] where [Name]='Backup'", 
 				Data.Database.MainConnection).ExecuteReader();
 			dr.Read();
 			char[] seprsetr = {'#'};
-			// ModuleSetting holds "enabled#dayIndex#path", the order btnSaveExit_Click writes.
-			string[] strLine = dr["ModuleSetting"].ToString().Split(seprsetr);
+			// The Backup row holds "enabled#dayIndex#path", the order btnSaveExit_Click writes and
+			// DisplayInfo.Read loads at start.
+			string[] strLine = dr["Value"].ToString().Split(seprsetr);
 			dr.Close();
 			Data.Database.MainConnection.Close();
 			// Setting Checked raises CheckedChanged, which enables the day list and path controls;
@@ -86,7 +87,7 @@ namespace LanriTix.Backup
 					strLine += txtPath.Text;
 					ValdaLor.Code.Utils.OpenConnection();
 					// Doubling single quotes keeps the path inside the SQL string literal.
-					Data.Database.ExecuteCommand("Update Version Set ModuleSetting='" + strLine.Replace("'", "''") + "'");
+					Data.Database.ExecuteCommand("Update [tblConfig] Set [Value]='" + strLine.Replace("'", "''") + "' where [Name]='Backup'");
 					Data.Database.MainConnection.Close();
 
 					// Running options change only after the database write succeeds; on failure
