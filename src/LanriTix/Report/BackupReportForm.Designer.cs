@@ -118,8 +118,8 @@ namespace LanriTix.Report
             this.cmbPaperSize.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.cmbPaperSize.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbPaperSize.Items.AddRange(new object[] {
-            "",
-            ""});
+            "A5 افقی",
+            "A4 عمودی"});
             this.cmbPaperSize.Name = "cmbPaperSize";
             this.cmbPaperSize.Size = new System.Drawing.Size(75, 25);
             // 
@@ -129,7 +129,7 @@ namespace LanriTix.Report
             this.btnViewReport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnViewReport.Name = "btnViewReport";
             this.btnViewReport.Size = new System.Drawing.Size(60, 22);
-            this.btnViewReport.Text = "";
+            this.btnViewReport.Text = "نمایش گزارش";
             this.btnViewReport.ToolTipText = "";
             this.btnViewReport.Click += new System.EventHandler(this.ViewReport_Click);
             // 
@@ -192,11 +192,11 @@ namespace LanriTix.Report
             this.clbColumns.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbColumns.FormattingEnabled = true;
             this.clbColumns.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "ردیف",
+            "تاریخ و زمان",
+            "نام گزارش",
+            "نام کاربر",
+            "شرح عملیات"});
             this.clbColumns.Location = new System.Drawing.Point(0, 120);
             this.clbColumns.Name = "clbColumns";
             this.clbColumns.Size = new System.Drawing.Size(200, 219);
@@ -222,7 +222,7 @@ namespace LanriTix.Report
             this.lblHiddenColumn.Name = "lblHiddenColumn";
             this.lblHiddenColumn.Size = new System.Drawing.Size(52, 13);
             this.lblHiddenColumn.TabIndex = 19;
-            this.lblHiddenColumn.Text = "";
+            this.lblHiddenColumn.Text = "مرتب سازی";
             // 
             // cmbHiddenColumn
             // 
@@ -243,7 +243,7 @@ namespace LanriTix.Report
             this.lblReportType.Name = "lblReportType";
             this.lblReportType.Size = new System.Drawing.Size(66, 13);
             this.lblReportType.TabIndex = 17;
-            this.lblReportType.Text = "";
+            this.lblReportType.Text = "ترتیب";
             // 
             // cmbReportType
             // 
@@ -252,8 +252,8 @@ namespace LanriTix.Report
             this.cmbReportType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbReportType.FormattingEnabled = true;
             this.cmbReportType.Items.AddRange(new object[] {
-            "",
-            ""});
+            "صعودی",
+            "نزولی"});
             this.cmbReportType.Location = new System.Drawing.Point(1, 0);
             this.cmbReportType.Name = "cmbReportType";
             this.cmbReportType.Size = new System.Drawing.Size(105, 21);
@@ -360,7 +360,7 @@ namespace LanriTix.Report
             // 
             this.lblUser.Name = "lblUser";
             this.lblUser.Size = new System.Drawing.Size(51, 22);
-            this.lblUser.Text = "";
+            this.lblUser.Text = "کاربر :";
             // 
             // cmbPurchaseOrder
             // 
@@ -377,7 +377,7 @@ namespace LanriTix.Report
             // 
             this.lblDateFrom.Name = "lblDateFrom";
             this.lblDateFrom.Size = new System.Drawing.Size(44, 22);
-            this.lblDateFrom.Text = "";
+            this.lblDateFrom.Text = "از تاریخ :";
             // 
             // tedDateFrom
             // 
@@ -396,7 +396,7 @@ namespace LanriTix.Report
             // 
             this.lblDateTo.Name = "lblDateTo";
             this.lblDateTo.Size = new System.Drawing.Size(44, 22);
-            this.lblDateTo.Text = "";
+            this.lblDateTo.Text = "تا تاریخ :";
             // 
             // tedDateTo
             // 
@@ -415,7 +415,7 @@ namespace LanriTix.Report
             // 
             this.lblRangeDate.Name = "lblRangeDate";
             this.lblRangeDate.Size = new System.Drawing.Size(61, 22);
-            this.lblRangeDate.Text = "";
+            this.lblRangeDate.Text = "بازه :";
             // 
             // cmbRangeDate
             // 
@@ -425,14 +425,14 @@ namespace LanriTix.Report
             this.cmbRangeDate.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.cmbRangeDate.Font = new System.Drawing.Font("", 9F);
             this.cmbRangeDate.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "دلخواه",
+            "امروز",
+            "این هفته",
+            "این ماه",
+            "امسال",
+            "هفته گذشته",
+            "ماه گذشته",
+            "همه"});
             this.cmbRangeDate.Name = "cmbRangeDate";
             this.cmbRangeDate.Size = new System.Drawing.Size(80, 22);
             this.cmbRangeDate.SelectedIndexChanged += new System.EventHandler(this.cmbRangeDate_SelectedIndexChanged);

@@ -1,6 +1,7 @@
 /*
- * Builds a log report. TableReport reads the filter controls and fetches Log rows for the chosen
- * table, mode, date span and user. It keeps only the checked columns of each row and renders them
+ * Builds the backup report from the log. TableReport reads the filter controls and fetches the
+ * log's backup entries for the chosen sort, order, date span and user. It keeps only the checked
+ * columns of each row and renders them
  * as an HTML table in the embedded browser. The header list and row arrays it builds stay in
  * fields so the Excel export can reuse them, while printing and PDF export work from the browser's
  * rendered document. The Load handler must run first, because it fills the user and table pickers
@@ -16,7 +17,6 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using LanriTix.Classes;
 
 namespace LanriTix.Report
 {
@@ -39,10 +39,10 @@ namespace LanriTix.Report
         {
             InitializeComponent();
             userList = new List<User>();
-            // Order matters here. TableReport indexes this array with cmbHiddenColumn's selected
-            // index, and Load fills that combo with the clbColumns entries after the first. Both
-            // therefore hold four entries aligned by position.
-            TableNames = new string[] { "BackupWindowsLogTable", "BackupMsSQLLogTable", "BackupMySqlLogTable", "BackupOracleLogTable" };
+            // Order matters here. TableReport indexes these sort keys (the log's columns) with
+            // cmbHiddenColumn's selected index, and Load fills that combo with the clbColumns
+            // entries after the first. Both therefore hold four entries aligned by position.
+            TableNames = Array.ConvertAll(Log.SortItems, item => item.DBName);
             ControlTools.SetFormFont(this);
             Utils.EditCheckedListCurrency(ref clbColumns);
             ulnkChangeColumns.Font = ControlTools.GetSoftwareFont();
@@ -142,9 +142,6 @@ namespace LanriTix.Report
             if (tedDateTo.Value != null)
             {
                 descriptionLongText += " تا " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(tedDateTo.Value.Value));
-                // Only the end bound moves. Choosing 10 March as the To date passes 11 March 00:00
-                // to the query, while the From value goes through unchanged.
-                accEnd = accEnd.Value.AddDays(1);
             }
             int? uid = null;
 
@@ -154,8 +151,9 @@ namespace LanriTix.Report
                 uid = userList[cmbPurchaseOrder.SelectedIndex - 1].ID;
             }
 
-            // The second argument is true only when the first report type is selected.
-            List<Log> List = Log.GetList(TableNames[cmbHiddenColumn.SelectedIndex], cmbReportType.SelectedIndex == 0, accStart, accEnd, uid);
+            // The second argument is true only when the first report type is selected. Only the
+            // entries of backups and database care are listed.
+            List<Log> List = Log.GetList(TableNames[cmbHiddenColumn.SelectedIndex], cmbReportType.SelectedIndex == 0, accStart, accEnd, uid).FindAll(l => l.Type == Utils.BackupLogType);
 
             foreach (var item in clbColumns.CheckedItems)
             {
