@@ -94,7 +94,8 @@ namespace AppState
             CompanyName     = "https://www.vendor.example/DownLoad/Check/NarenjBackup.zip";
             IsCheckEnabled      = true;
             ContactEmail        = "https://www.vendor.example/download/check/setup.rar"; 
-            ConfigFilePath       = "https://www.vendor.example/download/check/version.txt"; 
+            // The update version file, at the address the program's settings give.
+            ConfigFilePath       = LanriTix.Properties.Settings.Default.UpdateVersionFile; 
             LogFilePath      = "https://www.vendor.example/download/check/update.ini"; 
             BackupPath      = "https://www.vendor.example/download/check/licence.ini"; 
 

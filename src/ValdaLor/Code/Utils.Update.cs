@@ -1,12 +1,31 @@
 using System;
+using System.Reflection;
+using LanriTix.About;
+using Me4bHOKhqe53wMCQoX;
 
 namespace ValdaLor.Code
 {
 	public static partial class Utils
 	{
-		// PLACEHOLDER: written for real by the update issue.
-		public static void CheckUpdates() { throw new NotImplementedException(); }
+		/// <summary>
+		/// At start, with automatic updating on (DisplayData.AutoUpdate 2): reads the version file
+		/// and opens the update window, which offers the update, only when a newer version is there.
+		/// </summary>
+		public static void CheckUpdates()
+		{
+			if (DisplayData.AutoUpdate != 2)
+				return;
+			DownloadedVersionInfo info = UpdateChecker.ReadVersion();
+			if (!info.Error && Assembly.GetExecutingAssembly().GetName().Version.CompareTo(info.LatestVersion) < 0)
+				new UpdateForm(true).ShowDialog();
+		}
 
-		public static void CheckUpdatesNet() { throw new NotImplementedException(); }
+		/// <summary>
+		/// Opens the update window, which checks for the update at once.
+		/// </summary>
+		public static void CheckUpdatesNet()
+		{
+			new UpdateForm(true).ShowDialog();
+		}
 	}
 }
