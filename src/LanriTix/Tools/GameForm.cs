@@ -68,6 +68,8 @@ namespace LanriTix.Tools
 			this.numGuess.Minimum = 1;
 			this.numGuess.Name = "numGuess";
 			this.numGuess.Size = new Size(80, 20);
+			// Mono hides the number of a right-to-left NumericUpDown.
+			this.numGuess.RightToLeft = RightToLeft.No;
 			this.btnGuess.Location = new Point(100, 38);
 			this.btnGuess.Name = "btnGuess";
 			this.btnGuess.Size = new Size(75, 28);
