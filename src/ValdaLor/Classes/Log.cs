@@ -79,9 +79,10 @@ namespace ValdaLor.Classes
         {
             ID = id;
             Name = name;
-            // Convert overwrites UserID from the row, so the current user's ID only sticks for
-            // entries built in code.
+            // Convert overwrites UserID and UserName from the row, so the current user's only
+            // stick for entries built in code.
             UserID = Classes.User.CurrentUser.ID;
+            UserName = Classes.User.CurrentUser.UserName;
         }
 
         /// <summary>
@@ -238,7 +239,6 @@ namespace ValdaLor.Classes
             if (edit == false)
             {
                 fields.Add(new DBQueryField(@"DateAndTime", DateTime.Now, DBDataType.DateTime));
-                fields.Add(new DBQueryField(@"UserName", Classes.User.CurrentUser.UserName, DBDataType.String));
             }
 
             return fields;
