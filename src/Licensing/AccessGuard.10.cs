@@ -289,13 +289,13 @@ namespace Licensing
         }
 
         /// <summary>
-        /// Fills the template of SMS section 38 from the row for id and sends it. Returns without
-        /// sending when that section is missing or AutoSend is off.
+        /// Fills the template of SMS section 41 (received cheques: the payer is told what they still
+        /// owe) from the row for id and sends it. Returns without sending when AutoSend is off.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SendAutoSms(int id)
         {
-            ValdaLor.Code.SMSSection section = Array.Find<ValdaLor.Code.SMSSection>(AppState.AppSettings.SmsSections, item => item.ID == 38);
+            ValdaLor.Code.SMSSection section = Array.Find<ValdaLor.Code.SMSSection>(AppState.AppSettings.SmsSections, item => item.ID == 41);
             if (section == null || !section.AutoSend)
             {
                 return;

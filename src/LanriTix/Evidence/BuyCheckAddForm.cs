@@ -302,12 +302,12 @@ namespace LanriTix.Evidence
 			if(!ValdaLor.Code.SMS.Enable){return;}
 			string N="";
 			string ret="";
-			// A section with ID 1 must exist in SmsSections; otherwise Find returns null.
-			if(Array.Find(AppSettings.SmsSections,delegate(SMSSection c){return c.ID==1;}).AutoSend)
+			// The receipt goes with the received cheque, so it uses that section (41).
+			if(Array.Find(AppSettings.SmsSections,delegate(SMSSection c){return c.ID==41;}).AutoSend)
 			{
 				string[] vars={StringLookup.RbmHx0PjplI(159010),StringLookup.RbmHx0PjplI(159034),StringLookup.RbmHx0PjplI(159090),StringLookup.RbmHx0PjplI(555004),StringLookup.RbmHx0PjplI(555022),StringLookup.RbmHx0PjplI(555042),StringLookup.RbmHx0PjplI(541250),StringLookup.RbmHx0PjplI(175218)};
 				N=StringLookup.RbmHx0PjplI(555060)+num.ToString();ret="";
-				SMS.SendAutoSectionSMS(1,N,vars,out ret);
+				SMS.SendAutoSectionSMS(41,N,vars,out ret);
 			}
 		}
 		
@@ -317,7 +317,6 @@ namespace LanriTix.Evidence
 			string N="";
 			string ret="";
 			
-			// A section with ID 41 must exist in SmsSections; otherwise Find returns null.
 			if(Array.Find(AppSettings.SmsSections,delegate(SMSSection c){return c.ID==41;}).AutoSend)
 			{
 				string[] vars={StringLookup.RbmHx0PjplI(159010),StringLookup.RbmHx0PjplI(159034),StringLookup.RbmHx0PjplI(159090),StringLookup.RbmHx0PjplI(417788),StringLookup.RbmHx0PjplI(470842),StringLookup.RbmHx0PjplI(417812),StringLookup.RbmHx0PjplI(112338),StringLookup.RbmHx0PjplI(471230),StringLookup.RbmHx0PjplI(471208),StringLookup.RbmHx0PjplI(541250)};

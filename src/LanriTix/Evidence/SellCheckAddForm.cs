@@ -389,22 +389,22 @@ namespace LanriTix.Evidence
             return index;
         }
         /// <summary>
-        /// Does nothing when SMS is off, or when section 2 in AppSettings.SmsSections is not set to
-        /// AutoSend. Otherwise the process code is "CheckDue" plus the due number, so due 7 gives
-        /// "CheckDue7". The returned Error text is not used.
+        /// Does nothing when SMS is off, or when the paid-cheque section 42 in AppSettings.SmsSections
+        /// is not set to AutoSend. Otherwise the process code is "CheckDue" plus the due number, so
+        /// due 7 gives "CheckDue7". The returned Error text is not used.
         /// </summary>
         private void SendDueSMS(int SaveNo)
         {
             if (!ValdaLor.Code.SMS.Enable)
                 return;
             string ProcCode = "", Error = "";
-            if (Array.Find<ValdaLor.Code.SMSSection>(AppInfo.AppSettings.SmsSections, c => c.ID == 2).AutoSend)
+            if (Array.Find<ValdaLor.Code.SMSSection>(AppInfo.AppSettings.SmsSections, c => c.ID == 42).AutoSend)
             {
                 ProcCode = "CheckDue" + SaveNo.ToString();
                 Error = "";
                 // These tokens are handed to SendAutoSectionSMS as the placeholders for section
-                // 2's message.
-                ValdaLor.Code.SMS.SendAutoSectionSMS(2, ProcCode, new string[] { "%CheckNo%", "%CheckDate%", "%CheckSerial%", "%CheckAccount%", "#MobileTel#", "%Account%", "%CheckNumber%", "%Title%" }, out Error);
+                // 42's message.
+                ValdaLor.Code.SMS.SendAutoSectionSMS(42, ProcCode, new string[] { "%CheckNo%", "%CheckDate%", "%CheckSerial%", "%CheckAccount%", "#MobileTel#", "%Account%", "%CheckNumber%", "%Title%" }, out Error);
             }
         }
         /// <summary>

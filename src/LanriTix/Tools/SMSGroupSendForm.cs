@@ -32,10 +32,10 @@ namespace LanriTix.Tools
         private void SMSGroupSendForm_Load(object sender, EventArgs e)
         {
             _customers = SchemaUpgrader.GetSubjects();
-            // Each item reads FirstText:FourthText and follows _customers order, which the send
-            // loop relies on.
+            // Each item reads name:mobile and follows _customers order, which the send loop relies
+            // on.
             _chklstCustomers.SetData(Array.ConvertAll(_customers.ToArray(),
-                                                      c => c.FirstText + ":" + c.FourthText));
+                                                      c => c.SecondText + ":" + c.FourthText));
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -64,12 +64,12 @@ namespace LanriTix.Tools
                     // Each checked contact gets a separate copy of the message text with its own
                     // values filled in.
                     string message = _txtSendingMessage.Text;
-                    message = message.Replace("#NAME#", _customers[i].FifthText);
-                    message = message.Replace("#LASTNAME#", _customers[i].FirstText);
-                    message = message.Replace("#COMPANY#", _customers[i].SecondText);
-                    message = message.Replace("#DATETIME#", Converters.DateFormatter.ToPersianDate(DateTime.Today));
+                    message = message.Replace("#Name#", _customers[i].SecondText);
+                    message = message.Replace("#LastName#", _customers[i].FirstText);
+                    message = message.Replace("#Company#", _customers[i].SecondText);
+                    message = message.Replace("#DateTime#", Converters.DateFormatter.ToPersianDate(DateTime.Today));
 
-                    messages.Add(new ValdaLor.Code.SMSMessage(_customers[i].ThirdText, _customers[i].FourthText, message));
+                    messages.Add(new ValdaLor.Code.SMSMessage(_customers[i].SecondText, _customers[i].FourthText, message));
                 }
             }
 
