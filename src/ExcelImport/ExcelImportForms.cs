@@ -36,7 +36,7 @@ namespace ExcelImport
             // update flag.
             ExcelData data = new ExcelData(new string[,] {
                 {
-                    StringLookup.Get(180260), StringLookup.Get(180272), StringLookup.Get(10986), StringLookup.Get(180294), StringLookup.Get(180322), StringLookup.Get(180340), StringLookup.Get(180354), StringLookup.Get(180370), StringLookup.Get(180394), StringLookup.Get(180404),
+                    StringLookup.Get(180260), StringLookup.Get(180272), StringLookup.Get(10986), StringLookup.Get(180294), StringLookup.Get(180322), StringLookup.Get(180340), StringLookup.Get(180370), StringLookup.Get(10926), StringLookup.Get(180394), StringLookup.Get(180404),
                     StringLookup.Get(10360), StringLookup.Get(10826), StringLookup.Get(10264), StringLookup.Get(10204), StringLookup.Get(180418), StringLookup.Get(180442), StringLookup.Get(180466), StringLookup.Get(180486), StringLookup.Get(10144), StringLookup.Get(180508),
                     StringLookup.Get(180526), StringLookup.Get(180538), StringLookup.Get(180570), StringLookup.Get(180610), StringLookup.Get(180648), StringLookup.Get(180680), StringLookup.Get(180698)
                 },
