@@ -46,8 +46,9 @@ CREATE TABLE tblSetting (ID INTEGER PRIMARY KEY, priPersonID INTEGER, stpName TE
 CREATE VIEW qryPerson AS SELECT * FROM tblPersons;
 CREATE VIEW qryReseller AS SELECT priPTypeID, stpName FROM tblPersonType;
 
--- Bank accounts (and the banks that cheques name).
-CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255));
+-- Bank accounts (and the banks that cheques name); OpeningBalance is what the account held
+-- before the cheques and documents that name it.
+CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255), OpeningBalance DOUBLE);
 
 -- Received cheques.
 CREATE TABLE BuyCheck (ID INTEGER PRIMARY KEY, DocNumber INTEGER, CheckNumber TEXT(50), DocDate DATETIME, ValueDate DATETIME, Amount DOUBLE, CheckFamily TEXT(50), Currency TEXT(20), Serial TEXT(50), Memo TEXT, Cross_Person INTEGER, CrossCompany INTEGER, IsFinished INTEGER, IsPayment INTEGER, CUser INTEGER);

@@ -56,7 +56,7 @@ namespace LanriTix.Report
             this.barButtonPageSetup.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonPageSetup.Name = "barButtonPageSetup";
             this.barButtonPageSetup.Size = new System.Drawing.Size(101, 22);
-            this.barButtonPageSetup.Text = "";
+            this.barButtonPageSetup.Text = "تنظیم صفحه";
             this.barButtonPageSetup.Click += new System.EventHandler(this.barButtonPageSetup_Click);
             // 
             // barButtonPrintView
@@ -65,7 +65,7 @@ namespace LanriTix.Report
             this.barButtonPrintView.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonPrintView.Name = "barButtonPrintView";
             this.barButtonPrintView.Size = new System.Drawing.Size(87, 22);
-            this.barButtonPrintView.Text = "";
+            this.barButtonPrintView.Text = "پیش نمایش";
             this.barButtonPrintView.ToolTipText = "";
             this.barButtonPrintView.Click += new System.EventHandler(this.barButtonPrintView_Click);
             // 
@@ -75,7 +75,7 @@ namespace LanriTix.Report
             this.barButtonPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonPrint.Name = "barButtonPrint";
             this.barButtonPrint.Size = new System.Drawing.Size(49, 22);
-            this.barButtonPrint.Text = "";
+            this.barButtonPrint.Text = "چاپ";
             this.barButtonPrint.ToolTipText = "";
             this.barButtonPrint.Click += new System.EventHandler(this.barButtonPrint_Click);
             // 
@@ -120,8 +120,8 @@ namespace LanriTix.Report
             this.barComboBoxSize.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.barComboBoxSize.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.barComboBoxSize.Items.AddRange(new object[] {
-            "",
-            ""});
+            "A5",
+            "A4"});
             this.barComboBoxSize.Name = "barComboBoxSize";
             this.barComboBoxSize.Size = new System.Drawing.Size(75, 25);
             // 
@@ -131,7 +131,7 @@ namespace LanriTix.Report
             this.barButtonAction.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonAction.Name = "barButtonAction";
             this.barButtonAction.Size = new System.Drawing.Size(60, 22);
-            this.barButtonAction.Text = "";
+            this.barButtonAction.Text = "نمایش";
             this.barButtonAction.ToolTipText = "";
             this.barButtonAction.Click += new System.EventHandler(this.buttonAction_Click);
             // 
@@ -141,7 +141,7 @@ namespace LanriTix.Report
             this.barButtonExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonExcel.Name = "barButtonExcel";
             this.barButtonExcel.Size = new System.Drawing.Size(102, 22);
-            this.barButtonExcel.Text = "";
+            this.barButtonExcel.Text = "اکسل";
             this.barButtonExcel.ToolTipText = "";
             this.barButtonExcel.Click += new System.EventHandler(this.barButtonExcel_Click);
             // 
@@ -151,7 +151,7 @@ namespace LanriTix.Report
             this.barButtonPdf.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.barButtonPdf.Name = "barButtonPdf";
             this.barButtonPdf.Size = new System.Drawing.Size(92, 22);
-            this.barButtonPdf.Text = "";
+            this.barButtonPdf.Text = "PDF";
             this.barButtonPdf.ToolTipText = "";
             this.barButtonPdf.Click += new System.EventHandler(this.barButtonPdf_Click);
             // 
@@ -203,15 +203,15 @@ namespace LanriTix.Report
             this.listBoxItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listBoxItems.FormattingEnabled = true;
             this.listBoxItems.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "ردیف",
+            "تاریخ",
+            "شماره چک",
+            "مبلغ (ریال)",
+            "حساب بانکی",
+            "نوع",
+            "شماره سند",
+            "توضیحات",
+            "گردش (ریال)"});
             this.listBoxItems.Location = new System.Drawing.Point(0, 120);
             this.listBoxItems.Name = "listBoxItems";
             this.listBoxItems.Size = new System.Drawing.Size(200, 215);
@@ -288,7 +288,7 @@ namespace LanriTix.Report
             this.labelSort.Name = "labelSort";
             this.labelSort.Size = new System.Drawing.Size(52, 13);
             this.labelSort.TabIndex = 19;
-            this.labelSort.Text = "";
+            this.labelSort.Text = "مرتب سازی :";
             // 
             // comboBoxSort
             // 
@@ -309,7 +309,7 @@ namespace LanriTix.Report
             this.labelRemoveDeleted.Name = "labelRemoveDeleted";
             this.labelRemoveDeleted.Size = new System.Drawing.Size(66, 13);
             this.labelRemoveDeleted.TabIndex = 17;
-            this.labelRemoveDeleted.Text = "";
+            this.labelRemoveDeleted.Text = "حساب ها :";
             // 
             // comboBoxRemoveDeleted
             // 
@@ -318,8 +318,8 @@ namespace LanriTix.Report
             this.comboBoxRemoveDeleted.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxRemoveDeleted.FormattingEnabled = true;
             this.comboBoxRemoveDeleted.Items.AddRange(new object[] {
-            "",
-            ""});
+            "همه",
+            "بدون حساب های حذف شده"});
             this.comboBoxRemoveDeleted.Location = new System.Drawing.Point(1, 0);
             this.comboBoxRemoveDeleted.Name = "comboBoxRemoveDeleted";
             this.comboBoxRemoveDeleted.Size = new System.Drawing.Size(105, 21);
@@ -334,7 +334,7 @@ namespace LanriTix.Report
             this.buttonAction.Name = "buttonAction";
             this.buttonAction.Size = new System.Drawing.Size(200, 60);
             this.buttonAction.TabIndex = 22;
-            this.buttonAction.Text = "";
+            this.buttonAction.Text = "نمایش گزارش";
             this.buttonAction.UseVisualStyleBackColor = true;
             this.buttonAction.Click += new System.EventHandler(this.buttonAction_Click);
             // 

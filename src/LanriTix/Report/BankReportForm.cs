@@ -1,6 +1,6 @@
 /*
- * Builds a bank report from the Checks table and shows it as HTML in the form's browser pane. The
- * left panel picks the columns, the sort column and the deleted-rows filter, and GenerateReport
+ * Builds a bank report from the movements of the bank accounts (Movements) and shows it as HTML in
+ * the form's browser pane. The left panel picks the columns, the sort column and the deleted-rows filter, and GenerateReport
  * turns those choices into a query. Each record is first laid out in a fixed array in list order,
  * then cut down to the checked columns, so headers and row values line up position by position.
  * GenerateReport runs once on load and again from the action buttons or Ctrl+R. The header and row
@@ -37,7 +37,17 @@ namespace LanriTix.Report
         /// Indexed by the sort combo's position; entry k names the SQL alias of list item k+1, e.g.
         /// index 3 gives col2, the bank number shown in allValue[4].
         /// </summary>
-        private string[] SqlOrder = { "col0", "col1", "", "col2", "col3", "col5", "col7", "" };
+        private string[] SqlOrder = { "col0", "col1", "col4", "col2", "col3", "col5", "col7", "col6" };
+        /// <summary>
+        /// گردش حساب ها: چک های دریافتی (BuyCheck.CrossCompany) و اسناد واریز (BankDoc.DestKol) با مبلغ
+        /// مثبت، چک های پرداختی (CheckFaktor.CFaEntity) و اسناد برداشت (BankDoc.SourceKol) با مبلغ منفی
+        /// در CheckBook. AccountID تهی است اگر حساب حذف شده باشد.
+        /// </summary>
+        private const string Movements =
+            "SELECT Nz(b.ValueDate, b.DocDate) AS [Date], b.CheckNumber AS CheckNo, f.CompanyName & ' ' & f.AccountNo AS BankNo, 'چک دریافتی' AS Type, b.Amount AS Amount, b.DocNumber AS AccountingNo, b.Amount AS CheckBook, b.Memo AS Comment, f.ID AS AccountID FROM BuyCheck b LEFT JOIN FinancialCompanies f ON b.CrossCompany = f.ID WHERE b.CrossCompany > 0" +
+            " UNION ALL SELECT Nz(c.mDateCheck, c.TarikhFaktor), c.chshsab, f.CompanyName & ' ' & f.AccountNo, 'چک پرداختی', c.mablaghfaktor, c.drjft, -c.mablaghfaktor, c.tozih, f.ID FROM CheckFaktor c LEFT JOIN FinancialCompanies f ON c.CFaEntity = f.ID WHERE c.CFaEntity > 0" +
+            " UNION ALL SELECT d.[Date], '', f.CompanyName & ' ' & f.AccountNo, 'سند واریز', d.Amount, d.DocNo, d.Amount, d.Description, f.ID FROM BankDoc d LEFT JOIN FinancialCompanies f ON d.DestKol = f.ID WHERE d.DestKol > 0" +
+            " UNION ALL SELECT d.[Date], '', f.CompanyName & ' ' & f.AccountNo, 'سند برداشت', d.Amount, d.DocNo, -d.Amount, d.Description, f.ID FROM BankDoc d LEFT JOIN FinancialCompanies f ON d.SourceKol = f.ID WHERE d.SourceKol > 0";
 
         public BankReportForm()
         {
@@ -102,7 +112,7 @@ namespace LanriTix.Report
             // untouched.
             if (listBoxItems.CheckedItems.Count == 0)
             {
-                MessageBoxFa.Show(Messages.ErrerSelectItem, Titles.SoftMessage, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                MessageBoxFa.Show(Messages.ErrerSelectItem, Constants.Information, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
             columNames = new List<string>();
@@ -117,22 +127,19 @@ namespace LanriTix.Report
                 isShamsi = false;
             }
             string condition = "";
-            // Entry 0 shows every record; any other entry appends the deleted-rows clause.
+            // Entry 0 shows every record; any other entry leaves out the movements of deleted
+            // accounts.
             if (this.comboBoxRemoveDeleted.SelectedIndex != 0)
             {
-                condition = SearchHelper.DONT_SHOW_DELETED;
+                condition = " AND AccountID IS NOT NULL";
             }
             Utils.OpenConnection();
-            string sql = "SELECT Date AS col0, CheckNo AS col1, BankNo AS col2, Type AS col3, Amount AS col4, AccountingNo AS col5, CheckBook AS col6, Comment AS col7 FROM Checks WHERE MONTH(Date) = ";
+            string sql = "SELECT Date AS col0, CheckNo AS col1, BankNo AS col2, Type AS col3, Amount AS col4, AccountingNo AS col5, CheckBook AS col6, Comment AS col7 FROM (" + Movements + ") WHERE 1 = 1" + condition;
             // Extra WHERE clauses depend on AppSettings.CurrentSoftware; the last two filters
             // apply to AS, which passes both checks.
-            if (AppSettings.CurrentSoftware != Softwares.Finance && AppSettings.CurrentSoftware != Softwares.Loan)
-            {
-                sql += " AND IsCheckTransactionCenter = false";
-            }
             if (AppSettings.CurrentSoftware != Softwares.Check)
             {
-                sql += " AND CheckType <> N'بین حسابی'";
+                sql += " AND Type <> 'بین حسابی'";
             }
             if (AppSettings.CurrentSoftware == Softwares.Loan || AppSettings.CurrentSoftware == Softwares.AS)
             {
@@ -140,10 +147,10 @@ namespace LanriTix.Report
             }
             if (AppSettings.CurrentSoftware == Softwares.AS)
             {
-                sql += " AND BankNo <> N'فاقد شماره بانکی' AND BankNo <> N'موجودی سرمایه' ";
+                sql += " AND BankNo <> 'فاقد شماره بانکی' AND BankNo <> 'موجودی سرمایه' ";
             }
-            sql += " ORDER BY " + SqlOrder[this.comboBoxSort.SelectedIndex] + condition;
-            OleDbDataReader dataReader = new OleDbCommand(sql, DatabaseContext.DatabaseHolder.MainConnection).ExecuteReader();
+            sql += " ORDER BY " + SqlOrder[this.comboBoxSort.SelectedIndex];
+            OleDbDataReader dataReader = new OleDbCommand(sql, Data.Database.MainConnection).ExecuteReader();
             double sumAmount;
             int count;
             // CheckedItems comes in index order, matching the order in which the projection loop
@@ -199,14 +206,9 @@ namespace LanriTix.Report
             }
             // The reader is closed before its connection.
             dataReader.Close();
-            DatabaseContext.DatabaseHolder.MainConnection.Close();
-            // The browser gets a new document only for software kinds other than Accounting,
-            // AccountingPlus and AS; for those three it keeps whatever it showed before.
-            if (AppSettings.CurrentSoftware != Softwares.Accounting && AppSettings.CurrentSoftware != Softwares.AccountingPlus && AppSettings.CurrentSoftware != Softwares.AS)
-            {
-                this.webBrowser.Refresh();
-                this.webBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml(title, columNames, columValues, totalValue, isShamsi, null);
-            }
+            Data.Database.MainConnection.Close();
+            this.webBrowser.Refresh();
+            this.webBrowser.DocumentText = Fonts.FontSerializer.BuildReportHtml(title, columNames, columValues, totalValue, isShamsi, null);
         }
 
         private void barButtonPrint_Click(object sender, EventArgs e)
@@ -235,7 +237,7 @@ namespace LanriTix.Report
             // so the file holds the same projected rows as the table.
             if (this.webBrowser.DocumentText == "" || columNames.Count == 0)
             {
-                MessageBoxFa.Show(Messages.NotExportToExcel, Titles.SoftMessage, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                MessageBoxFa.Show(Messages.NotExportToExcel, Constants.Information, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
             if (this.saveFileDialogMain.ShowDialog() == DialogResult.OK)
@@ -248,7 +250,7 @@ namespace LanriTix.Report
         {
             if (this.webBrowser.DocumentText == "")
             {
-                MessageBoxFa.Show(Messages.NotExportToPdf, Titles.SoftMessage, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                MessageBoxFa.Show(Messages.NotExportToPdf, Constants.Information, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
             // The PDF is produced from the browser control, so it reflects the document currently
