@@ -1,8 +1,9 @@
 /*
  * Builds a bank report from the movements of the bank accounts (Movements) and shows it as HTML in
- * the form's browser pane. The left panel picks the columns, the sort column and the deleted-rows filter, and GenerateReport
- * turns those choices into a query. Each record is first laid out in a fixed array in list order,
- * then cut down to the checked columns, so headers and row values line up position by position.
+ * the form's browser pane. The left panel picks the columns, the sort column and the deleted-rows
+ * filter, and GenerateReport turns those choices into a query. Each record is first laid out in a
+ * fixed array in list order, then cut down to the checked columns, so headers and row values line
+ * up position by position.
  * GenerateReport runs once on load and again from the action buttons or Ctrl+R. The header and row
  * lists it leaves behind are what the Excel export writes, while print, preview and PDF use the
  * browser's current document.
