@@ -59,3 +59,9 @@ CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, Tankhah
 
 -- Documents (transfers between accounts); DocNo is the document's number within its DocType.
 CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);
+
+-- Cheque print settings (CheckPrintForm, PrintSettingForm), one row: Pattern1 holds the digits, text
+-- and date fonts, the amount unit (0 rial), the print-date, bank-phrase and slash flags and the fill
+-- character; Param1 the print offsets X#Y in hundredths of an inch.
+CREATE TABLE SettingCheck (ID INTEGER PRIMARY KEY, Pattern1 TEXT, Param1 TEXT);
+INSERT INTO SettingCheck (ID, Pattern1, Param1) VALUES (1, 'BTraffic, 18pt, style=Bold#Tahoma, 11pt, style=Bold#Tahoma, 7pt, style=Bold#0#True#True#True#*', '0#0');

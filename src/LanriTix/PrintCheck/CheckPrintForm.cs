@@ -55,7 +55,7 @@ namespace LanriTix.PrintCheck
         {
             // در باکس پایین تاریخ امروز قرار می گیرد
 			dateTxt.Value=DateTime.Today;
-            if (ValdaLor.Code.Utils.DisplayData.EnterDateLanguage==ValdaLor.Code.DisplayData.DateLanguage.Gregorian)
+            if (ValdaLor.Code.Utils.DisplayData.EnterDateLanguage==1)
             {
                 dateTxt.UsePersianFormat = false;
             }
@@ -67,18 +67,21 @@ namespace LanriTix.PrintCheck
 
                 ValdaLor.Code.Utils.OpenConnection();
                 string com = "";
-                com = "SELECT * FROM cashreceipt where Id=" + Id.ToString();
-                // A SellCheck record is read from cashpayment; any other DocType reads from
-                // cashreceipt.
+                // A received cheque: its due date, amount, the person who gave it, its bank and memo.
+                com = "SELECT BuyCheck.ValueDate AS SejamD, BuyCheck.Amount AS Price, tblPersons.stpName & ' ' & tblPersons.stpFamily AS DsAccM, FinancialCompanies.CompanyName AS DsAccD, BuyCheck.Memo AS Description FROM (BuyCheck LEFT JOIN tblPersons ON BuyCheck.Cross_Person = tblPersons.priPersonID) LEFT JOIN FinancialCompanies ON BuyCheck.CrossCompany = FinancialCompanies.ID WHERE BuyCheck.ID=?";
+                // A SellCheck record is a paid cheque: its date, amount, payee, account and
+                // description.
                 if (DocType == ValdaLor.Code.DocTypes.SellCheck)
                 {
-                    com = com.Replace("cashreceipt", "cashpayment");
+                    com = "SELECT mDateCheck AS SejamD, mablaghfaktor AS Price, hesab_kol AS DsAccM, hesab_tafsili AS DsAccD, tozih AS Description FROM CheckFaktor WHERE id=?";
                }
                 OleDbCommand command = new OleDbCommand(com, Data.Database.MainConnection);
+                command.Parameters.AddWithValue("@id", Id);
                 OleDbDataReader dr = command.ExecuteReader();
                 dr.Read();
                 // تاریخ موجود در چکی که انتخاب شده
-				DateTime dat = (DateTime)dr["SejamD"];
+				// A received cheque may have no due date; the date is then left empty and not drawn.
+				DateTime? dat = dr["SejamD"] as DateTime?;
                         
                     
                 string num = dr["Price"].ToString();
@@ -275,20 +278,18 @@ namespace LanriTix.PrintCheck
         //---------------------------------------------------------
         private void butEasyPrint_Click(object s, EventArgs e)
         {
-            // The A4 size is taken from the default printer's sizes before the dialog opens. First
-            // throws if that list has no A4.
-            System.Drawing.Printing.PaperSize paperSize = new System.Drawing.Printing.PrinterSettings().PaperSizes.Cast<System.Drawing.Printing.PaperSize>().First(x => x.Kind == System.Drawing.Printing.PaperKind.A4) as System.Drawing.Printing.PaperSize;
+            // A4 in hundredths of an inch, the page unit of PaintPrint's coordinates.
+            System.Drawing.Printing.PaperSize paperSize = new System.Drawing.Printing.PaperSize("A4", 827, 1169);
             
-            // A fresh document each time means exactly one PrintPage handler is attached per
-            // print.
+            // A fresh document each time starts from default settings.
             printDialog1.Document = new System.Drawing.Printing.PrintDocument();//پاک کردن تنظیمات قبلی
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDialog1.Document.DefaultPageSettings.PaperSize = paperSize;
                 // Zero margins make the coordinates in PaintPrint measured from the paper edge.
                 printDialog1.Document.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(0, 0, 0, 0);
-                printDialog1.Document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PaintPrint);
-                printDialog1.Document.Print();
+                // The printer is a file: PaintPrint draws the page, which is written as an image.
+                System.Drawing.Printing.FilePrinter.Print(PaintPrint, paperSize, "Check");
 
             }
         }
@@ -360,9 +361,12 @@ namespace LanriTix.PrintCheck
         /// <summary>
         /// Printed counterpart of the preview, in rotated coordinates shifted by WPrint/HPrint.
         /// Date characters step down 16.5 each, and amount digits step up 16.7 each from y = 253.
+        /// Each item is a text, its font, its box, and whether it is centred in the box (Top) or
+        /// ends at the box's bottom.
         /// </summary>
-        private void PaintPrint(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        internal List<(string Text, Font Font, RectangleF Box, bool Top)> PrintLayout()
         {
+            var items = new List<(string Text, Font Font, RectangleF Box, bool Top)>();
             RectangleF rect = new RectangleF();
             if (PrdatgrpBx.Checked)
             {
@@ -375,10 +379,10 @@ namespace LanriTix.PrintCheck
 						// The first date character sits at HPrint + 425, and each following one is
 						// 16.5 lower.
 						rect = new RectangleF(WPrint + 495, HPrint + 425 + (16.5F * i), (float)20, (float)16.5);
-						DrawRotatedTextTop(d[i].ToString(), TitleFont, rect, Brushes.Black, e.Graphics);
+						items.Add((d[i].ToString(), TitleFont, rect, true));
                     }
                     rect = new RectangleF(WPrint + 466, HPrint + 364, (float)24, (float)164);
-                    DrawRotatedTextNewLine(dw, DatePFont, rect, Brushes.Black, e.Graphics);
+                    items.Add((dw, DatePFont, rect, false));
                 }
             }
             string st = Converters.DateFormatter.FarsiToEnglishNo(amountTxt.GetValue().ToString("#"));
@@ -387,12 +391,12 @@ namespace LanriTix.PrintCheck
 				// The last digit is at HPrint + 253 and earlier digits move up the page, which
 				// mirrors the right-to-left order in the preview.
 				rect = new RectangleF(WPrint + 309, HPrint + 253 - ((float)16.7 * i), (float)25, (float)16.7);
-				DrawRotatedTextTop(st[st.Length - 1 - i].ToString(), TitleFont, rect, Brushes.Black, e.Graphics);
+				items.Add((st[st.Length - 1 - i].ToString(), TitleFont, rect, true));
             }
             for (int i = st.Length; i < 15; i++)
             {
 				rect = new RectangleF(WPrint + 309, HPrint + 253 - ((float)16.7 * i), (float)25, (float)16.7);
-                DrawRotatedTextTop(FillNumber, TitleFont, rect, Brushes.Black, e.Graphics);
+                items.Add((FillNumber, TitleFont, rect, true));
             }
 
             string c = "";
@@ -418,7 +422,7 @@ namespace LanriTix.PrintCheck
                 c = "/ " + c + " /";
             }
 			rect = new RectangleF(WPrint + 418, HPrint + 43, (float)30, (float)430);
-			DrawRotatedTextNewLine(c, NumberFont, rect, Brushes.Black, e.Graphics);
+			items.Add((c, NumberFont, rect, false));
 
             string dmon = Converters.DateFormatter.FarsiToEnglishNo(wnameTxt.Text);
             if (chkSlsh.Checked)
@@ -426,19 +430,30 @@ namespace LanriTix.PrintCheck
                 dmon = "/ " + dmon + " /";
             }
 			rect = new RectangleF(WPrint + 374, HPrint + 362, (float)35, (float)235);
-			DrawRotatedTextNewLine(dmon, NumberFont, rect, Brushes.Black, e.Graphics);
+			items.Add((dmon, NumberFont, rect, false));
             if (chkVice.Checked)
             {
 				rect = new RectangleF(WPrint + 374, HPrint + 173, (float)35, (float)45);
-				DrawRotatedTextTop("مجری دهنده اسناد بانکی", NumberFont, rect, Brushes.Black, e.Graphics);
+				items.Add(("مجری دهنده اسناد بانکی", NumberFont, rect, true));
 
             }
             else
             {
 				rect = new RectangleF(WPrint + 374, HPrint + 173, (float)35, (float)45);
-				DrawRotatedTextTop(Converters.DateFormatter.FarsiToEnglishNo(descTxt.Text), NumberFont, rect, Brushes.Black, e.Graphics);
+				items.Add((Converters.DateFormatter.FarsiToEnglishNo(descTxt.Text), NumberFont, rect, true));
             }
+            return items;
+        }
 
+        private void PaintPrint(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            foreach (var item in PrintLayout())
+            {
+                if (item.Top)
+                    DrawRotatedTextTop(item.Text, item.Font, item.Box, Brushes.Black, e.Graphics);
+                else
+                    DrawRotatedTextNewLine(item.Text, item.Font, item.Box, Brushes.Black, e.Graphics);
+            }
         }
         //---------------------------------------------------------
 
