@@ -36,6 +36,11 @@ namespace LanriTix.Evidence
         /// SelectedIndex values.
         /// </summary>
         private List<Subject> kolKhaneha;
+        /// <summary>
+        /// The document's number: the next free one for a new document, the stored one in edit
+        /// mode.
+        /// </summary>
+        private string docNo;
         private IContainer components;
         private Button cmdSave;
         private ValidatorExtender validatorExtender1;
@@ -70,32 +75,40 @@ namespace LanriTix.Evidence
             {
                 this.txtDate.UsePersianFormat = false;
             }
-            this.kolKhaneha = SchemaUpgrader.GetCategories();
-            foreach (Subject keyValue in this.kolKhaneha)
+            // The document's own values are read first: a new document takes the next free
+            // number (saving refuses it if another document has taken it meanwhile), an edited one
+            // its stored row, whose account ids select the accounts once their list is read.
+            int sourceKol = 0;
+            int destKol = 0;
+            Utils.OpenConnection();
+            if (this.sanadId == 0)
             {
-                this.cmbDestKol.Items.Add(keyValue.SubName);
-                this.cmbSourceKol.Items.Add(keyValue.SubName);
+                this.docNo = Database.GenerateNextNumber("BankDoc", "DocID", "[Date]", "DocNo", FactorPatterns.Sheba);
             }
-            // Assumes the list holds at least one category, since both boxes are set to index 0.
-            this.cmbDestKol.SelectedIndex = 0;
-            this.cmbSourceKol.SelectedIndex = 0;
-            // Edit mode loads the stored row over the defaults set above, so the row for sanadId
-            // is expected to exist.
-            if (this.sanadId != 0)
+            else
             {
-                Utils.OpenConnection();
-                OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT * FROM LanriTixTransfers WHERE ID=" + this.sanadId.ToString(), Database.MainConnection).ExecuteReader();
+                OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT * FROM BankDoc WHERE DocID=" + this.sanadId.ToString(), Database.MainConnection).ExecuteReader();
                 oleDbDataReader.Read();
-                this.cmbSourceKol.Text = oleDbDataReader["SourceKol"].ToString();
-                this.cmbDestKol.Text = oleDbDataReader["DestKol"].ToString();
+                sourceKol = (int)oleDbDataReader["SourceKol"];
+                destKol = (int)oleDbDataReader["DestKol"];
+                this.docNo = oleDbDataReader["DocNo"].ToString();
                 // The Date column must hold a DateTime, because a null value would make this cast
                 // throw.
                 this.txtDate.Value = new DateTime?((DateTime)oleDbDataReader["Date"]);
                 this.txtMablagh.Text = oleDbDataReader["Amount"].ToString();
                 this.txtDesc.Text = oleDbDataReader["Description"].ToString();
                 oleDbDataReader.Close();
-                Database.MainConnection.Close();
             }
+            Database.MainConnection.Close();
+            this.kolKhaneha = SchemaUpgrader.GetCategories();
+            foreach (Subject keyValue in this.kolKhaneha)
+            {
+                this.cmbDestKol.Items.Add(keyValue.SubName);
+                this.cmbSourceKol.Items.Add(keyValue.SubName);
+            }
+            // A new document starts at the first category, so the list must hold at least one.
+            this.cmbDestKol.SelectedIndex = this.sanadId == 0 ? 0 : Database.IndexOfSubId(destKol, this.kolKhaneha.ToArray());
+            this.cmbSourceKol.SelectedIndex = this.sanadId == 0 ? 0 : Database.IndexOfSubId(sourceKol, this.kolKhaneha.ToArray());
         }
 
         private void cmdSave_Click(object sender, EventArgs e)
@@ -110,51 +123,37 @@ namespace LanriTix.Evidence
             if (this.validatorExtender1.Validate())
             {
                 Utils.OpenConnection();
-                OleDbCommand oleDbCommand;
+                bool taken = Database.DocNoExists(this.sanadId.ToString(), this.docNo, (int)DocTypes.Transfer);
+                Database.MainConnection.Close();
+                if (taken)
+                {
+                    MessageBoxFa.Show("شماره سند " + this.docNo + " تکراری است.", LanriTix.Evidence.Resources.Warning, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    return;
+                }
+                // DocID comes first: InsertWithNextId gives it the next id, UpdateRecord finds the
+                // row by it.
+                List<DBQueryField> fields = new List<DBQueryField>
+                {
+                    new DBQueryField("DocID", this.sanadId, DBDataType.Integer),
+                    new DBQueryField("DocNo", this.docNo, DBDataType.String),
+                    new DBQueryField("DocType", (int)DocTypes.Transfer, DBDataType.Integer),
+                    new DBQueryField("[Date]", this.txtDate.Value.Value, DBDataType.DateTime),
+                    new DBQueryField("SourceKol", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubID, DBDataType.Integer),
+                    new DBQueryField("SourceSub", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubName, DBDataType.String),
+                    new DBQueryField("DestKol", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubID, DBDataType.Integer),
+                    new DBQueryField("DestSub", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubName, DBDataType.String),
+                    new DBQueryField("Amount", this.txtMablagh.GetValue(), DBDataType.Double),
+                    new DBQueryField("Description", this.txtDesc.Text, DBDataType.String),
+                    new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
+                };
                 if (this.sanadId == 0)
                 {
-                    // Numbering starts at 1. On an empty table MAX returns DBNull, the cast throws
-                    // and the empty catch keeps num at 1; otherwise a maximum of 7 gives 8.
-                    int num = 1;
-                    oleDbCommand = new OleDbCommand("SELECT MAX(SandghFaraei) FROM LanriTixTransfers", Database.MainConnection);
-                    try
-                    {
-                        num = (int)oleDbCommand.ExecuteScalar() + 1;
-                    }
-                    catch
-                    {
-                    }
-                    // OleDb binds the ? placeholders by position, so the AddWithValue calls below
-                    // must follow this column order.
-                    oleDbCommand = new OleDbCommand("Insert Into LanriTixTransfers (SandghFaraei,Date,SourceKol,SourceSub,DestKol,DestSub,Amount,Description,UserID) values (?,?,?,?,?,?,?,?,?)", Database.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("SandghFaraei", num);
-                    oleDbCommand.Parameters.AddWithValue("Date", this.txtDate.Value);
-                    oleDbCommand.Parameters.AddWithValue("SourceKol", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubID);
-                    oleDbCommand.Parameters.AddWithValue("SourceSub", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubName);
-                    oleDbCommand.Parameters.AddWithValue("DestKol", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubID);
-                    oleDbCommand.Parameters.AddWithValue("DestSub", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubName);
-                    oleDbCommand.Parameters.AddWithValue("Amount", this.txtMablagh.Text);
-                    oleDbCommand.Parameters.AddWithValue("Description", this.txtDesc.Text);
-                    oleDbCommand.Parameters.AddWithValue("UserID", User.CurrentUser.ID);
-                    oleDbCommand.ExecuteNonQuery();
+                    Database.InsertWithNextId(fields, "BankDoc");
                 }
                 else
                 {
-                    // OleDb matches these @names by position, so the adds follow the SET order
-                    // with ID last; SandghFaraei keeps its stored value on edit.
-                    oleDbCommand = new OleDbCommand("Update LanriTixTransfers Set [Date]=@Date,SourceKol=@SourceKol,SourceSub=@SourceSub,DestKol=@DestKol,DestSub=@DestSub,Amount=@Amount,Description=@Description,UserID=@UserID WHERE ID=@ID", Database.MainConnection);
-                    oleDbCommand.Parameters.AddWithValue("Date", this.txtDate.Value);
-                    oleDbCommand.Parameters.AddWithValue("SourceKol", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubID);
-                    oleDbCommand.Parameters.AddWithValue("SourceSub", this.kolKhaneha[this.cmbSourceKol.SelectedIndex].SubName);
-                    oleDbCommand.Parameters.AddWithValue("DestKol", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubID);
-                    oleDbCommand.Parameters.AddWithValue("DestSub", this.kolKhaneha[this.cmbDestKol.SelectedIndex].SubName);
-                    oleDbCommand.Parameters.AddWithValue("Amount", this.txtMablagh.Text);
-                    oleDbCommand.Parameters.AddWithValue("Description", this.txtDesc.Text);
-                    oleDbCommand.Parameters.AddWithValue("UserID", User.CurrentUser.ID);
-                    oleDbCommand.Parameters.AddWithValue("ID", this.sanadId);
-                    oleDbCommand.ExecuteNonQuery();
+                    Database.UpdateRecord(fields, "BankDoc");
                 }
-                Database.MainConnection.Close();
                 // OK tells the caller a row was written; cmdReject's Cancel means nothing was
                 // saved.
                 base.DialogResult = DialogResult.OK;
