@@ -39,7 +39,7 @@ namespace LanriTix.Report
         /// except 0 and 4, so these entries must keep that order and count. A mismatch sorts by the
         /// wrong field or reads past the end.
         /// </summary>
-        string[] numberCheckedCountBeginTime = { "ConfirmDate", "ConfirmationID", "a.ConfirmEnd", "b.CustomerName", "c.SecurityTypeName", "SecurityNumber", "Amount" };
+        string[] numberCheckedCountBeginTime = { "a.DocID", "a.DocNo", "a.[Date]", "b.CompanyName", "c.CompanyName", "a.Description", "a.Amount" };
 
         #endregion
 
@@ -135,14 +135,14 @@ namespace LanriTix.Report
                 // Only the sort list gets the suffix; cklColumns keeps the bare text.
                 if (cklColumns.Items[i].ToString() == "مبلغ")
                 {
-                    cmbChoose.Items.Add(cklColumns.Items[i].ToString()+" ضمانتنامه");
+                    cmbChoose.Items.Add(cklColumns.Items[i].ToString()+" سند");
                 }
                 else
                 {
                     cmbChoose.Items.Add(cklColumns.Items[i]);
                 }
             }
-            // Index 2 is the third sort item, which maps to "a.ConfirmEnd".
+            // Index 2 is the third sort item, which maps to "a.[Date]".
             cmbChoose.SelectedIndex = 2;
         }
         void BtnPrint_Click(object sender, EventArgs e)
@@ -190,21 +190,21 @@ namespace LanriTix.Report
                 try
                 {
                     Subject subtem = (Subject)cmbStates.SelectedItem;
-                    forstate += " and a.StatID = " + subtem.SubID + " ";
-                    titr += " دسته کاری: " + subtem.SubName;
+                    forstate += " a.SourceKol = " + subtem.SubID + " and ";
+                    titr += " مبداء: " + subtem.SubName;
                 }
                 catch { }
             }
             string forstatus="";
-            // Same rule as the category filter. Both lists are filled from the same
-            // SchemaUpgrader.GetCategories result.
+            // Same rule as the source filter. Both lists are filled from the same
+            // SchemaUpgrader.GetCategories result, the accounts.
             if (cmbStatus.SelectedIndex > 0)
             {
                 try
                 {
                     Subject subtem = (Subject)cmbStatus.SelectedItem;
-                    forstatus = " and a.StatusID=" + subtem.SubID + " ";
-                    titr += " وضعیت: " + subtem.SubName;
+                    forstatus = " a.DestKol=" + subtem.SubID + " and ";
+                    titr += " مقصد: " + subtem.SubName;
                 }
                 catch { }
             }
@@ -220,21 +220,11 @@ namespace LanriTix.Report
 
 
             string rowString = numberCheckedCountBeginTime[cmbChoose.SelectedIndex];
-            // Descending order is marked only by a trailing "." on the sort key, e.g. "Amount"
-            // becomes "Amount.". The key is then appended to the query text given to
-            // Utils.GetDateCmd.
+            // Descending order adds DESC to the key, which goes into the ORDER BY of the query
+            // given to Utils.GetDateCmd.
             if (cmbAks.SelectedIndex != 0)
             {
-                if (rowString.Contains(".."))
-                {
-                    int ind = rowString.IndexOf("..");
-                    rowString = rowString.Substring(0, ind) + "."+ rowString.Substring(ind) + ".";
-                }
-                else
-                {
-                    rowString = rowString + ".";
-                }
-                
+                rowString = rowString + " DESC";
             }
 
 
@@ -243,10 +233,11 @@ namespace LanriTix.Report
                 columns.Add(column.ToString());
             }
             Utils.OpenConnection();
-            // ConfirmEnd is the column passed along with the date range.
-            OleDbDataReader dr = Utils.GetDateCmd("select a.ConfirmationID,a.ConfirmEnd,a.ConfirmDate,a.ReceiveDate,b.CustomerName,c.SecurityTypeName,a.SecurityNumber,a.Amount,c.SecurityID," +
-                "a.BankID from Confirmation as a INNER JOIN Customer as b ON a.CustomerID=b.CustomerID  INNER JOIN SecurityType as c ON a.SecurityTypeID=c.SecurityTypeID where "
-                + forstate + forstatus + " " + rowString, "ConfirmEnd", startdate, enddate).ExecuteReader();
+            // The document's Date is the column passed along with the date range; b and c are the
+            // source and destination accounts.
+            OleDbDataReader dr = Utils.GetDateCmd("select a.DocID,a.DocNo,a.[Date],a.Description,a.Amount,b.CompanyName AS SourceName,c.CompanyName AS DestName" +
+                " from (BankDoc as a INNER JOIN FinancialCompanies as b ON a.SourceKol=b.ID)  INNER JOIN FinancialCompanies as c ON a.DestKol=c.ID where "
+                + forstate + forstatus + " ORDER BY " + rowString, "a.[Date]", startdate, enddate).ExecuteReader();
             double sumAmount = 0;
             int ind1 = 0;
             while (dr.Read())
@@ -260,15 +251,14 @@ namespace LanriTix.Report
                 // The row number starts at 1 and counts only the rows read.
                 row[i1++] = ind1.ToString();
                 // A DBNull value reads as an empty string, which DateTime.Parse and double.Parse
-                // reject. ConfirmDate, ConfirmEnd, ReceiveDate and Amount must therefore be
-                // non-null in every row.
-                row[i1++] = DateFormatter.ToPersianDateTime(DateTime.Parse(dr["ConfirmDate"].ToString()));
-                row[i1++] = dr["ConfirmationID"].ToString();
-                row[i1++] = DateFormatter.ToPersianDate(DateTime.Parse(dr["ConfirmEnd"].ToString()));
-                row[i1++] = DateFormatter.ToPersianLongDate(DateTime.Parse(dr["ReceiveDate"].ToString()));
-                row[i1++] = dr["CustomerName"].ToString();
-                row[i1++] = dr["SecurityTypeName"].ToString();
-                row[i1++] = dr["SecurityNumber"].ToString();
+                // reject. Date and Amount must therefore be non-null in every row.
+                row[i1++] = dr["DocID"].ToString();
+                row[i1++] = dr["DocNo"].ToString();
+                row[i1++] = DateFormatter.ToPersianDate(DateTime.Parse(dr["Date"].ToString()));
+                row[i1++] = DateFormatter.ToPersianLongDate(DateTime.Parse(dr["Date"].ToString()));
+                row[i1++] = dr["SourceName"].ToString();
+                row[i1++] = dr["DestName"].ToString();
+                row[i1++] = dr["Description"].ToString();
                 row[i1++] = Utils.ToNumberString(double.Parse(dr["Amount"].ToString()), true);
                 int i = 0;
                 // Sized by the checked count, which equals the number of items that pass
@@ -654,14 +644,14 @@ namespace LanriTix.Report
             this.cklColumns.FormattingEnabled = true;
             this.cklColumns.Items.AddRange(new object[] {
             "ردیف",
-            "تاریخ ضمانتنامه",
-            "شماره ضمانت نامه",
-            "مبلغ",
-            "تاریخ پایان",
-            "تاریخ دریافت",
-            "نوع وثیقه",
-            "شماره وثیقه",
-            "موجودی هر وثیقه"});
+            "کد سند",
+            "شماره سند",
+            "تاریخ",
+            "تاریخ کامل",
+            "مبداء انتقال",
+            "مقصد انتقال",
+            "توضیحات",
+            "مبلغ"});
             this.cklColumns.Location = new Point(0, 120);
             this.cklColumns.Name = "cklColumns";
             this.cklColumns.Size = new Size(200, 219);
@@ -757,7 +747,7 @@ namespace LanriTix.Report
             // 
             this.lblStates.Name = "lblStates";
             this.lblStates.Size = new Size(70, 22);
-            this.lblStates.Text = "دسته کاری:";
+            this.lblStates.Text = "مبداء:";
             // 
             // cmbStates
             // 
@@ -773,7 +763,7 @@ namespace LanriTix.Report
             // 
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new Size(78, 22);
-            this.lblStatus.Text = "وضعیت:";
+            this.lblStatus.Text = "مقصد:";
             // 
             // cmbStatus
             // 
@@ -836,12 +826,12 @@ namespace LanriTix.Report
             this.cmbSelectPeriod.Items.AddRange(new object[] {
             "انتخاب",
             "امروز",
-            "دیروز",
             "هفته جاری",
-            "هفته قبل",
             "ماه جاری",
+            "سال جاری",
+            "هفته قبل",
             "ماه قبل",
-            "سال جاری"});
+            "بدون محدودیت"});
             this.cmbSelectPeriod.Name = "cmbSelectPeriod";
             this.cmbSelectPeriod.Size = new Size(80, 22);
             this.cmbSelectPeriod.SelectedIndexChanged += new EventHandler(this.CmbSelectPeriod_SelectedIndexChanged);
