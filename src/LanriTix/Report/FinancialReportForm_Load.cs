@@ -1,8 +1,8 @@
 /*
  * Drives the cheque status report. The load handler tailors the movement-type check boxes to the
- * running software, fills the ordering combo from the column list, and loads the cheque movements
- * from chqMove into the status combo. ShowReport reads these selections and can first query a
- * carried-forward sum. It then selects cheques in the date range, projects each row onto the
+ * running software, fills the ordering combo from the column list, and loads the movement types
+ * found in Movements into the status combo. ShowReport reads these selections and can first query a
+ * carried-forward sum. It then selects movements in the date range, projects each row onto the
  * checked columns, and hands rows and totals to the HTML builder shown in the browser.
  * HeadingsSelected and ReportRows stay behind for the Excel export, so a report must be shown
  * before exporting. The remaining handlers print, export and toggle panels and column checks.
@@ -36,7 +36,7 @@ namespace LanriTix.Report
         private struct ReportRow
         {
             /// <summary>
-            /// Movement number read from chqMove.MoveNumber; ShowReport inserts it into the SQL
+            /// Movement type read from Movements' MoveNumber; ShowReport inserts it into the SQL
             /// status filter.
             /// </summary>
             public int Id;
@@ -53,9 +53,19 @@ namespace LanriTix.Report
 
         List<ReportRow> _list = new List<ReportRow>();
         /// <summary>
-        /// Receives one entry per chqMove row in the load handler, in MoveNumber order.
+        /// Receives one entry per movement type in the load handler, in MoveNumber order.
         /// </summary>
         List<ReportRow> _list2 = new List<ReportRow>();
+
+        /// <summary>
+        /// The movements: one row per received cheque (type 6, DocTypes.BuyCheck), paid cheque (7,
+        /// DocTypes.SellCheck) and document (its DocType), under the names the report reads.
+        /// checkDateE is a cheque's due date and a document's date; no movement records a cashed
+        /// date.
+        /// </summary>
+        private const string Movements = "(SELECT 6 AS MoveNumber, 'چک دریافتی' AS MoveDesc, b.CheckNumber AS checkNumber, b.ID AS checkIndex, b.DocDate AS checkDate, f.CompanyName AS checkBank, f.Branch AS checkBranch, b.ValueDate AS checkDateE, NULL AS DateCashed, b.Memo AS MoveComment, b.Amount AS checkAmount FROM BuyCheck AS b LEFT JOIN FinancialCompanies AS f ON b.CrossCompany = f.ID"
+            + " UNION ALL SELECT 7, 'چک پرداختی', chshsab, id, TarikhFaktor, hesab_kol, hesab_tafsili, mDateCheck, NULL, tozih, mablaghfaktor FROM CheckFaktor"
+            + " UNION ALL SELECT DocType, 'سند', DocNo, DocID, [Date], SourceSub, DestSub, [Date], NULL, Description, Amount FROM BankDoc) AS a";
 
         /// <summary>
         /// Ordering keys indexed by cb_orderList1.SelectedIndex. The eight entries line up with the
@@ -66,7 +76,7 @@ namespace LanriTix.Report
             "checkDate",
             "checkBank",
             "checkBranch",
-            "DateDeposited",
+            "checkDateE",
             "MoveDesc",
             "MoveComment",
             "MoveNumber",
@@ -213,7 +223,7 @@ namespace LanriTix.Report
                 cb_orderList1.Items.Add(checkedListBox.Items[i]);
             }
 
-            // Index 3 is list item 4, the one given the suffix, and maps to DateDeposited in
+            // Index 3 is list item 4, the one given the suffix, and maps to checkDateE in
             // ReportColumnsArr.
             cb_orderList1.SelectedIndex = 3;
 
@@ -225,7 +235,7 @@ namespace LanriTix.Report
 
             // Movements load in MoveNumber order, so combo indexes 1 onward follow ascending
             // movement number.
-            OleDbCommand dr_chqMove = new OleDbCommand("SELECT * FROM chqMove order by MoveNumber", Database.MainConnection);
+            OleDbCommand dr_chqMove = new OleDbCommand("SELECT DISTINCT MoveNumber, MoveDesc FROM " + Movements + " order by MoveNumber", Database.MainConnection);
             var SqlData_chqMove = dr_chqMove.ExecuteReader();
 
             while (SqlData_chqMove.Read())
@@ -296,9 +306,9 @@ namespace LanriTix.Report
                 return;
             }
 
-            // Each movement-type box sets one slot of SelectedHead, and that slot indexes the
-            // ReportColumns array used for the select list. Slots 5 to 7 do not follow box order:
-            // ck_other is 5, ck_CertifyBankStatus is 6 and ck_ChequeStatusReport is 7.
+            // Each movement-type box sets one slot of SelectedHead; at least one must be checked.
+            // Slots 5 to 7 do not follow box order: ck_other is 5, ck_CertifyBankStatus is 6 and
+            // ck_ChequeStatusReport is 7.
             bool[] SelectedHead = new bool[13];
             int CountSelectedHead = 0;
 
@@ -343,13 +353,10 @@ namespace LanriTix.Report
             DateTime? dateMax = DateTo.Value;
 
             string strMove1 = "";
-            string strMove2 = "";
             string strMove3 = "";
-            string strMove4 = "";
-            string strMove5 = "";
 
-            // When a specific movement is chosen, five SQL fragments are built around its Id, e.g.
-            // Id 3 gives " where (a.MoveNumber = 3) " and " and (MoveNumber = 3) ". With index 0
+            // When a specific movement is chosen, two SQL fragments are built around its Id, e.g.
+            // Id 3 gives " where (a.MoveNumber = 3) " and " and (a.MoveNumber = 3) ". With index 0
             // they stay empty and no status filter applies. If the item is not a ReportRow, the
             // cast throws, the catch swallows it and the fragments stay empty.
             if (cb_OtherStatus.SelectedIndex > 0)
@@ -360,13 +367,7 @@ namespace LanriTix.Report
 
                     strMove1 = " where (a.MoveNumber = " + chq_Move.Id.ToString() + ") ";
 
-                    strMove2 = " where (MoveNumber = " + chq_Move.Id.ToString() + ") ";
-
                     strMove3 = " and (a.MoveNumber = " + chq_Move.Id.ToString() + ") ";
-
-                    strMove4 = " and (MoveNumber = " + chq_Move.Id.ToString() + ") ";
-
-                    strMove5 = " and (MoveNumber = " + chq_Move.Id.ToString();
 
                 }
                 catch { }
@@ -406,21 +407,13 @@ namespace LanriTix.Report
                 LandScape = false;
             }
 
-            // Maps the ordering combo's index to its column key, e.g. index 3 gives DateDeposited.
+            // Maps the ordering combo's index to its column key, e.g. index 3 gives checkDateE.
             string cb_OrderType = ReportColumnsArr[cb_orderList1.SelectedIndex];
 
-            // For any report kind other than index 0, the text a. is added to the ordering key.
+            // Any report kind other than index 0 orders by the key descending.
             if (cb_kindReport.SelectedIndex != 0)
             {
-                if (cb_OrderType.Contains("checkNumber"))
-                {
-                    int index = cb_OrderType.IndexOf("checkNumber");
-                    cb_OrderType = cb_OrderType.Substring(0, index) + "a." + cb_OrderType.Substring(index) + "a.";
-                }
-                else
-                {
-                    cb_OrderType += "a.";
-                }
+                cb_OrderType += " DESC";
             }
             // Column titles come from the checked list items in list order, so their count equals
             // CountSelectedItems and fixes the width of every row array.
@@ -435,55 +428,16 @@ namespace LanriTix.Report
             string cmdstr = "";
             OleDbCommand dr;
             OleDbDataReader SqlData;
-            // Page option 0 computes the carried-forward sum as the total of checkAmount from
-            // checkD, with the status fragments appended and a @MinDate parameter when a start
-            // date exists.
+            // Page option 0 computes the carried-forward sum as the total of checkAmount of the
+            // movements before the start date, with the status fragment appended. With no start
+            // date, nothing comes before the range: the null bound matches no row.
             if (cb_pageNumber.SelectedIndex == 0)
             {
                 double PreviousSum = 0;
-                cmdstr = "select sum(checkAmount) as SumAmounts from checkD " + strMove5;
-
-                if (dateMin != null)
-                {
-                    cmdstr = cmdstr + "" + strMove2 + "" + strMove3 + "";
-
-                    // The number of status fragments appended depends on the software, and a
-                    // software listed in several conditions gets the fragments of each one. For
-                    // example, AS matches all four and gets 2 + 6 + 2 + 1 = 11 copies of strMove4,
-                    // Accounting gets 8, Loan 8, Finance 6 and Check 2.
-                    if (AppSettings.CurrentSoftware == Constants.Softwares.Check || AppSettings.CurrentSoftware == Constants.Softwares.Accounting
-                        || AppSettings.CurrentSoftware == Constants.Softwares.AccountingPlus || AppSettings.CurrentSoftware == Constants.Softwares.AS)
-                    {
-                        cmdstr = cmdstr + "" + strMove4 + "" + strMove4 + "";
-                    }
-
-                    if (AppSettings.CurrentSoftware == Constants.Softwares.Finance || AppSettings.CurrentSoftware == Constants.Softwares.Loan
-                        || AppSettings.CurrentSoftware == Constants.Softwares.Accounting || AppSettings.CurrentSoftware == Constants.Softwares.AccountingPlus
-                        || AppSettings.CurrentSoftware == Constants.Softwares.AS)
-                    {
-                        cmdstr = cmdstr + "" + strMove4 + "" + strMove4 + "" + strMove4 + "" + strMove4 + "" + strMove4 + "" + strMove4 + "";
-                    }
-
-                    if (AppSettings.CurrentSoftware == Constants.Softwares.Loan || AppSettings.CurrentSoftware == Constants.Softwares.AS)
-                    {
-                        cmdstr = cmdstr + "" + strMove4 + "" + strMove4 + "";
-                    }
-
-                    if (AppSettings.CurrentSoftware == Constants.Softwares.AS)
-                    {
-                        cmdstr = cmdstr + "" + strMove4 + "";
-                    }
-                }
-
-                cmdstr += "";
+                cmdstr = "select sum(checkAmount) as SumAmounts from " + Movements + " where checkDateE < @MinDate" + strMove3;
 
                 dr = new OleDbCommand(cmdstr, Database.MainConnection);
-                if (dateMin != null)
-                {
-                    // OleDb binds parameters by position, so this value fills the first
-                    // placeholder in the text whatever its name.
-                    dr.Parameters.AddWithValue("@MinDate", dateMin.Value);
-                }
+                dr.Parameters.AddWithValue("@MinDate", dateMin.HasValue ? (object)dateMin.Value.Date : DBNull.Value);
 
                 SqlData = dr.ExecuteReader();
 
@@ -520,24 +474,21 @@ namespace LanriTix.Report
                 HeadingsArrAmounts = null;
             }
 
-            // Positions match the SelectedHead slots set above.
-            string[] ReportColumns = { "checkNumber", "checkDate", "checkBank", "checkBranch", "checkAmount", "checkDateE", "DateModif", "DateCashed", "DateDeposited", "MoveDesc", "MoveComment", "", "" };
+            // The columns the rows below read.
+            string[] ReportColumns = { "checkNumber", "checkDate", "checkBank", "checkBranch", "checkAmount", "checkDateE", "DateCashed", "MoveNumber", "MoveDesc", "MoveComment" };
             cmdstr = "select ";
 
             for (int i = 0; i < ReportColumns.Length; i++)
             {
-                if (SelectedHead[i])
-                {
-                    cmdstr = cmdstr + ReportColumns[i] + ", ";
-                }
+                cmdstr = cmdstr + ReportColumns[i] + ", ";
             }
 
-            cmdstr = cmdstr.Substring(0, cmdstr.Length - 10);
+            cmdstr = cmdstr.Substring(0, cmdstr.Length - 2);
 
             // strMove1 adds the status filter as the where clause when a movement is chosen.
-            cmdstr = cmdstr + " from cheque1 a" + strMove1
+            cmdstr = cmdstr + " from " + Movements + strMove1
 
-                   + " order by " + cb_OrderType + "[checkNumber], [checkIndex] desc";
+                   + " order by " + cb_OrderType + ", [checkNumber], [checkIndex] desc";
 
             // The query, the checkDateE column name and both bounds go to Utils.GetDateCmd, whose
             // command is executed.
@@ -561,7 +512,7 @@ namespace LanriTix.Report
                 RowDataArr[i++] = SqlData["checkBank"].ToString();
                 RowDataArr[i++] = SqlData["checkBranch"].ToString();
                 RowDataArr[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(SqlData["checkDateE"].ToString()));
-                RowDataArr[i++] = Converters.DateFormatter.ToSolarDateReverse(DateTime.Parse(SqlData["DateCashed"].ToString()));
+                RowDataArr[i++] = SqlData["DateCashed"] == DBNull.Value ? "" : Converters.DateFormatter.ToSolarDateReverse(DateTime.Parse(SqlData["DateCashed"].ToString()));
                 RowDataArr[i++] = SqlData["MoveDesc"].ToString();
                 RowDataArr[i++] = SqlData["MoveComment"].ToString();
                 RowDataArr[i++] = SqlData["MoveNumber"].ToString();
