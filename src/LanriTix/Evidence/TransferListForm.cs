@@ -1,10 +1,10 @@
 /*
- * Shows deposit slips from the Transfers table whose Date falls between two pickers. Every loaded
+ * Shows the transfer documents of BankDoc whose Date falls between two pickers. Every loaded
  * row is kept in tempItems and their summed Amount in totalAmount, so searches can refilter and
  * retotal without another query. loadListView is the only step that reads the database: it
  * rebuilds both caches, resets the status labels, disables the selection-bound buttons, then
  * reapplies any search text. Add, edit, delete and print act on the row's Tag, which holds the
- * integer Id; the data-changing actions reload the list afterwards.
+ * integer DocID; the data-changing actions reload the list afterwards.
  */
 namespace LanriTix.Evidence
 {
@@ -13,7 +13,6 @@ namespace LanriTix.Evidence
 	using LanriTix;
 	using LanriTix.Financial;
 	using LanriTix.Report;
-	using EasyDateTime;
 	using ValdaLor;
 	using ValdaLor.Classes;
 	using ValdaLor.Code;
@@ -176,26 +175,26 @@ namespace LanriTix.Evidence
 
 			Utils.OpenConnection();
 
-			OleDbDataReader reader = Utils.GetDateCmd("Id, Serial, No, Date, Amount, Note From Transfers Where",
-				"Date", fDate, tDate).ExecuteReader();
+			OleDbDataReader reader = Utils.GetDateCmd("SELECT DocID, DocNo, SourceSub, DestSub, [Date], Amount, Description FROM BankDoc WHERE DocType = " + ((int)DocTypes.Transfer).ToString(),
+				"[Date]", fDate, tDate).ExecuteReader();
 
 			while (reader.Read())
 			{
 				// Holds one string per column. Indices 0 to 5 follow the designer's six-column
-				// order: Id, Serial, No, Date, Amount, Notes.
+				// order: number, source, destination, Date, Amount, Notes.
 				string[] sS = new string[this.lvItems.Columns.Count];
 
-				sS[0] = reader["Id"].ToString();
-				sS[1] = reader["Serial"].ToString();
-				sS[2] = reader["No"].ToString();
+				sS[0] = reader["DocNo"].ToString();
+				sS[1] = reader["SourceSub"].ToString();
+				sS[2] = reader["DestSub"].ToString();
 				sS[3] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader["Date"].ToString()));
 				sS[4] = Utils.ToNumberString(double.Parse(reader["Amount"].ToString()), true);
 				// Line breaks in a note are flattened to spaces so each row stays on one line.
-				sS[5] = reader["Note"].ToString().Replace(Environment.NewLine, " ");
+				sS[5] = reader["Description"].ToString().Replace(Environment.NewLine, " ");
 
-				// Tag keeps the Id as an int. Edit, delete and print all cast it back, so the Id
+				// Tag keeps the DocID as an int. Edit, delete and print all cast it back, so the
 				// field must read as an int.
-				var lvi = new ListViewItem(sS) { Tag = (int)reader["Id"] };
+				var lvi = new ListViewItem(sS) { Tag = (int)reader["DocID"] };
 
 				this.tempItems.Add(lvi);
 
@@ -271,9 +270,9 @@ namespace LanriTix.Evidence
 			{
 				foreach (var item in this.tempItems)
 				{
-					// Any column, Id included, can match. The loop breaks at the first matching
-					// column, so a row is listed and counted once; searching 12 against Id 12 and
-					// serial 1200 adds that row one time.
+					// Any column, the number included, can match. The loop breaks at the first
+					// matching column, so a row is listed and counted once; searching 12 against
+					// number 12 and a note "1200" adds that row one time.
 					for (int i = 0; i < item.SubItems.Count; i++)
 					{
 						if (Converters.DateFormatter.Normalize(item.SubItems[i].Text).Contains(search))
@@ -416,7 +415,7 @@ namespace LanriTix.Evidence
 				{
 					int Id = (int)this.lvItems.SelectedItems[i].Tag;
 
-					Database.ExecuteCommand("Delete From Transfers Where Id = " + Id.ToString());
+					Database.ExecuteCommand("Delete From BankDoc Where DocID = " + Id.ToString());
 				}
 
 				Database.MainConnection.Close();
@@ -607,17 +606,17 @@ namespace LanriTix.Evidence
 			// 
 			// colId
 			// 
-			this.colId.Text = "Id";
+			this.colId.Text = "شماره سند";
 			this.colId.Width = 68;
 			// 
 			// colSerial
 			// 
-			this.colSerial.Text = "سريال چك";
+			this.colSerial.Text = "مبداء انتقال";
 			this.colSerial.Width = 117;
 			// 
 			// colNo
 			// 
-			this.colNo.Text = "No.";
+			this.colNo.Text = "مقصد انتقال";
 			this.colNo.Width = 124;
 			// 
 			// colDate
@@ -798,14 +797,14 @@ namespace LanriTix.Evidence
 			this.cbTimes.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 			this.cbTimes.Font = new System.Drawing.Font("B Mitra", 9F);
 			this.cbTimes.Items.AddRange(new object[] {
-            "هفت روز گذشته",
-            "دوازده روز گذشته",
-            "یک هفته گذشته",
-            "ده روز گذشته",
-            "دو هفته گذشته",
-            "یک ماه گذشته",
-            "ماه قبل مشخص",
-            "سه ماه گذشته"});
+            "انتخاب کنید",
+            "امروز",
+            "هفته جاری",
+            "ماه جاری",
+            "سال جاری",
+            "هفته گذشته",
+            "ماه گذشته",
+            "بدون محدودیت"});
 			this.cbTimes.Name = "cbTimes";
 			this.cbTimes.Size = new System.Drawing.Size(80, 22);
 			this.cbTimes.SelectedIndexChanged += new System.EventHandler(this.cbTimes_SelectedIndexChanged);
@@ -926,7 +925,7 @@ namespace LanriTix.Evidence
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.Name = "TransferListForm";
-			this.Text = "فيش واریز به بانک";
+			this.Text = "اسناد";
 			this.Load += new System.EventHandler(this.TransferForm_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TransferListForm_KeyDown);
 			this.statusStrip1.ResumeLayout(false);
