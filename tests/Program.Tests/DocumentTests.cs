@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using LanriTix.Evidence;
+using LanriTix.Report;
+using Subjects;
+using ValdaLor;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace ProgramTests
+{
+	public class DocumentTests : ProgramTest
+	{
+		/// <summary>
+		/// Runs body as the program runs under the hidden-string stand-in: the add window's Load
+		/// stops at the account list (SchemaUpgrader.GetCategories, a hidden query), and the
+		/// failure goes to Application.ThreadException, after which the window stays open as
+		/// .NET's "Continue" leaves it. Returns the failures.
+		/// </summary>
+		static List<Exception> WithHiddenFailures(Action body)
+		{
+			List<Exception> failures = new List<Exception>();
+			ThreadExceptionEventHandler handler = (s, e) => failures.Add(e.Exception);
+			Application.ThreadException += handler;
+			try { body(); }
+			finally { Application.ThreadException -= handler; }
+			return failures;
+		}
+
+		/// <summary>
+		/// Gives the add window the two accounts the hidden account list would hold, and picks
+		/// the first as source and the second as destination.
+		/// </summary>
+		static void GiveAccounts(TransferAddForm f)
+		{
+			List<Subject> accounts = new List<Subject> { new Subject(1, "ملت"), new Subject(2, "صادرات") };
+			typeof(TransferAddForm).GetField("kolKhaneha", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, accounts);
+			foreach (string combo in new[] { "cmbSourceKol", "cmbDestKol" })
+			{
+				ComboBox box = Ui.Get<ComboBox>(f, combo);
+				box.Items.AddRange(accounts.Select(a => a.SubName).ToArray());
+				box.SelectedIndex = combo == "cmbSourceKol" ? 0 : 1;
+			}
+		}
+
+		static void Save(TransferAddForm f, string amount, string desc)
+		{
+			Ui.Get<NumericTextBox>(f, "txtMablagh").Text = amount;
+			Ui.Get<TextBox>(f, "txtDesc").Text = desc;
+			Ui.Click(f, "cmdSave");
+		}
+
+		/// <summary>
+		/// The cells of each row of the report page the form's browser shows, its header row
+		/// first.
+		/// </summary>
+		static string[][] Table(Form f, string browser)
+		{
+			object page = Ui.Get<object>(f, browser);
+			string html = (string)page.GetType().GetProperty("DocumentText").GetValue(page);
+			return Regex.Matches(html, "<tr[^>]*>(.*?)</tr>").Cast<Match>()
+				.Select(r => Regex.Matches(r.Groups[1].Value, "<t[dh][^>]*>(.*?)</t[dh]>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray()).ToArray();
+		}
+
+		static void AddAccountsAndDocuments()
+		{
+			TestDb.Exec("INSERT INTO FinancialCompanies (ID, CompanyName) VALUES (1, 'ملت'), (2, 'صادرات')");
+			string today = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss");
+			TestDb.Exec("INSERT INTO BankDoc (DocID, DocNo, DocType, Date, SourceKol, SourceSub, DestKol, DestSub, Amount, Description, UserID) VALUES "
+				+ "(1, '1001', 8, '" + today + "', 1, 'ملت', 2, 'صادرات', 1000, 'اول', 1), "
+				+ "(2, '1002', 8, '" + today + "', 2, 'صادرات', 1, 'ملت', 2500, 'دوم', 1), "
+				+ "(3, '1003', 8, '" + yesterday + "', 1, 'ملت', 2, 'صادرات', 700, 'دیروز', 1)");
+		}
+
+		[Fact]
+		public void AnEmptyAmountAndATakenNumberAreRefused()
+		{
+			TestDb.LoggedIn();
+			TransferAddForm f = new TransferAddForm(0);
+			WithHiddenFailures(f.Show);
+			GiveAccounts(f);
+			Assert.Equal(new[] { "مبلغ را وارد کنید." }, Ui.Messages(() => Save(f, "", "")));
+			// Another document takes the number this window was given.
+			TestDb.Exec("INSERT INTO BankDoc (DocID, DocNo, DocType, Date, Amount) VALUES (5, '1001', 8, '2024-01-01 00:00:00', 1)");
+			Assert.Equal(new[] { "شماره سند 1001 تکراری است." }, Ui.Messages(() => Save(f, "2000", "")));
+			Assert.Equal(1, TestDb.Scalar("SELECT Count(*) FROM BankDoc"));
+			f.Close();
+		}
+
+		[Fact]
+		public void TheTransferReportListsTheDocumentsOfThePeriodSortedWithTheirTotal()
+		{
+			TestDb.LoggedIn();
+			AddAccountsAndDocuments();
+			TransferReportForm r = new TransferReportForm();
+			r.Show();
+			Ui.Get<ToolStripComboBox>(r, "cmbSelectPeriod").SelectedIndex = 1;
+			Ui.Get<ComboBox>(r, "cmbChoose").SelectedIndex = 6;
+			Ui.Get<ComboBox>(r, "cmbAks").SelectedIndex = 1;
+			Ui.Click(r, "btnAutoly");
+			string[][] table = Table(r, "wbReport");
+			Assert.Equal(new[] { "ردیف", "شماره سند", "تاریخ", "مبداء انتقال", "مقصد انتقال", "توضیحات", "مبلغ" }, table[0]);
+			Assert.Equal(new[] { "1", "1002", Converters.DateFormatter.ToPersianDate(DateTime.Today), "صادرات", "ملت", "دوم", "2,500" }, table[1]);
+			Assert.Equal(new[] { "1001", "1,000" }, new[] { table[2][1], table[2][6] });
+			Assert.Equal(new[] { "جمع کل", "3,500" }, table[3]);
+			Assert.Equal(4, table.Length);
+			r.Close();
+		}
+
+		[Fact]
+		public void TheFinancialReportCarriesForwardTheMovementsBeforeThePeriod()
+		{
+			TestDb.LoggedIn();
+			AddAccountsAndDocuments();
+			string early = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd HH:mm:ss"), today = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
+			TestDb.Exec("INSERT INTO BuyCheck (ID, CheckNumber, DocDate, ValueDate, Amount, CrossCompany) VALUES (1, '501', '" + early + "', '" + early + "', 4000, 1), (2, '502', '" + early + "', '" + today + "', 200, 1)");
+			TestDb.Exec("INSERT INTO CheckFaktor (id, chshsab, TarikhFaktor, mDateCheck, mablaghfaktor) VALUES (1, '601', '" + early + "', '" + today + "', 300)");
+			FinancialReportForm r = new FinancialReportForm();
+			r.Show();
+			Ui.Get<ToolStripEasyDateTime>(r, "DateFrom").Value = DateTime.Today;
+			Func<string[][]> show = () => { Ui.Click(r, "btn_ShowReport"); return Table(r, "_BrowserReport"); };
+
+			// Before today: the 4,000 cheque and the 700 document; today: 200, 300, 1,000 and 2,500.
+			string[][] table = show();
+			Assert.Equal("4,700", table[1].Last());
+			// Same due date: by number, as text.
+			Assert.Equal(new[] { "1,000", "2,500", "200", "300" }, table.Skip(2).Take(4).Select(row => row.Last()));
+			Assert.Equal("8,700", table[6].Last());
+
+			// Only the documents: the status list holds the movement types found.
+			ToolStripComboBox types = Ui.Get<ToolStripComboBox>(r, "cb_OtherStatus");
+			Assert.Equal(new[] { "همه", "چک دریافتی", "چک پرداختی", "سند" }, types.Items.Cast<object>().Select(i => i.ToString()));
+			types.SelectedIndex = 3;
+			table = show();
+			Assert.Equal(new[] { "700", "1,000", "2,500", "4,200" }, table.Skip(1).Select(row => row.Last()));
+			r.Close();
+		}
+	}
+}
