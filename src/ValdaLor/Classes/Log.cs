@@ -67,6 +67,7 @@ namespace ValdaLor.Classes
             // New entries are attributed to the logged-in user, so CurrentUser has to be set
             // first.
             UserID = Classes.User.CurrentUser.ID;
+            UserName = Classes.User.CurrentUser.UserName;
         }
 
         /// <summary>
@@ -78,9 +79,10 @@ namespace ValdaLor.Classes
         {
             ID = id;
             Name = name;
-            // Convert overwrites UserID from the row, so the current user's ID only sticks for
-            // entries built in code.
+            // Convert overwrites UserID and UserName from the row, so the current user's only
+            // stick for entries built in code.
             UserID = Classes.User.CurrentUser.ID;
+            UserName = Classes.User.CurrentUser.UserName;
         }
 
         /// <summary>
@@ -231,12 +233,12 @@ namespace ValdaLor.Classes
             fields.Add(new DBQueryField(@"Type", log.Type, DBDataType.Integer));
             fields.Add(new DBQueryField(@"Desc", log.Desc, DBDataType.String));
             fields.Add(new DBQueryField(@"UserID", log.UserID, DBDataType.Integer));
+            fields.Add(new DBQueryField(@"UserName", log.UserName, DBDataType.String));
             // The timestamp is written only on insert and always as the current time. Edits keep
             // the stored value, and the DateAndTime property is never written.
             if (edit == false)
             {
                 fields.Add(new DBQueryField(@"DateAndTime", DateTime.Now, DBDataType.DateTime));
-                fields.Add(new DBQueryField(@"UserName", Classes.User.CurrentUser.UserName, DBDataType.String));
             }
 
             return fields;
