@@ -46,8 +46,9 @@ CREATE TABLE tblSetting (ID INTEGER PRIMARY KEY, priPersonID INTEGER, stpName TE
 CREATE VIEW qryPerson AS SELECT * FROM tblPersons;
 CREATE VIEW qryReseller AS SELECT priPTypeID, stpName FROM tblPersonType;
 
--- Bank accounts (and the banks that cheques name).
-CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255));
+-- Bank accounts (and the banks that cheques name); OpeningBalance is what the account held
+-- before the cheques and documents that name it.
+CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255), OpeningBalance DOUBLE);
 
 -- Received cheques.
 CREATE TABLE BuyCheck (ID INTEGER PRIMARY KEY, DocNumber INTEGER, CheckNumber TEXT(50), DocDate DATETIME, ValueDate DATETIME, Amount DOUBLE, CheckFamily TEXT(50), Currency TEXT(20), Serial TEXT(50), Memo TEXT, Cross_Person INTEGER, CrossCompany INTEGER, IsFinished INTEGER, IsPayment INTEGER, CUser INTEGER);
@@ -59,3 +60,9 @@ CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, Tankhah
 
 -- Documents (transfers between accounts); DocNo is the document's number within its DocType.
 CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);
+
+-- Cheque print settings (CheckPrintForm, PrintSettingForm), one row: Pattern1 holds the digits, text
+-- and date fonts, the amount unit (0 rial), the print-date, bank-phrase and slash flags and the fill
+-- character; Param1 the print offsets X#Y in hundredths of an inch.
+CREATE TABLE SettingCheck (ID INTEGER PRIMARY KEY, Pattern1 TEXT, Param1 TEXT);
+INSERT INTO SettingCheck (ID, Pattern1, Param1) VALUES (1, 'BTraffic, 18pt, style=Bold#Tahoma, 11pt, style=Bold#Tahoma, 7pt, style=Bold#0#True#True#True#*', '0#0');
