@@ -55,6 +55,11 @@ namespace ProgramTests
 			Ui.Click(f, "cmdSave");
 		}
 
+		static string[][] Rows(ListView list)
+		{
+			return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
+		}
+
 		/// <summary>
 		/// The cells of each row of the report page the form's browser shows, its header row
 		/// first.
@@ -75,6 +80,38 @@ namespace ProgramTests
 				+ "(1, '1001', 8, '" + today + "', 1, 'ملت', 2, 'صادرات', 1000, 'اول', 1), "
 				+ "(2, '1002', 8, '" + today + "', 2, 'صادرات', 1, 'ملت', 2500, 'دوم', 1), "
 				+ "(3, '1003', 8, '" + yesterday + "', 1, 'ملت', 2, 'صادرات', 700, 'دیروز', 1)");
+		}
+
+		[Fact]
+		public void DocumentsAreAddedEditedAndDeletedAndTheListShowsEachChange()
+		{
+			TestDb.LoggedIn();
+			TransferListForm list = new TransferListForm();
+			list.Show();
+			ListView items = Ui.Get<ListView>(list, "lvItems");
+			List<Exception> failures = WithHiddenFailures(() =>
+			{
+				Ui.WhenShown<TransferAddForm>(f => { GiveAccounts(f); Save(f, "1250000", "اول"); }, () => Ui.Click(list, "btnAdd"));
+				Ui.WhenShown<TransferAddForm>(f => { GiveAccounts(f); Save(f, "300", "دوم"); }, () => Ui.Click(list, "btnAdd"));
+				Assert.Equal(new[] { "1001", "ملت", "صادرات", "1,250,000", "اول" }, Rows(items)[0].Where((c, i) => i != 3));
+				Assert.Equal(new[] { "1002", "300" }, new[] { Rows(items)[1][0], Rows(items)[1][4] });
+
+				// Edit mode reads the stored row back; the accounts come from the hidden list.
+				items.Items[0].Selected = true;
+				string shown = null;
+				Ui.WhenShown<TransferAddForm>(f => { shown = Ui.Get<NumericTextBox>(f, "txtMablagh").Text; GiveAccounts(f); Save(f, "1500", "اول"); }, () => Ui.Click(list, "btnSummary"));
+				Assert.Equal("1,250,000", shown);
+			});
+			Assert.Equal(3, failures.Count);
+			Assert.All(failures, e => Assert.Contains("175068", e.Message));
+			Assert.Equal(new[] { "1001", "1,500" }, new[] { Rows(items)[0][0], Rows(items)[0][4] });
+			Assert.Equal(1800.0, TestDb.Scalar("SELECT Sum(Amount) FROM BankDoc WHERE DocType = 8"));
+
+			items.Items[1].Selected = true;
+			Ui.Messages(() => Ui.Click(list, "btnRemove"));
+			Assert.Equal(new[] { "1001" }, Rows(items).Select(r => r[0]));
+			Assert.Equal(1, TestDb.Scalar("SELECT Count(*) FROM BankDoc"));
+			list.Close();
 		}
 
 		[Fact]
