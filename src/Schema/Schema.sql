@@ -59,3 +59,8 @@ CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, Tankhah
 
 -- Documents (transfers between accounts); DocNo is the document's number within its DocType.
 CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);
+
+-- Inquiries, as the inquiry report reads them: an IntraOrder row (its person in charge and day
+-- offset) and the IntradayRT row with the same PatNo and RegOPDID (its six counts, weekly flag).
+CREATE TABLE IntraOrder (PatNo INTEGER, RegOPDID INTEGER, DoctorLeader TEXT(100), IntradayRT INTEGER);
+CREATE TABLE IntradayRT (PatNo INTEGER, RegOPDID INTEGER, allrt INTEGER, beforeoperationrt INTEGER, beforeoperationrodrt INTEGER, operationrt INTEGER, afteroperationrt INTEGER, afteroperationrortrt INTEGER, useweek INTEGER);
