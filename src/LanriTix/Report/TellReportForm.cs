@@ -172,9 +172,9 @@ namespace LanriTix.Report
                 columnHeaders.Add(a.ToString());
             }
             ValdaLor.Code.Utils.OpenConnection();
-            // Six sums and DoctorLeader come back in a fixed order that the copy below relies on.
-            // For example, field index 1 appends " and IntradayRT<-7" after where.
-            OleDbCommand oleDbCommand = new OleDbCommand(" SELECT sum(allrt)as ArriveNum,sum(beforeoperationrt)as beforeQualified,sum(beforeoperationrodrt)as beforeNonQualified,sum(operationrt)as operationRortCase,sum(afteroperationrt)as afteroperationrt,sum(afteroperationrortrt)as afteroperationrortrt,DoctorLeader as Medic from intraorder INNER JOIN IntradayRT ON (intraorder.PatNo=IntradayRT.PatNo AND intraorder.RegOPDID=IntradayRT.RegOPDID) " + wheresql2 + " where " + columnConditions[fieldComboBox.SelectedIndex] + wheresql1, Database.MainConnection);
+            // Six sums per DoctorLeader come back in a fixed order that the copy below relies on.
+            // For example, field index 1 appends " and IntradayRT<-7" after "where 1=1".
+            OleDbCommand oleDbCommand = new OleDbCommand(" SELECT sum(allrt)as ArriveNum,sum(beforeoperationrt)as beforeQualified,sum(beforeoperationrodrt)as beforeNonQualified,sum(operationrt)as operationRortCase,sum(afteroperationrt)as afteroperationrt,sum(afteroperationrortrt)as afteroperationrortrt,DoctorLeader as Medic from intraorder INNER JOIN IntradayRT ON (intraorder.PatNo=IntradayRT.PatNo AND intraorder.RegOPDID=IntradayRT.RegOPDID) where 1=1" + columnConditions[fieldComboBox.SelectedIndex] + wheresql1 + wheresql2 + " GROUP BY DoctorLeader", Database.MainConnection);
             if (leaderComboBox.SelectedIndex != -1)
             {
                 // OleDb binds parameters by position, so this value fills the single ? placeholder
