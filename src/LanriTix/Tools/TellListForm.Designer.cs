@@ -149,7 +149,7 @@ namespace LanriTix.Tools {
 			this.TSBtnExcelImport.Text = "استيراد";
 			this.TSBtnExcelImport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.TSBtnExcelImport.ToolTipText = "Shift + Ctrl + X";
-			this.TSBtnExcelImport.Click += new System.EventHandler(this.TSBtnReport_Click);
+			this.TSBtnExcelImport.Click += new System.EventHandler(this.TSBtnExcelImport_Click);
 			// 
 			// TSBtnExcelExport
 			// 
@@ -161,7 +161,7 @@ namespace LanriTix.Tools {
 			this.TSBtnExcelExport.Text = "طباعة EXCEL";
 			this.TSBtnExcelExport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.TSBtnExcelExport.ToolTipText = "Shift + Ctrl + C";
-			this.TSBtnExcelExport.Click += new System.EventHandler(this.TSBtnExcelImport_Click);
+			this.TSBtnExcelExport.Click += new System.EventHandler(this.TSBtnExcelExport_Click);
 			// 
 			// LVTell
 			// 
@@ -258,9 +258,8 @@ namespace LanriTix.Tools {
 			this.TSBtnReport.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.TSBtnReport.Name = "TSBtnReport";
 			this.TSBtnReport.Size = new System.Drawing.Size(65, 22);
-			this.TSBtnReport.Text = "ToolStripButton2";
-			this.TSBtnReport.Visible = false;
-			this.TSBtnReport.Click += new System.EventHandler(this.TSBtnExcelExport_Click);
+			this.TSBtnReport.Text = "گزارش";
+			this.TSBtnReport.Click += new System.EventHandler(this.TSBtnReport_Click);
 			// 
 			// ToolStripLabel3
 			// 
@@ -284,6 +283,7 @@ namespace LanriTix.Tools {
 			this.ComboBox_User.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
 			this.ComboBox_User.Name = "ComboBox_User";
 			this.ComboBox_User.Size = new System.Drawing.Size(150, 25);
+			this.ComboBox_User.SelectedIndexChanged += new System.EventHandler(this.ComboBox_User_SelectedIndexChanged);
 			// 
 			// ToolStripSeparator_ExcelEnd
 			// 
@@ -299,7 +299,7 @@ namespace LanriTix.Tools {
 			this.TSBtnSearch.Size = new System.Drawing.Size(91, 22);
 			this.TSBtnSearch.Text = "بحث";
 			this.TSBtnSearch.ToolTipText = "ايضا .. كتابة مباشرة";
-			this.TSBtnSearch.Click += new System.EventHandler(this.TSBtnRefresh_Click);
+			this.TSBtnSearch.Click += new System.EventHandler(this.TSBtnSearch_Click);
 			// 
 			// TSBtnHideStrip
 			// 
@@ -336,7 +336,7 @@ namespace LanriTix.Tools {
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.Name = "TellListForm";
-			this.Text = "تحويلات حسابات";
+			this.Text = "استعلام اوراق بهادار";
 			this.Load += new System.EventHandler(this.TellListForm_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TellListForm_KeyDown);
 			this.StatusStrip1.ResumeLayout(false);

@@ -146,11 +146,11 @@ namespace LanriTix.Tools
             this.LVTell.Visible = true;
             if (Utils.DisplayData.SearchCount > 0 && this.allItems.Count > Utils.DisplayData.SearchCount)
             {
-                this.TSBtnReport.Visible = (this.ToolStripLabel3.Visible = true);
+                this.ToolStripLabel3.Visible = true;
             }
             else
             {
-                this.TSBtnReport.Visible = (this.ToolStripLabel3.Visible = false);
+                this.ToolStripLabel3.Visible = false;
             }
             if (!string.IsNullOrEmpty(this.TSTBSearch.Text))
             {
@@ -218,11 +218,16 @@ namespace LanriTix.Tools
 
         private void TSBtnSearch_Click(object sender, EventArgs e)
         {
-            if (Utils.DisplayData.SearchCount > 0 && this.allItems.Count > Utils.DisplayData.SearchCount)
+            if (sender == this.TSTBSearch && Utils.DisplayData.SearchCount > 0 && this.allItems.Count > Utils.DisplayData.SearchCount)
             {
                 return;
             }
             this.SearchList();
+        }
+
+        private void ComboBox_User_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.TellList();
         }
 
         private void TSBtnRefresh_Click(object sender, EventArgs e)
@@ -389,9 +394,11 @@ namespace LanriTix.Tools
 
         private void TSBtnExcelExport_Click(object sender, EventArgs e)
         {
-            this.LVTell.Visible = false;
-            this.SearchList();
-            this.LVTell.Visible = true;
+            SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" };
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                Utils.ExportExcel(saveFileDialog.FileName, this.LVTell.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToList(), this.LVTell.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList());
+            }
         }
 
         private void SearchList()
