@@ -91,5 +91,49 @@ namespace ProgramTests
 			report.Close();
 			Assert.Equal(new[] { "احمدی" }, rows.Keys);
 		}
+
+		[Fact]
+		public void TheListsButtonsOpenWhatTheirNamesSay()
+		{
+			TestDb.LoggedIn();
+			TellListForm list = new TellListForm();
+			// Load's query is a hidden string (it stops there): the test leaves Load out.
+			list.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), list, "TellListForm_Load");
+			list.Show();
+			List<Form> shown = new List<Form>(), before = Application.OpenForms.Cast<Form>().ToList();
+			Ui.WhenShown<Form>(f => { if (before.Contains(f)) return; shown.Add(f); if (f.Modal) f.Close(); }, () =>
+			{
+				Ui.Click(list, "TellAdd");
+				// The report window stops at its save dialog's filter, a hidden string.
+				Assert.Contains("TellReportForm..ctor", Assert.Throws<ArgumentException>(() => Ui.Click(list, "TSBtnReport")).StackTrace);
+				Ui.Click(list, "TSBtnExcelExport");
+				// After the wizard the list reloads, and its query is a hidden string.
+				Assert.Throws<SqliteException>(() => Ui.Click(list, "TSBtnExcelImport"));
+			});
+			Assert.IsType<TellAddForm>(shown[0]);
+			Assert.Equal(typeof(CommonDialog), shown[1].GetType().DeclaringType);
+			Assert.IsType<ExcelImportWizardForm>(shown[2]);
+
+			// Above the search limit typing no longer filters; the search button still does.
+			List<ListViewItem> items = Ui.Get<List<ListViewItem>>(list, "allItems");
+			items.Add(new ListViewItem(new[] { "1399/01/01", "ریال", "الف", "رضایی", "", "" }));
+			items.Add(new ListViewItem(new[] { "1399/01/02", "ریال", "ب", "احمدی", "", "" }));
+			int searchCount = Utils.DisplayData.SearchCount;
+			Utils.DisplayData.SearchCount = 1;
+			Ui.Get<ToolStripTextBox>(list, "TSTBSearch").Text = "احمدی";
+			Assert.Empty(Ui.Get<ListView>(list, "LVTell").Items);
+			Ui.Click(list, "TSBtnSearch");
+			Utils.DisplayData.SearchCount = searchCount;
+			Assert.Equal("احمدی", Ui.Get<ListView>(list, "LVTell").Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+
+			// Choosing an account reloads the list for it (its query is a hidden string).
+			IList entries = Ui.Get<IList>(list, "tellEntries");
+			entries.Add(Activator.CreateInstance(entries.GetType().GetGenericArguments()[0]));
+			ToolStripComboBox account = Ui.Get<ToolStripComboBox>(list, "ComboBox_User");
+			account.Items.Add("1");
+			Assert.Throws<SqliteException>(() => account.SelectedIndex = 0);
+			Data.Database.MainConnection.Close();
+			list.Close();
+		}
 	}
 }
