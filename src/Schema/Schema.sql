@@ -66,3 +66,8 @@ CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER
 -- character; Param1 the print offsets X#Y in hundredths of an inch.
 CREATE TABLE SettingCheck (ID INTEGER PRIMARY KEY, Pattern1 TEXT, Param1 TEXT);
 INSERT INTO SettingCheck (ID, Pattern1, Param1) VALUES (1, 'BTraffic, 18pt, style=Bold#Tahoma, 11pt, style=Bold#Tahoma, 7pt, style=Bold#0#True#True#True#*', '0#0');
+
+-- Inquiries, as the inquiry report reads them: an IntraOrder row (its person in charge and day
+-- offset) and the IntradayRT row with the same PatNo and RegOPDID (its six counts, weekly flag).
+CREATE TABLE IntraOrder (PatNo INTEGER, RegOPDID INTEGER, DoctorLeader TEXT(100), IntradayRT INTEGER);
+CREATE TABLE IntradayRT (PatNo INTEGER, RegOPDID INTEGER, allrt INTEGER, beforeoperationrt INTEGER, beforeoperationrodrt INTEGER, operationrt INTEGER, afteroperationrt INTEGER, afteroperationrortrt INTEGER, useweek INTEGER);
