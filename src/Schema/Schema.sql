@@ -59,3 +59,7 @@ CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, Tankhah
 
 -- Documents (transfers between accounts); DocNo is the document's number within its DocType.
 CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);
+
+-- Reminders: each one is due from its date on; a monthly reminder shows on its day.
+CREATE TABLE Reminder (ID INTEGER PRIMARY KEY, ReminderDate DATETIME, ReminderText TEXT);
+CREATE TABLE ReminderMonth (ID INTEGER PRIMARY KEY, ReminderMonth DATETIME, ReminderMonthText TEXT);
