@@ -1,8 +1,8 @@
 /*
- * Builds a payment reminder report from the database for a chosen date range and shows it as an
- * HTML table in an embedded web browser, which the toolbar can print, page-set up or export. On
- * load the form picks defaults for orientation, dates, visible columns, grouping and colouring,
- * then runs ShowPreview once. ShowPreview is the one path that queries the data and refills the
+ * Builds the report of the reminders and monthly reminders (tables Reminder and ReminderMonth)
+ * dated in a chosen date range and shows it as an HTML table in an embedded web browser, which
+ * the toolbar can print, page-set up or export. On load the form picks defaults for orientation,
+ * dates, visible columns, grouping and colouring, then runs ShowPreview once. ShowPreview is the one path that queries the data and refills the
  * shared columnsHeader and rows lists. The Excel export reads those lists, while print and PDF
  * work from the browser's current document, so a preview must run before any export reflects
  * changed settings.
@@ -34,11 +34,10 @@ namespace LanriTix.Report
         List<string[]> rows;
         /// <summary>
         /// Sort expressions indexed by cmbSortGroup position. Entry k lines up with the k-th group
-        /// option, which Load builds from checklist items 1, 2, 3, 5, 6 and 7. Entries 0, 1, 3, 4
-        /// and 5 are also the reader column names used when filling a row.
+        /// option, which Load builds from checklist items 1, 2 and 3. They are also the reader
+        /// column names used when filling a row.
         /// </summary>
-        string[] SqlText = new string[] {"_.CheckStatus","_.AmountDate"
-        ,"_.EstimatedDate","_.PersonName","_.AccountNumber","_.ImageStatus"};
+        string[] SqlText = new string[] {"ReminderText","ReminderDate","ReminderType"};
 
         IContainer components;
 
@@ -80,16 +79,13 @@ namespace LanriTix.Report
                 dpTo.UsePersianFormat = false;
             }
 
-            // One pass does two jobs. It checks every column except items 1, 2 and 4, the same set
-            // btnSelectDefault restores. It also fills cmbSortGroup from every item except 0 and
-            // 4, giving six entries to match SqlText.
+            // One pass does two jobs. It checks every column, the set btnSelectDefault restores.
+            // It also fills cmbSortGroup from every item except 0, giving three entries to match
+            // SqlText.
             for (int i = 0; i < checkedListBox2.Items.Count; i++)
             {
-                if (i != 1 && i != 2 && i != 4)
-                {
-                    checkedListBox2.SetItemChecked(i, true);
-                }
-                if (i == 4 || i == 0)
+                checkedListBox2.SetItemChecked(i, true);
+                if (i == 0)
                     continue;
                 // The item equal to Resources.mnuReportCheck gets Resources.lblCheck appended, but
                 // only in the group list.
@@ -103,10 +99,11 @@ namespace LanriTix.Report
                 }
             }
 
-            // These selections need the items added above; group index 2 maps to
-            // "_.EstimatedDate". ShowPreview runs last because it reads all of them.
+            // These selections need the items added above; group index 1 maps to
+            // "ReminderDate". ShowPreview runs last because it reads all of them; the colouring
+            // choice changes nothing in the report.
             cmbTypeColor.SelectedIndex = 1;
-            cmbSortGroup.SelectedIndex = 2;
+            cmbSortGroup.SelectedIndex = 1;
             ShowPreview();
         }
 
@@ -128,24 +125,9 @@ namespace LanriTix.Report
             bool Landscape = cmbPageOrientation.SelectedIndex != 1;
 
             var sortGroup = SqlText[cmbSortGroup.SelectedIndex];
-            // Any colouring mode other than index 0 appends "* " to the sort expression, so
-            // "_.AmountDate" becomes "_.AmountDate* ". An expression holding "[" gets the marker
-            // before the bracket and again at the end.
-            if (cmbTypeColor.SelectedIndex != 0)
-            {
-                if (sortGroup.Contains("["))
-                {
-                    var subIndx = sortGroup.IndexOf("[");
-                    sortGroup = sortGroup.Substring(0, subIndx) + "* " + sortGroup.Substring(subIndx) + "* ";
-                }
-                else
-                {
-                    sortGroup += "* ";
-                }
-            }
             // The fixed title gets a from-phrase and a to-phrase only for bounds that have values,
             // each shown as a Persian date in Persian digits.
-            string header = "گزارش مدارک و چک های شما";
+            string header = "گزارش یادآورها";
             
             if (st.HasValue)
             {
@@ -164,12 +146,10 @@ namespace LanriTix.Report
             }
 
             Utils.OpenConnection();
-            // Joins Person, PaymentEvent and Payment. NewDate is EstimatedDate when AmountDate is
-            // NULL and AmountDate otherwise. The column name and both bounds go to
-            // Utils.GetDateCmd, and rows are ordered by the chosen sort expression.
-            var cmd = Utils.GetDateCmd("Select c.*,p.CheckStatus,iif(_.AmountDate=NULL,_.EstimatedDate,_.AmountDate) as NewDate" +
-                " from Payment as _, PaymentEvent as p ,Person as c where (c.Person_Id=p.ForHim_Person_Id)" +
-                " and (p.Payment_Id=_.Payment_Id) order by " + sortGroup, "PaymentEvent", st, ed);
+            // The reminders and the monthly reminders, each with its kind. The date column and both
+            // bounds go to Utils.GetDateCmd, and rows are ordered by the chosen sort expression.
+            var cmd = Utils.GetDateCmd("Select * from (Select ReminderText, ReminderDate, 'یادآوری' as ReminderType from Reminder" +
+                " union all Select ReminderMonthText, ReminderMonth, 'یادآوری ماهانه' from ReminderMonth) order by " + sortGroup, "ReminderDate", st, ed);
             var reader = cmd.ExecuteReader();
             int counter = 0;
             while (reader.Read())
@@ -182,21 +162,9 @@ namespace LanriTix.Report
                 row[i++] = counter.ToString();
                 row[i++] = reader[SqlText[0]].ToString();
                 row[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader[SqlText[1]].ToString()));
-                row[i++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(reader["PaymentEvent"].ToString()));
-                row[i++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(reader["NewDate"].ToString()));
-                row[i++] =reader[SqlText[3]].ToString();
-                row[i++] = reader[SqlText[4]].ToString() + " ";
-                // ImageStatus is read as text and parsed as a boolean to pick one of two labels.
-                if (bool.Parse(reader[SqlText[5]].ToString()))
-                {
-                    row[i++] = "با تصویر";
-                }
-                else
-                {
-                    row[i++] = "بدون تصویر";
-                }
-                // Copies only the checked positions, in order. With items 0, 3 and 5 checked, ro
-                // is {row[0], row[3], row[5]}, matching columnsHeader.
+                row[i++] = reader[SqlText[2]].ToString();
+                // Copies only the checked positions, in order. With items 0 and 2 checked, ro is
+                // {row[0], row[2]}, matching columnsHeader.
                 int y = 0;
                 string[] ro = new string[columnsHeader.Count];
                 for (int j = 0; j < checkedListBox2.Items.Count; j++)
@@ -365,23 +333,18 @@ namespace LanriTix.Report
         {
             for (int i = 0; i < checkedListBox2.Items.Count; i++)
             {
-                checkedListBox2.SetItemChecked(i, false);
+                checkedListBox2.SetItemChecked(i, !checkedListBox2.GetItemChecked(i));
             }
         }
 
         /// <summary>
-        /// Restores the default column set that Load applies: every item except 1, 2 and 4.
+        /// Restores the default column set that Load applies: every item.
         /// </summary>
         void btnSelectDefault_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < checkedListBox2.Items.Count; i++)
             {
-                if (i == 1 || i == 2 || i == 4)
-                {
-                    checkedListBox2.SetItemChecked(i, false);
-                }
-                else
-                    checkedListBox2.SetItemChecked(i, true);
+                checkedListBox2.SetItemChecked(i, true);
             }
         }
 		
@@ -514,7 +477,7 @@ namespace LanriTix.Report
             this.btnExcel.Size = new System.Drawing.Size(60, 22);
             this.btnExcel.Text = "اکسل";
             this.btnExcel.ToolTipText = "Alt+X";
-            this.btnExcel.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
             // btnControlPanel
             // 
@@ -523,8 +486,8 @@ namespace LanriTix.Report
             this.btnControlPanel.Name = "btnControlPanel";
             this.btnControlPanel.Size = new System.Drawing.Size(102, 22);
             this.btnControlPanel.Text = "کنترل پنل";
-            this.btnControlPanel.ToolTipText = "Ctrl+X";
-            this.btnControlPanel.Click += new System.EventHandler(this.btnExcel_Click);
+            this.btnControlPanel.ToolTipText = "Ctrl+R";
+            this.btnControlPanel.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnExport
             // 
@@ -576,13 +539,9 @@ namespace LanriTix.Report
             this.checkedListBox2.FormattingEnabled = true;
             this.checkedListBox2.Items.AddRange(new object[] {
             "ردیف",
-            "بابت",
-            "تاریخ ثبت",
-            "تاریخ مهلت پرداخت",
-            "تاریخ برگشت",
-            "به عهده",
-            "حسابدار",
-            "تصویر"});
+            "متن یادآوری",
+            "تاریخ یادآوری",
+            "نوع یادآوری"});
             this.checkedListBox2.Location = new System.Drawing.Point(0, 120);
             this.checkedListBox2.Name = "checkedListBox2";
             this.checkedListBox2.Size = new System.Drawing.Size(200, 219);
@@ -793,12 +752,12 @@ namespace LanriTix.Report
             this.cmbDateDesc.Font = new System.Drawing.Font("Tahoma", 9F);
             this.cmbDateDesc.Items.AddRange(new object[] {
             "هر نمایشی",
-            "1 هفته",
-            "2 هفته",
-            "3 هفته",
-            "1 ماه",
-            "از تاریخ",
-            "تا تاریخ",
+            "امروز",
+            "هفته جاری",
+            "ماه جاری",
+            "سال جاری",
+            "هفته گذشته",
+            "ماه گذشته",
             "بدون محدودیت"});
             this.cmbDateDesc.Name = "cmbDateDesc";
             this.cmbDateDesc.Size = new System.Drawing.Size(80, 22);
@@ -815,7 +774,7 @@ namespace LanriTix.Report
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.Name = "ReminderReportForm";
-            this.Text = "گزارش مدارک و چک های شما";
+            this.Text = "گزارش یادآورها";
             this.Load += new System.EventHandler(this.ReminderReportForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReminderReportForm_KeyDown);
             this.tulControl.ResumeLayout(false);
