@@ -71,3 +71,7 @@ INSERT INTO SettingCheck (ID, Pattern1, Param1) VALUES (1, 'BTraffic, 18pt, styl
 -- offset) and the IntradayRT row with the same PatNo and RegOPDID (its six counts, weekly flag).
 CREATE TABLE IntraOrder (PatNo INTEGER, RegOPDID INTEGER, DoctorLeader TEXT(100), IntradayRT INTEGER);
 CREATE TABLE IntradayRT (PatNo INTEGER, RegOPDID INTEGER, allrt INTEGER, beforeoperationrt INTEGER, beforeoperationrodrt INTEGER, operationrt INTEGER, afteroperationrt INTEGER, afteroperationrortrt INTEGER, useweek INTEGER);
+
+-- Reminders: each one is due from its date on; a monthly reminder shows on its day.
+CREATE TABLE Reminder (ID INTEGER PRIMARY KEY, ReminderDate DATETIME, ReminderText TEXT);
+CREATE TABLE ReminderMonth (ID INTEGER PRIMARY KEY, ReminderMonth DATETIME, ReminderMonthText TEXT);
