@@ -41,7 +41,7 @@ CREATE TABLE Logs (ID INTEGER PRIMARY KEY, Name TEXT(255), Type INTEGER, DateAnd
 
 -- Persons, the groups they are filed under, and their per-person settings.
 CREATE TABLE tblPersonType (priPTypeID INTEGER PRIMARY KEY, stpName TEXT(50));
-CREATE TABLE tblPersons (priPersonID INTEGER PRIMARY KEY, priPTypeID INTEGER, intPersonCondition INTEGER, stpCode TEXT(50), stpName TEXT(50), stpFamily TEXT(50), stpPosition TEXT(50), stpEmail TEXT(100), stpPersonID TEXT(20), stpWebSite TEXT(100), stpAddress TEXT(255), stpCardCode TEXT(50), stpDescription TEXT(255), stpMobile TEXT(20), bitIsCustomer BIT, bitIsSupplier BIT, bitIsEnabled BIT);
+CREATE TABLE tblPersons (priPersonID INTEGER PRIMARY KEY, priPTypeID INTEGER DEFAULT 0, intPersonCondition INTEGER, stpCode TEXT(50), stpName TEXT(50), stpFamily TEXT(50), stpPosition TEXT(50), stpEmail TEXT(100), stpPersonID TEXT(20), stpWebSite TEXT(100), stpAddress TEXT(255), stpCardCode TEXT(50), stpDescription TEXT(255), stpMobile TEXT(20), bitIsCustomer BIT DEFAULT 0, bitIsSupplier BIT DEFAULT 0, bitIsEnabled BIT DEFAULT 1);
 CREATE TABLE tblSetting (ID INTEGER PRIMARY KEY, priPersonID INTEGER, stpName TEXT(50), stpValue TEXT(255));
 CREATE VIEW qryPerson AS SELECT * FROM tblPersons;
 CREATE VIEW qryReseller AS SELECT priPTypeID, stpName FROM tblPersonType;
