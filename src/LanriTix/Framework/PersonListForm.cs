@@ -1,7 +1,7 @@
 /*
  * Lists contact records in a ListView, optionally narrowed to one reseller, and lets staff add,
  * edit, delete, enable or disable them and run spreadsheet imports. The constructor shapes the
- * columns and buttons from AppSettings.ContactEmail and AppSettings.CurrentSoftware. Load fills
+ * columns and buttons from AppSettings.CustomerName and AppSettings.CurrentSoftware. Load fills
  * the reseller combo box and calls RefreshList. RefreshList reads qryPerson into both the ListView
  * and the _objects cache. The text search then filters that cache in memory without going back to
  * the database. A Silver BackColor is the only in-memory marker of a disabled record, and the
@@ -101,24 +101,24 @@ namespace LanriTix.Framework
             {
                 ControlTools.SetToolStripImage(this.ToolBarMain);
             }
+            // Removes CardCode and Description when the role lacks Operator. After CardCode at
+            // index 11 is removed, Description shifts into index 11, so the second call removes
+            // it. RefreshList writes those two only under that same test.
+            if (!AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Operator))
+            {
+                this.ListViewMain.Columns.RemoveAt(11);
+                this.ListViewMain.Columns.RemoveAt(11);
+            }
             // Removes the ID column when the role contains neither Administrator nor Seller.
             // RefreshList writes priPersonID only under that same test.
-            if (!AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Administrator) && !AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Seller))
+            if (!AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Administrator) && !AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Seller))
             {
                 this.ListViewMain.Columns.RemoveAt(0);
-            }
-            else if (!AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Operator))
-            {
-                // After CardCode at index 11 is removed, Description shifts into index 11, so the
-                // second call removes it. From 13 columns this leaves 11: ID plus the ten common
-                // fields.
-                this.ListViewMain.Columns.RemoveAt(11);
-                this.ListViewMain.Columns.RemoveAt(11);
             }
 
             // This test uses exact equality, unlike the Contains tests above. The Report button is
             // hidden only when the role is exactly Administrator or Seller.
-            if (AppSettings.ContactEmail == Constants.ResellerAccessName.Administrator || AppSettings.ContactEmail == Constants.ResellerAccessName.Seller)
+            if (AppSettings.CustomerName == Constants.ResellerAccessName.Administrator || AppSettings.CustomerName == Constants.ResellerAccessName.Seller)
             {
                 this.tsbReport.Visible = this.tsbReport.Enabled = false;
             }
@@ -197,7 +197,7 @@ namespace LanriTix.Framework
                 // example, with ID removed and the Operator columns kept, it has 12 slots: Code
                 // through Address, then CardCode and Description.
                 string[] arrtmp = new string[this.ListViewMain.Columns.Count];
-                if (AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Administrator) || AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Seller))
+                if (AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Administrator) || AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Seller))
                 {
                     arrtmp[Index++] = read["priPersonID"].ToString();
                 }
@@ -211,7 +211,7 @@ namespace LanriTix.Framework
                 arrtmp[Index++] = read["stpPersonID"].ToString();
                 arrtmp[Index++] = read["stpWebSite"].ToString();
                 arrtmp[Index++] = read["stpAddress"].ToString();
-                if (AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Operator))
+                if (AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Operator))
                 {
                     arrtmp[Index++] = read["stpCardCode"].ToString();
                     arrtmp[Index++] = read["stpDescription"].ToString();
@@ -325,12 +325,8 @@ namespace LanriTix.Framework
             if (MessageBoxFa.Show(Resources.ARUSURC_, Resources.Warning, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Utils.OpenConnection();
-                // tblPersons rows are deleted only in the Salary, SalaryPlus and AS editions. The
-                // tblSetting rows for the id are deleted in every edition.
-                if (AppSettings.CurrentSoftware == Constants.Softwares.Salary || AppSettings.CurrentSoftware == Constants.Softwares.SalaryPlus || AppSettings.CurrentSoftware == Constants.Softwares.AS)
-                {
-                    Database.ExecuteCommand("delete from tblPersons where priPersonID=" + Id);
-                }
+                // The person's row and its tblSetting rows are deleted in every edition.
+                Database.ExecuteCommand("delete from tblPersons where priPersonID=" + Id);
                 Database.ExecuteCommand("delete from tblSetting where priPersonID=" + Id);
                 Database.MainConnection.Close();
                 this.RefreshList();
@@ -362,7 +358,7 @@ namespace LanriTix.Framework
         {
             // The extended import is used only when the role contains Operator and the edition is
             // not AS. In every case the list reloads afterwards, whatever the import did.
-            if (AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Operator) && AppSettings.CurrentSoftware != Constants.Softwares.AS)
+            if (AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Operator) && AppSettings.CurrentSoftware != Constants.Softwares.AS)
             {
                 ExcelImportForms.ShowExtendedImport();
             }
@@ -425,7 +421,7 @@ namespace LanriTix.Framework
             {
                 // The record with id 1 cannot be toggled when the role contains Administrator or
                 // when the software is Guard.
-                if (AppSettings.ContactEmail.Contains(Constants.ResellerAccessName.Administrator) || AppSettings.CurrentSoftware == Constants.Softwares.Guard)
+                if (AppSettings.CustomerName.Contains(Constants.ResellerAccessName.Administrator) || AppSettings.CurrentSoftware == Constants.Softwares.Guard)
                 {
                     MessageBoxFa.Show(Resources.CanNotModify, Resources.Warning, MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
@@ -917,7 +913,7 @@ namespace LanriTix.Framework
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.Name = "frmPersonList";
-            this.Text = "Persons";
+            this.Text = "اشخاص";
             this.Load += new EventHandler(this.frmPersonList_Load);
             this.KeyDown += new KeyEventHandler(this.frmPersonList_KeyDown);
             this.StatusBarMain.ResumeLayout(false);
