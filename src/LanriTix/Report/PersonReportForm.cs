@@ -124,8 +124,8 @@ namespace LanriTix.Report
                 StringLookup.RbmHx0PjplI(499768)
             };
 
-            // This array is used with the 30-item list. Its extra entry at position 2 belongs to
-            // checklist item 3, which that list keeps.
+            // This array is used with the 29-item list. Its extra entry at position 2 belongs to
+            // checklist item 3, which that list keeps; the 23 columns of the block are left out.
             _whereFieldNames9 = new string[] { StringLookup.RbmHx0PjplI(498452),
                 StringLookup.RbmHx0PjplI(470874),
                 StringLookup.RbmHx0PjplI(120964),
@@ -148,18 +148,25 @@ namespace LanriTix.Report
                 StringLookup.RbmHx0PjplI(498788),
                 StringLookup.RbmHx0PjplI(498820),
                 StringLookup.RbmHx0PjplI(498846),
+                StringLookup.RbmHx0PjplI(498882),
+                StringLookup.RbmHx0PjplI(498922),
+                StringLookup.RbmHx0PjplI(498948),
+                StringLookup.RbmHx0PjplI(498972),
                 StringLookup.RbmHx0PjplI(499744),
                 StringLookup.RbmHx0PjplI(499768)};
 
             _fileGroups = new List<PersonRecord>();
 
-            // Each RemoveAt(27) shifts the next item into slot 27, so the 22 calls delete original
-            // items 27 to 48 and leave 30 items. Original items 49, 50 and 51 become 27, 28 and
-            // 29. The same ContactEmail test picks _whereFieldNames9 in ShowReport and adds buffer
-            // slot 3 there, so all three places must change together.
-            if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(373288) ||
-                AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499796))
+            // Each RemoveAt(27) shifts the next item into slot 27, so the 23 calls delete original
+            // items 27 to 49 (the block ShowReport reads only with the full list) and leave 29
+            // items. Original items 50 and 51 become 27 and 28. The same test picks
+            // _whereFieldNames9 in ShowReport and adds buffer slot 3 there, so all three places
+            // must change together.
+            if (AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(373288) ||
+                AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(499796))
             {
+                checkedListBox1.Items.RemoveAt(27);
+
                 checkedListBox1.Items.RemoveAt(27);
 
                 checkedListBox1.Items.RemoveAt(27);
@@ -234,9 +241,9 @@ namespace LanriTix.Report
                     checkedListBox1.SetItemChecked(i, true);
                 }
 
-                // For this contact, items 15 and 27 to 29 are checked on top of the defaults.
+                // For this customer, items 15 and 27 to 29 are checked on top of the defaults.
                 // Nothing is unchecked here.
-                if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499816))
+                if (AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(499816))
                 {
                     switch (i)
                     {
@@ -359,8 +366,8 @@ namespace LanriTix.Report
             }
 
             string[] whereFieldNamesList = _whereFieldNames;
-            if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(373288) ||
-                AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499796))
+            if (AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(373288) ||
+                AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(499796))
             {
                 whereFieldNamesList = _whereFieldNames9;
             }
@@ -399,11 +406,11 @@ namespace LanriTix.Report
                 // current culture. An empty value throws.
                 buffer[i++] = Converters.DateFormatter.ToPersianDateTime(DateTime.Parse(dr[StringLookup.RbmHx0PjplI(498452)].ToString()));
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(470874)].ToString();
-                if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(373288) ||
-                AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499796))
+                if (AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(373288) ||
+                AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(499796))
                 {
                     // Slot 3 exists only in this case, matching checklist item 3, which the
-                    // constructor keeps only for the same two ContactEmail values.
+                    // constructor keeps only for the same two CustomerName values.
                     buffer[i++] = dr[StringLookup.RbmHx0PjplI(120964)].ToString();
                 }
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(470908)].ToString();
@@ -434,11 +441,10 @@ namespace LanriTix.Report
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(498922)].ToString();
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(498948)].ToString();
                 buffer[i++] = dr[StringLookup.RbmHx0PjplI(498972)].ToString();
-                // This block fills 23 consecutive slots. With the 51-item list and this block run,
-                // slots 0 to 25 are filled above, 26 to 48 here, and 49 and 50 below, which covers
-                // every slot.
-                if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499816) ||
-                    AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+                // This block fills 23 consecutive slots, read whenever the list holds them (the
+                // 51-item list): slots 0 to 25 are filled above, 26 to 48 here, and 49 and 50
+                // below, which covers every slot.
+                if (whereFieldNamesList == _whereFieldNames)
                 {
                     buffer[i++] = dr[StringLookup.RbmHx0PjplI(499000)].ToString();
                     buffer[i++] = dr[StringLookup.RbmHx0PjplI(499030)].ToString();
@@ -661,10 +667,10 @@ namespace LanriTix.Report
                     checkedListBox1.SetItemChecked(i, false);
                 }
 
-                if (AppState.AppSettings.ContactEmail == StringLookup.RbmHx0PjplI(499816))
+                if (AppState.AppSettings.CustomerName == StringLookup.RbmHx0PjplI(499816))
                 {
                     // Unlike Load, the default case here unchecks every other item. For this
-                    // contact the button therefore leaves only 15, 27, 28 and 29 checked, dropping
+                    // customer the button therefore leaves only 15, 27, 28 and 29 checked, dropping
                     // 0 and 2 to 11.
                     switch (i)
                     {
