@@ -57,6 +57,9 @@ CREATE TABLE Related_Buy_Checks (ID INTEGER PRIMARY KEY, BuyCheckID INTEGER);
 -- Paid cheques.
 CREATE TABLE CheckFaktor (id INTEGER PRIMARY KEY, drjft INTEGER, chshsab TEXT(50), mablaghfaktor DOUBLE, TankhahFa INTEGER, hesab_kol TEXT(100), CFaEntity INTEGER, hesab_tafsili TEXT(100), mDateCheck DATETIME, TarikhFaktor DATETIME, tozih TEXT, Tedad TEXT(50), pcshrh TEXT(255), MNsorat TEXT(50), Marj TEXT(1), VaziatCheck TEXT(1), CartNo TEXT(50), DueStatus INTEGER, DueRemaining INTEGER, Information TEXT(255), Reference TEXT(50), CrTime DATETIME, CrUserID INTEGER, EditDate DATETIME, EditUserID INTEGER);
 CREATE TABLE DueCheckTable (DueNo INTEGER PRIMARY KEY, DueDate DATETIME, TankhahFa INTEGER, TotalDue DOUBLE, AddUserID INTEGER, AddDate DATETIME);
+-- The paid-cheques report's filters: financial subjects and stores.
+CREATE TABLE Masole (ID INTEGER PRIMARY KEY, Title TEXT(100));
+CREATE TABLE currentstore (ID INTEGER PRIMARY KEY, Title TEXT(100));
 
 -- Documents (transfers between accounts); DocNo is the document's number within its DocType.
 CREATE TABLE BankDoc (DocID INTEGER PRIMARY KEY, DocNo TEXT(50), DocType INTEGER, Date DATETIME, SourceKol INTEGER, SourceSub TEXT(100), DestKol INTEGER, DestSub TEXT(100), Amount DOUBLE, Description TEXT(255), UserID INTEGER);

@@ -19,6 +19,8 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using DataAccess = Data;
+using AppInfo = AppState;
 
 
 namespace LanriTix.Evidence
@@ -127,7 +129,7 @@ namespace LanriTix.Evidence
             // One connection serves every read below and is closed once all of them are done.
             ValdaLor.Code.Utils.OpenConnection();
             OleDbCommand cmd;
-            cmd = new OleDbCommand("SELECT t2.id,t2.Name,t2.MobileTel FROM ((hesabrizi_15 t2 INNER JOIN hesabrizi_03 t3 ON t2.kol=t3.nom) INNER JOIN hesabrizi_02 t4 ON t3.gorohID=t4.ID) INNER JOIN hesabrizi_01 t5 ON t4.NoeID=t5.NoeID WHERE (((t5.NoeBedehkar)=true)) ORDER BY t2.Name", DataAccess.Database.MainConnection);
+            cmd = new OleDbCommand("SELECT priPersonID AS id, stpName & ' ' & stpFamily AS Name, stpMobile AS MobileTel FROM tblPersons ORDER BY stpName, stpFamily", DataAccess.Database.MainConnection);
             OleDbDataReader rs = cmd.ExecuteReader();
             while (rs.Read())
             {
@@ -145,9 +147,9 @@ namespace LanriTix.Evidence
                 cmbAccount.Items.Add(ac);
             }
             rs.Close();
-            // This query has no ORDER BY, but Personals and cmbPersonal still stay aligned because
-            // both are filled in the same loop.
-            cmd = new OleDbCommand("SELECT t2.id,t2.Name FROM ((hesabrizi_15 t2 INNER JOIN hesabrizi_03 t3 ON t2.kol=t3.nom) INNER JOIN hesabrizi_02 t4 ON t3.gorohID=t4.ID) INNER JOIN hesabrizi_01 t5 ON t4.NoeID=t5.NoeID WHERE (((t5.NoeBedehkar)=false));", DataAccess.Database.MainConnection);
+            // The receiving accounts are the bank accounts; Personals and cmbPersonal stay aligned
+            // because both are filled in the same loop.
+            cmd = new OleDbCommand("SELECT ID AS id, CompanyName AS Name FROM FinancialCompanies ORDER BY ID", DataAccess.Database.MainConnection);
             rs = cmd.ExecuteReader();
             while (rs.Read())
             {
@@ -162,7 +164,7 @@ namespace LanriTix.Evidence
             rs = cmd.ExecuteReader();
             while (rs.Read())
             {
-                txtSerial.Items.Add(rs["Name"].ToString());
+                txtSerial.Items.Add(rs["MNsorat"].ToString());
             }
             rs.Close();
             // cmbPersonal is a drop-down list, so once the first item is chosen it keeps a valid
@@ -200,9 +202,9 @@ namespace LanriTix.Evidence
                 // A null mDateCheck turns into an empty string here, so the due date stays at
                 // today.
                 if (rs["mDateCheck"].ToString() != "") dtDueDate.Value = (DateTime)rs["mDateCheck"];
-                // Outside the Check software, a row whose hgnrDwl is not "S" gets its customer
-                // combo and add button locked.
-                if (AppInfo.AppSettings.CurrentSoftware != Constants.Softwares.Check && rs["hgnrDwl"].ToString() != "S") cmbAccount.Enabled = btnAddAccount.Enabled = false;
+                // Outside the Check software, a row whose Marj is not "S" (not saved here) gets its
+                // customer combo and add button locked.
+                if (AppInfo.AppSettings.CurrentSoftware != Constants.Softwares.Check && rs["Marj"].ToString() != "S") cmbAccount.Enabled = btnAddAccount.Enabled = false;
                 rs.Close();
             }
             DataAccess.Database.MainConnection.Close();
@@ -241,9 +243,10 @@ namespace LanriTix.Evidence
             {
                 return false;
             }
-            // When RecordExists reports a matching trimmed check number, the user is asked. Only a
-            // No answer stops the save; any other result goes ahead.
-            if ((!DataAccess.Database.RecordExists("tblCheckFaktor", "chshsab", txtCheckNo.Text.Trim(), "id", id)) || (ValdaLor.Controls.MessageBoxFa.Show(" ", ". ()", ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Question) != ValdaLor.Controls.MBFDialogResult.No))
+            // A check number that another row already has (trimmed) is refused.
+            if (DataAccess.Database.RecordExists("CheckFaktor", "chshsab", txtCheckNo.Text.Trim(), "id", id))
+                ValdaLor.Controls.MessageBoxFa.Show("شماره چک تکراری است.", "هشدار", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
+            else
             {
                 bool inserted = false;
                 bool dueCreated = false;
@@ -276,12 +279,12 @@ namespace LanriTix.Evidence
                     // The Check software's insert leaves out DueStatus and DueRemaining; both
                     // versions write VaziatCheck 'P', an empty CartNo and now() as CrTime.
                     if (AppInfo.AppSettings.CurrentSoftware == Constants.Softwares.Check)
-                        query = "insert into CheckFaktor(drjft,mablaghfaktor,TankhahFa,hesab_tafsili,CFaEntity,hesab_kol,mDateCheck,tozih,Tedad,pcshrh,MNsorat,Marj,VaziatCheck,CartNo,Information,CrTime,CrUserID) " +
-                           "values (@drjft,@mablaghfaktor,@TankhahFa,@hesab_tafsili,@CFaEntity,@hesab_kol,@mDateCheck,@tozih,@Tedad,@pcshrh,@MNsorat,@Marj,'P' ,'',@Information,now(),@CrUserID)";
+                        query = "insert into CheckFaktor(drjft,chshsab,TankhahFa,hesab_kol,CFaEntity,hesab_tafsili,Information,TarikhFaktor,mablaghfaktor,MNsorat,pcshrh,Marj,tozih,Tedad,mDateCheck,Reference,CrUserID,VaziatCheck,CartNo,CrTime) " +
+                           "values (@drjft,@chshsab,@TankhahFa,@hesab_kol,@CFaEntity,@hesab_tafsili,@Information,@TarikhFaktor,@mablaghfaktor,@MNsorat,@pcshrh,@Marj,@tozih,@Tedad,@mDateCheck,@Reference,@CrUserID,'P' ,'',now())";
                     else
                     {
-                        query = "insert into CheckFaktor(drjft,mablaghfaktor,TankhahFa,hesab_tafsili,CFaEntity,hesab_kol,mDateCheck,tozih,Tedad,pcshrh,MNsorat,Marj,VaziatCheck,CartNo,DueStatus,DueRemaining,Information,CrTime,CrUserID)" +
-                          "values (@drjft,@mablaghfaktor,@TankhahFa,@hesab_tafsili,@CFaEntity,@hesab_kol,@mDateCheck,@tozih,@Tedad,@pcshrh,@MNsorat,@Marj,'P' ,'',@DueStatus,@DueRemaining,@Information,now(),@CrUserID)";
+                        query = "insert into CheckFaktor(drjft,chshsab,TankhahFa,hesab_kol,CFaEntity,hesab_tafsili,Information,TarikhFaktor,mablaghfaktor,MNsorat,pcshrh,Marj,tozih,Tedad,mDateCheck,DueStatus,DueRemaining,Reference,CrUserID,VaziatCheck,CartNo,CrTime)" +
+                          "values (@drjft,@chshsab,@TankhahFa,@hesab_kol,@CFaEntity,@hesab_tafsili,@Information,@TarikhFaktor,@mablaghfaktor,@MNsorat,@pcshrh,@Marj,@tozih,@Tedad,@mDateCheck,@DueStatus,@DueRemaining,@Reference,@CrUserID,'P' ,'',now())";
                     }
                     OleDbCommand insert = new OleDbCommand(query, DataAccess.Database.MainConnection);
                     insert.Parameters.AddWithValue("@drjft", index);
@@ -294,9 +297,7 @@ namespace LanriTix.Evidence
                     insert.Parameters.AddWithValue("@hesab_tafsili", Personals[cmbPersonal.SelectedIndex].Name);
                     insert.Parameters.AddWithValue("@Information", txtSubject.Text);
                     insert.Parameters.AddWithValue("@TarikhFaktor", dtReceiveDate.Value);
-                    // The amount is passed as the typed text, including any group separators the
-                    // NumericTextBox format adds.
-                    insert.Parameters.AddWithValue("@mablaghfaktor", txtAmount.Text);
+                    insert.Parameters.AddWithValue("@mablaghfaktor", txtAmount.GetValue());
                     insert.Parameters.AddWithValue("@MNsorat", txtSerial.Text);
                     insert.Parameters.AddWithValue("@pcshrh", txtBranch.Text);
                     insert.Parameters.AddWithValue("@Marj", "S");
@@ -320,7 +321,7 @@ namespace LanriTix.Evidence
                 {
                     // The update leaves drjft, Marj, the due columns and the creation columns
                     // unchanged, and stamps EditDate and EditUserID instead.
-                    OleDbCommand cmd = new OleDbCommand("update CheckFaktor set chshsab=@chshsab,TankhahFa=@TankhahFa,hesab_kol=@hesab_kol,CFaEntity=@CFaEntity,hesab_tafsili=@hesab_tafsili,tozih=@tozih,mDateCheck=@mDateCheck,Tedad=@Tedad,mablaghfaktor=@mablaghfaktor,MNsorat=@MNsorat,Information=@Information,EditDate=now(),EditUserID=@EditUserID where id=@id", DataAccess.Database.MainConnection);
+                    OleDbCommand cmd = new OleDbCommand("update CheckFaktor set chshsab=@chshsab,TankhahFa=@TankhahFa,hesab_kol=@hesab_kol,CFaEntity=@CFaEntity,hesab_tafsili=@hesab_tafsili,Information=@Information,TarikhFaktor=@TarikhFaktor,mablaghfaktor=@mablaghfaktor,MNsorat=@MNsorat,pcshrh=@pcshrh,tozih=@tozih,Tedad=@Tedad,mDateCheck=@mDateCheck,Reference=@Reference,EditDate=now(),EditUserID=@EditUserID where id=@id", DataAccess.Database.MainConnection);
                     cmd.Parameters.AddWithValue("@chshsab", txtCheckNo.Text);
                     cmd.Parameters.AddWithValue("@TankhahFa", Accounts[cmbAccount.SelectedIndex].Id);
                     cmd.Parameters.AddWithValue("@hesab_kol", Accounts[cmbAccount.SelectedIndex].Name);
@@ -328,7 +329,7 @@ namespace LanriTix.Evidence
                     cmd.Parameters.AddWithValue("@hesab_tafsili", Personals[cmbPersonal.SelectedIndex].Name);
                     cmd.Parameters.AddWithValue("@Information", txtSubject.Text);
                     cmd.Parameters.AddWithValue("@TarikhFaktor", dtReceiveDate.Value);
-                    cmd.Parameters.AddWithValue("@mablaghfaktor", txtAmount.Text);
+                    cmd.Parameters.AddWithValue("@mablaghfaktor", txtAmount.GetValue());
                     cmd.Parameters.AddWithValue("@MNsorat", txtSerial.Text);
                     cmd.Parameters.AddWithValue("@pcshrh", txtBranch.Text);
                     cmd.Parameters.AddWithValue("@tozih", txtDescription.Text);
@@ -381,9 +382,8 @@ namespace LanriTix.Evidence
             cmd.Parameters.AddWithValue("@DueNo", index);
             cmd.Parameters.AddWithValue("@DueDate", dtDueDate.Value);
             cmd.Parameters.AddWithValue("@TankhahFa", Accounts[cmbAccount.SelectedIndex].Id);
-            cmd.Parameters.AddWithValue("@hesab_kol", Accounts[cmbAccount.SelectedIndex].Name);
-            // The typed amount becomes TotalDue, and the chosen customer's Id goes into TankhahFa.
-            cmd.Parameters.AddWithValue("@TotalDue", txtAmount.Text);
+            // The amount becomes TotalDue, and the chosen customer's Id goes into TankhahFa.
+            cmd.Parameters.AddWithValue("@TotalDue", txtAmount.GetValue());
             cmd.Parameters.AddWithValue("@AddUserID", User.CurrentUser.ID);
             cmd.ExecuteNonQuery();
             return index;
@@ -467,7 +467,7 @@ namespace LanriTix.Evidence
                 e.PerformDefault = false;
                 if (txtAmount.Text == "")
                 {
-                    e.ErrorString = ".  .";
+                    e.ErrorString = "مبلغ چک را وارد کنید.";
                     e.ValidateOK = false;
                     return;
                 }
@@ -503,15 +503,16 @@ namespace LanriTix.Evidence
             }
         }
         /// <summary>
-        /// Opens PersonAddForm with 0 and -1. After OK, it adds the row it reads to both Accounts
-        /// and cmbAccount, which keeps them aligned, then selects that row by its text.
+        /// Opens PersonAddForm with 0 and -1. After OK, it adds the newest person (the one just
+        /// added) to both Accounts and cmbAccount, which keeps them aligned, then selects that row
+        /// by its text.
         /// </summary>
         private void btnAddAccount_Click(object sender, EventArgs e)
         {
             if (new PersonAddForm(0, -1).ShowDialog() == DialogResult.OK)
             {
                 ValdaLor.Code.Utils.OpenConnection();
-                OleDbDataReader rs = new OleDbCommand("SELECT t2.id,t2.Name FROM ((hesabrizi_15 t2 INNER JOIN hesabrizi_03 t3 ON t2.kol=t3.nom) INNER JOIN hesabrizi_02 t4 ON t3.gorohID=t4.ID) INNER JOIN hesabrizi_01 t5 ON t4.NoeID=t5.NoeID WHERE (((t5.NoeBedehkar)=true)) ORDER BY t2.Name", DataAccess.Database.MainConnection).ExecuteReader();
+                OleDbDataReader rs = new OleDbCommand("SELECT priPersonID AS id, stpName & ' ' & stpFamily AS Name, stpMobile AS MobileTel FROM tblPersons ORDER BY priPersonID DESC", DataAccess.Database.MainConnection).ExecuteReader();
                 rs.Read();
                 CustomerItem ac = new CustomerItem();
                 ac.Id = (int)rs["id"];

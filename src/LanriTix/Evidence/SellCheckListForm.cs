@@ -34,8 +34,8 @@ namespace LanriTix.Evidence
 		private int freezeCheckID;
 		private string freezeCheckNumber = "";
 		/// <summary>
-		/// Added into the list query after the line and type filters. Nothing in this class ever
-		/// sets it to anything but empty.
+		/// The filter the constructor is given, added into the list query after the line and type
+		/// filters.
 		/// </summary>
 		private string Delete = "";
 		private List<SMSMessage> smsSections;
@@ -107,7 +107,7 @@ namespace LanriTix.Evidence
 			this.smsSections = new List<SMSMessage>();
 			this.InitializeComponent();
 			this.freezeCheckID = fID;
-			this.freezeCheckNumber = fs;
+			this.Delete = fs;
 			ControlTools.SetFormFont(this);
 			if (Utils.DisplayData.ToolbarImageSize == 1)
 			{
@@ -294,12 +294,9 @@ namespace LanriTix.Evidence
 			if (this.ListViewData.SelectedItems.Count > 0)
 			{
 				this.EditToolStripButton.Enabled = (this.SelectedDeleteToolStripButton.Enabled = (this.SelectAndPrintToolStripButton.Enabled = (this.PrintToolStripButton.Enabled = (this.DocPrintToolStripButton.Enabled = (this.SMSToolStripButton.Enabled = (this.IssueToolStripButton.Enabled = (this.ReturnToolStripButton.Enabled = (this.CancelToolStripButton.Enabled = (this.CheckPrintToolStripButton.Enabled = true)))))))));
-				// Transfer is only enabled here, and only when the first selected row has an empty
-				// column 11 and the label GetList maps from code 2754.
-				if (this.ListViewData.SelectedItems[0].SubItems[11].Text == "" && this.ListViewData.SelectedItems[0].SubItems[12].Text == StringLookup.Get(472970))
-				{
-					this.TransferToolStripButton.Enabled = true;
-				}
+				// Transfer is enabled only when the first selected row has an empty column 11 and the
+				// label GetList maps from code 2754.
+				this.TransferToolStripButton.Enabled = this.ListViewData.SelectedItems[0].SubItems[11].Text == "" && this.ListViewData.SelectedItems[0].SubItems[12].Text == StringLookup.Get(472970);
 			}
 			else
 			{
@@ -732,7 +729,7 @@ namespace LanriTix.Evidence
 						this.CancelToolStripButton_Click(sender, e);
 						return;
 					}
-					if (e.Control && e.KeyCode == Keys.T)
+					if (e.Control && e.KeyCode == Keys.T && this.TransferToolStripButton.Enabled)
 					{
 						this.TransferToolStripButton_Click(sender, e);
 						return;
@@ -1418,7 +1415,7 @@ namespace LanriTix.Evidence
 			this.PeriodComboBox.Size = new Size(77, 22);
 			this.PeriodComboBox.SelectedIndexChanged += new EventHandler(this.PeriodComboBox_SelectedIndexChanged);
 			// NewToolStripButton
-			this.NewToolStripButton.Image = Properties.Resources.GetRefreshImage();
+			this.NewToolStripButton.Image = Properties.Resources.GetRefreshBitmap();
 			this.NewToolStripButton.ImageTransparentColor = Color.Magenta;
 			this.NewToolStripButton.Name = StringLookup.Get(410544);
 			this.NewToolStripButton.Size = new Size(91, 22);
@@ -1493,7 +1490,7 @@ namespace LanriTix.Evidence
 			this.EditToolStripButton.Click += new EventHandler(this.EditToolStripButton_Click);
 			// SelectedDeleteToolStripButton
 			this.SelectedDeleteToolStripButton.Enabled = false;
-			this.SelectedDeleteToolStripButton.Image = Properties.Resources.GetDeleteImage();
+			this.SelectedDeleteToolStripButton.Image = Properties.Resources.GetDeleteBitmap();
 			this.SelectedDeleteToolStripButton.ImageScaling = ToolStripItemImageScaling.None;
 			this.SelectedDeleteToolStripButton.ImageTransparentColor = Color.Magenta;
 			this.SelectedDeleteToolStripButton.Name = StringLookup.Get(420770);

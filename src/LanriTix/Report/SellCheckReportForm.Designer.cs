@@ -341,7 +341,7 @@ namespace LanriTix.Report
 			this.fcmbMoshtari.Size = new System.Drawing.Size(121, 25);
 			this.ToolStripLabel2.Name = "ToolStripLabel2";
 			this.ToolStripLabel2.Size = new System.Drawing.Size(46, 22);
-			this.ToolStripLabel2.Text = "جستجو :";
+			this.ToolStripLabel2.Text = "نام انبار :";
 			this.fcmbAnbar.DropDownHeight = 300;
 			this.fcmbAnbar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.fcmbAnbar.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
@@ -352,7 +352,7 @@ namespace LanriTix.Report
 			this.fcmbAnbar.Size = new System.Drawing.Size(121, 25);
 			this.ToolStripLabel3.Name = "ToolStripLabel3";
 			this.ToolStripLabel3.Size = new System.Drawing.Size(50, 22);
-			this.ToolStripLabel3.Text = "نام انبار :";
+			this.ToolStripLabel3.Text = "جستجو :";
 			this.fcmbSearchField.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.fcmbSearchField.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.fcmbSearchField.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
@@ -438,13 +438,13 @@ namespace LanriTix.Report
 			this.fcmbDateRanage.Font = new System.Drawing.Font("Tahoma", 9F);
 			this.fcmbDateRanage.Items.AddRange(new object[] {
             "از ابتدا تا انتها",
-            "از ابتدا تا امروز",
-            "سال جاری",
-            "سال قبل",
-            "فصل جاری",
             "امروز",
+            "هفته جاری",
             "ماه جاری",
-            "هفته جاری"});
+            "سال جاری",
+            "هفته گذشته",
+            "ماه گذشته",
+            "بدون محدودیت"});
 			this.fcmbDateRanage.Name = "fcmbDateRanage";
 			this.fcmbDateRanage.Size = new System.Drawing.Size(80, 22);
 			this.fcmbDateRanage.SelectedIndexChanged += new System.EventHandler(this.CmdShowReportChange);
@@ -457,16 +457,16 @@ namespace LanriTix.Report
             "سند مربوطه",
             "طرف حساب",
             "شماره تماس",
-            "مانده حساب",
+            "نام کامل",
             "مسئول فروش",
-            "نام انبار",
+            "کد",
             "تاریخ فاکتور",
             "تاریخ ثبت",
-            "کاربر",
-            "موضوع مالی",
+            "صندوقدار",
+            "انبار جاری",
             "شماره پیگیری",
             "بانک",
-            "شعبه",
+            "نام کاربر",
             "تاریخ تسویه",
             yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(473500),
             "وضعیت",
@@ -511,8 +511,8 @@ namespace LanriTix.Report
 			this.cmbSortDirection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbSortDirection.FormattingEnabled = true;
 			this.cmbSortDirection.Items.AddRange(new object[] {
-            "current chek",
-            "dalil chek"});
+            "صعودی",
+            "نزولی"});
 			this.cmbSortDirection.Location = new System.Drawing.Point(1, 0);
 			this.cmbSortDirection.Name = "cmbSortDirection";
 			this.cmbSortDirection.Size = new System.Drawing.Size(55, 21);

@@ -48,11 +48,11 @@ namespace LanriTix.Report
 				StringLookup.RbmHx0PjplI(470932),
 				"name",
 				"code",
-				"CheckMoney",
+				StringLookup.RbmHx0PjplI(112338),
 				"cashier",
 				"currentstore",
 				StringLookup.RbmHx0PjplI(501058),
-				"RegDate",
+				StringLookup.RbmHx0PjplI(67688),
 				"username",
 				"settlmentDate",
 				StringLookup.RbmHx0PjplI(471254),
@@ -135,7 +135,7 @@ namespace LanriTix.Report
 			}
 			dr.Close();
 
-			dr = new OleDbCommand("SELECT * from masole", Database.MainConnection).ExecuteReader();
+			dr = new OleDbCommand("SELECT * from currentstore", Database.MainConnection).ExecuteReader();
 			while (dr.Read())
 			{
 				ReportItem t;
@@ -262,8 +262,8 @@ namespace LanriTix.Report
 			// the 18 names in columnslist. Both lists must keep the same length and order, or the
 			// sort picks the wrong column or goes out of range.
 			string endoFilter = columnslist[cmbSortField.SelectedIndex];
-			// Index 0 leaves the order clause with no direction keyword, and any other index
-			// appends " asc ".
+			// Index 0 leaves the order clause with no direction keyword (ascending), and any other
+			// index sorts descending.
 			if (cmbSortDirection.SelectedIndex != 0)
 			{
 				if (endoFilter.Contains("desc"))
@@ -273,7 +273,7 @@ namespace LanriTix.Report
 				}
 				else
 				{
-					endoFilter += " asc ";
+					endoFilter += " desc ";
 				}
 			}
 

@@ -143,6 +143,10 @@ namespace ValdaLor.Code
         public int DateLanguage = 2;
         public int EnterDateLanguage = 2;
         public int ShowMobile = 2;
+        /// <summary>
+        /// Stands between a name and its mobile number where ShowMobile is 2.
+        /// </summary>
+        public string Separator = " - ";
         public int AutoStore = 2;
         public int ShowYourProfit = 2;
         public int DiscountUnit = 2;
