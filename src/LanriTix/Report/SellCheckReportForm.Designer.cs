@@ -490,7 +490,7 @@ namespace LanriTix.Report
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(52, 13);
 			this.label7.TabIndex = 19;
-			this.label7.Text = "مرتب سازی";
+			this.label7.Text = "ستون مرتب سازی";
 			this.cmbSortField.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.cmbSortField.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -505,7 +505,7 @@ namespace LanriTix.Report
 			this.label8.Name = "label8";
 			this.label8.Size = new System.Drawing.Size(66, 13);
 			this.label8.TabIndex = 17;
-			this.label8.Text = "ستون مرتب سازی";
+			this.label8.Text = "مرتب سازی";
 			this.cmbSortDirection.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.cmbSortDirection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
