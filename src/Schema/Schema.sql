@@ -50,8 +50,8 @@ CREATE VIEW qryReseller AS SELECT priPTypeID, stpName FROM tblPersonType;
 -- before the cheques and documents that name it.
 CREATE TABLE FinancialCompanies (ID INTEGER PRIMARY KEY, CompanyName TEXT(50), AccountNo TEXT(50), Branch TEXT(50), Description TEXT(255), OpeningBalance DOUBLE);
 
--- Received cheques.
-CREATE TABLE BuyCheck (ID INTEGER PRIMARY KEY, DocNumber INTEGER, CheckNumber TEXT(50), DocDate DATETIME, ValueDate DATETIME, Amount DOUBLE, CheckFamily TEXT(50), Currency TEXT(20), Serial TEXT(50), Memo TEXT, Cross_Person INTEGER, CrossCompany INTEGER, IsFinished INTEGER, IsPayment INTEGER, CUser INTEGER);
+-- Received cheques. IsFinished is the one state: 0 not cashed, 1 cashed, 2 returned, 3 spent.
+CREATE TABLE BuyCheck (ID INTEGER PRIMARY KEY, DocNumber INTEGER, CheckNumber TEXT(50), DocDate DATETIME, ValueDate DATETIME, Amount DOUBLE, CheckFamily TEXT(50), Currency TEXT(20), Serial TEXT(50), Memo TEXT, Cross_Person INTEGER, CrossCompany INTEGER, IsFinished INTEGER, CUser INTEGER);
 CREATE TABLE Related_Buy_Checks (ID INTEGER PRIMARY KEY, BuyCheckID INTEGER);
 
 -- Paid cheques.

@@ -140,7 +140,7 @@ namespace LanriTix.Evidence
 				textBoxN.Text=DR[StringLookup.RbmHx0PjplI(500886)].ToString();dateUB.Value=(DateTime)DR[StringLookup.RbmHx0PjplI(112338)];
 				comboBoxC.Text=DR[StringLookup.RbmHx0PjplI(501036)].ToString();
 				textBoxD.Text=DR[StringLookup.RbmHx0PjplI(417788)].ToString();textBoxRPBC.Text=DR[StringLookup.RbmHx0PjplI(471208)].ToString();textBoxValueC.Text=DR[StringLookup.RbmHx0PjplI(417812)].ToString();
-				dateUE.Value=(DateTime)DR[StringLookup.RbmHx0PjplI(471230)];
+				if(DR[StringLookup.RbmHx0PjplI(471230)].ToString()!=""){dateUE.Value=(DateTime)DR[StringLookup.RbmHx0PjplI(471230)];}
 				DR.Close();
 				// Copy mode: OFM and OFI remember where the data came from, and setting BCID to 0
 				// makes SaveCheck insert a new row instead of updating. OFI is used again after
@@ -211,7 +211,7 @@ namespace LanriTix.Evidence
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(419864),BCS[comboBoxC.SelectedIndex].Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539510),textBoxValueC.Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539530),dateUB.Value);
-				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539554),textBoxD.Text);
+				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539554),textBoxD.GetValue());
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539632),StringLookup.RbmHx0PjplI(2754));
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539660),textBoxRPBC.Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539684),dateUE.Value);
@@ -234,7 +234,7 @@ namespace LanriTix.Evidence
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(419864),BCS[comboBoxC.SelectedIndex].Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539510),textBoxValueC.Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539530),dateUB.Value);
-				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539554),textBoxD.Text);
+				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539554),textBoxD.GetValue());
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539660),textBoxRPBC.Text);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(539684),dateUE.Value);
 				CM.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(553158),textBoxRPEBC.Text);
@@ -259,7 +259,7 @@ namespace LanriTix.Evidence
 				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(422738),id);
 				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(422764),dateUB.Value);
 				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(422794),StringLookup.RbmHx0PjplI(554562)+textBoxN.Text);
-				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(422824),textBoxValue.Text);
+				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(422824),textBoxValue.GetValue());
 				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(553074),BCID);
 				cc.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(189112),ValdaLor.Classes.User.CurrentUser.ID);
 				cc.ExecuteNonQuery();
@@ -291,7 +291,7 @@ namespace LanriTix.Evidence
 			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(123968),dateUE.Value);
 			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(121576),PCS[textBoxPC.SelectedIndex].Id);
 			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(185528),PCS[textBoxPC.SelectedIndex].Text);
-			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(123988),textBoxD.Text);
+			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(123988),textBoxD.GetValue());
 			cm.Parameters.AddWithValue(StringLookup.RbmHx0PjplI(189112),ValdaLor.Classes.User.CurrentUser.ID);
 			cm.ExecuteNonQuery();
 			return num;
@@ -354,7 +354,7 @@ namespace LanriTix.Evidence
 			}else if(e.Control.Name==StringLookup.RbmHx0PjplI(423244)){
 				e.PerformDefault=false;
 				if(textBoxValue.Text==""){e.ErrorString=StringLookup.RbmHx0PjplI(420022);e.ValidateOK=false;return;}
-				int intTest;if(!int.TryParse(textBoxValue.Text,out intTest)){e.ErrorString=StringLookup.RbmHx0PjplI(423266);e.ValidateOK=false;return;}
+				int intTest;if(!int.TryParse(textBoxValue.Text,System.Globalization.NumberStyles.Number,null,out intTest)){e.ErrorString=StringLookup.RbmHx0PjplI(423266);e.ValidateOK=false;return;}
 			}else if(e.Control.Name==StringLookup.RbmHx0PjplI(418228)){
 				e.PerformDefault=false;
 				if(!dateUB.Value.HasValue){e.ErrorString=StringLookup.RbmHx0PjplI(421224);e.ValidateOK=false;return;}
@@ -616,7 +616,7 @@ namespace LanriTix.Evidence
 			// 
 			// buttonValueC
 			// 
-			this.buttonValueC.Image = Resources.GetBitmap084();
+			this.buttonValueC.Image = Properties.Resources.GetBitmap084();
 			this.buttonValueC.Location = new System.Drawing.Point(322, 87);
 			this.buttonValueC.Name = StringLookup.RbmHx0PjplI(543488);
 			this.buttonValueC.Size = new System.Drawing.Size(21, 21);
@@ -626,7 +626,7 @@ namespace LanriTix.Evidence
 			// 
 			// buttonPC
 			// 
-			this.buttonPC.Image = Resources.GetBitmap078();
+			this.buttonPC.Image = Properties.Resources.GetBitmap078();
 			this.buttonPC.Location = new System.Drawing.Point(322, 59);
 			this.buttonPC.Name = StringLookup.RbmHx0PjplI(543570);
 			this.buttonPC.Size = new System.Drawing.Size(21, 21);

@@ -95,6 +95,15 @@ namespace LanriTix.Evidence
 			
 			personID = fID;
 			personCondition = fs;
+			// The list shows only the cheques of the person (and the condition) it is opened with.
+			if (personID > 0)
+			{
+				filterCondition = " BuyCheck.Cross_Person = " + personID.ToString() + " AND";
+			}
+			if (personCondition != "")
+			{
+				filterCondition += " " + personCondition + " AND";
+			}
 
             ControlTools.SetFormFont(this);
 			
@@ -163,32 +172,21 @@ namespace LanriTix.Evidence
 			itemList.Clear();
 			sumMoney = 0;
 			
+			// Every condition ends in AND; GetDateCmd adds the date range after the last one.
 			string fs = "";
-			if (cbType.SelectedIndex == 1)
+			if (cbType.SelectedIndex > 0)
 			{
-				fs = " IsPayment =0";
-			}
-			if (cbType.SelectedIndex == 2)
-			{
-				fs = " IsPayment =1";
-			}
-			else if (cbType.SelectedIndex == 3)
-			{
-				fs = " IsPayment =2";
-			}
-			else if (cbType.SelectedIndex == 4)
-			{
-				fs = " IsPayment =3";
+				fs = " BuyCheck.IsFinished =" + (cbType.SelectedIndex - 1).ToString() + " AND";
 			}
 			
 			string fs2 = "";
 			if (cbFinished.SelectedIndex == 1)
 			{
-				fs2 = " BuyCheck.IsFinished =1";
+				fs2 = " BuyCheck.IsFinished =1 AND";
 			}
 			if (cbFinished.SelectedIndex == 2)
 			{
-				fs2 = " BuyCheck.IsFinished =0";
+				fs2 = " BuyCheck.IsFinished =0 AND";
 			}
 			
 			// Chooses which date column the picker range applies to. The name is passed to
@@ -202,12 +200,12 @@ namespace LanriTix.Evidence
 			
 			Utils.OpenConnection();
 			OleDbDataReader dr = Utils.GetDateCmd("" +
-				"SELECT BuyCheck.*, Persons.PersonName, FinancialCompanies.CompanyName, Users.UserName " +
+				"SELECT BuyCheck.*, tblPersons.stpName & ' ' & tblPersons.stpFamily AS PersonName, ZT.CompanyName, dUser.UserName " +
 				"FROM (((BuyCheck ) " +
-				"INNER JOIN Persons ON BuyCheck.Cross_Person = Persons.ID) " +
-				"INNER JOIN Users ON BuyCheck.CUser = Users.ID) " +
+				"INNER JOIN tblPersons ON BuyCheck.Cross_Person = tblPersons.priPersonID) " +
+				"INNER JOIN dUser ON BuyCheck.CUser = dUser.ID) " +
 				"INNER JOIN FinancialCompanies ZT ON BuyCheck.CrossCompany = ZT.ID " +
-				"WHERE " + fs + fs2 + filterCondition + " AND  " ,fs3,tmpDate11,tmpDate22).ExecuteReader();
+				"WHERE " + fs + fs2 + filterCondition ,fs3,tmpDate11,tmpDate22).ExecuteReader();
 
 			while (dr.Read())
 			{
@@ -218,7 +216,7 @@ namespace LanriTix.Evidence
 				sv[1] = dr["DocNumber"].ToString();
 				sv[2] = dr["PersonName"].ToString();
 				sv[3] = dr["CompanyName"].ToString();
-				sv[4] = dr["IsPayment"].ToString();
+				sv[4] = dr["CheckNumber"].ToString();
 				sv[5] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(dr["DocDate"].ToString()));
 				sv[6] = Utils.ToNumberString(double.Parse(dr["Amount"].ToString()),true);
 				
@@ -229,7 +227,7 @@ namespace LanriTix.Evidence
 				}
 
 				sv[8] = dr["Serial"].ToString();
-				sv[9] = dr["FinishSituation"].ToString();
+				sv[9] = dr["IsFinished"].ToString();
 				sv[10] = dr["UserName"].ToString();
 				sv[11] = dr["Memo"].ToString().Replace(Environment.NewLine, " - ");
 
@@ -256,7 +254,7 @@ namespace LanriTix.Evidence
                 ListViewItem lvi = new ListViewItem(sv);
 				// The tag is "ID#Company". Every action handler splits it on '#' and calls
 				// int.Parse on both parts, so both must stay integer text.
-				lvi.Tag = dr["ID"].ToString() + "#" + dr["Company"].ToString();
+				lvi.Tag = dr["ID"].ToString() + "#" + dr["CrossCompany"].ToString();
 
                 if (sv[9] == Constants.Finished)
                 {
@@ -813,21 +811,22 @@ namespace LanriTix.Evidence
                 string[] strid1 = listView1.SelectedItems[i].Tag.ToString().Split('#');
                 var id = int.Parse(strid1[0]);
                 int strid2 = int.Parse(strid1[1]);
-                // Builds "ID = 5 OR ID = 9 OR ", and removing the last 3 characters leaves "ID = 5
-                // OR ID = 9 ". At least one row must be selected, otherwise the Substring length
+                // Builds "BuyCheck.ID = 5 OR BuyCheck.ID = 9 OR ", and removing the last 3 characters
+                // leaves "BuyCheck.ID = 5 OR BuyCheck.ID = 9 ". At least one row must be selected, otherwise the Substring length
                 // goes negative. The button is enabled only with a selection, and Ctrl+M checks
                 // for one.
-                lststr += "ID = " + id.ToString() + @" OR ";
+                lststr += "BuyCheck.ID = " + id.ToString() + @" OR ";
             }
 
             lststr = lststr.Substring(0, lststr.Length - 3);
             
             Utils.OpenConnection();
 			OleDbDataReader dr = new OleDbCommand(@"
-SELECT BuyCheck.ID, BuyCheck.CheckFamily, BuyCheck.IsPayment, BuyCheck.DocNumber, BuyCheck.DocDate, BuyCheck.ValueDate, Amount, BuyCheck.Serial,Persons.Mobile, Users.UserName 
-FROM ((BuyCheck) 
-INNER JOIN Persons ON BuyCheck.CROSS_PERSON = Persons.ID) 
-INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
+SELECT BuyCheck.ID, BuyCheck.CheckFamily, BuyCheck.DocNumber, BuyCheck.DocDate, BuyCheck.ValueDate, Amount, BuyCheck.Serial, BuyCheck.Memo, tblPersons.stpName & ' ' & tblPersons.stpFamily AS PersonName, tblPersons.stpMobile, dUser.UserName, ZT.CompanyName 
+FROM (((BuyCheck) 
+INNER JOIN tblPersons ON BuyCheck.CROSS_PERSON = tblPersons.priPersonID) 
+INNER JOIN dUser ON BuyCheck.CUser = dUser.ID) 
+INNER JOIN FinancialCompanies ZT ON BuyCheck.CrossCompany = ZT.ID " +
 @"WHERE " + lststr, Database.MainConnection).ExecuteReader();
 
 			while(dr.Read())
@@ -842,13 +841,13 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
                 dt = dt.Replace("@NUMBER", dr["DocNumber"].ToString());
                 dt = dt.Replace("@BANK", dr["CompanyName"].ToString());
                 dt = dt.Replace("@DOCDATE", Converters.DateFormatter.ToPersianDate((DateTime)dr["DocDate"]));
-                dt = dt.Replace("@VALUEDATE", Converters.DateFormatter.ToPersianDate((DateTime)dr["ValueDate"]));
+                dt = dt.Replace("@VALUEDATE", dr["ValueDate"] is DateTime ? Converters.DateFormatter.ToPersianDate((DateTime)dr["ValueDate"]) : "");
                 dt = dt.Replace("@USER", dr["UserName"].ToString());
                 dt = dt.Replace("@MEMO", dr["Memo"].ToString());
                 dt = dt.Replace("@TODAY", Converters.DateFormatter.ToPersianDate(DateTime.Today));
 				
 				// The mobile number is trimmed because stored values may carry surrounding spaces.
-				smsList.Add(new SMSMessage(dr["Mobile"].ToString().Trim(),dr["CheckFamily"].ToString(),dt));
+				smsList.Add(new SMSMessage(dr["PersonName"].ToString(),dr["stpMobile"].ToString().Trim(),dt));
 			}
 			dr.Close();
 			Database.MainConnection.Close();
@@ -911,15 +910,15 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 
 		private void ShowExcelWizard()
 		{
-			ExcelData data = new ExcelData(new string[,] { { "شماره چک", "نام چک", "نام بانک", "تاریخ سند", "تاریخ چک", "مبلغ", "نام شخص", "شماره سند", "" }, {"CheckSerial", "CheckFamily", "CompanyName", "DocDate", "ValueDate", "Amount", "PersonName", "DocNumber", "" } }, PerFormCheckData);
+			ExcelData data = new ExcelData(new string[,] { { "شماره چک", "نام شخص", "نام چک", "تاریخ سند", "نام بانک", "تاریخ چک", "مبلغ", "شماره سند", "" }, {"CheckSerial", "PersonName", "CheckFamily", "DocDate", "CompanyName", "ValueDate", "Amount", "DocNumber", "" } }, PerFormCheckData);
 
             data.Fields.Add(new ExcelField("شماره چک", false, "", null, ExcelDataType.String, ""));
+            data.Fields.Add(new ExcelField("نام شخص", false, "", null, ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField("نام چک", false, "", null, ExcelDataType.String, ""));
-            data.Fields.Add(new ExcelField("نام بانک", true, "", null, ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField("تاریخ سند", false, "", null, ExcelDataType.Date, ""));
-            data.Fields.Add(new ExcelField("تاریخ چک", false, "", null, ExcelDataType.String, ""));
-            data.Fields.Add(new ExcelField("مبلغ", false, "", null, ExcelDataType.Date, ""));
-            data.Fields.Add(new ExcelField("نام شخص", false, "", null, ExcelDataType.Double, ""));
+            data.Fields.Add(new ExcelField("نام بانک", true, "", null, ExcelDataType.String, ""));
+            data.Fields.Add(new ExcelField("تاریخ چک", false, "", null, ExcelDataType.Date, ""));
+            data.Fields.Add(new ExcelField("مبلغ", false, "", null, ExcelDataType.Double, ""));
             data.Fields.Add(new ExcelField("شماره سند", true, "", null, ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField("تفصیل", true, "", null, ExcelDataType.String, ""));
 
@@ -939,11 +938,10 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
             Utils.OpenConnection();
             OleDbDataReader dr;
             int number = 0;
-            // Imported cheques continue the highest DocNumber among rows with IsPayment = 0. If
-            // the highest is 120, the imports get 121, 122 and so on. If the query throws,
+            // Imported cheques continue the highest DocNumber. If the highest is 120, the imports get 121, 122 and so on. If the query throws,
             // including when the result cannot be cast to int, number stays 0 and the first insert
             // gets 1.
-            OleDbCommand cmd = new OleDbCommand("SELECT Max(BuyCheck.DocNumber) FROM BuyCheck WHERE BuyCheck.IsPayment = 0;", Database.MainConnection);
+            OleDbCommand cmd = new OleDbCommand("SELECT Max(BuyCheck.DocNumber) FROM BuyCheck;", Database.MainConnection);
             try
             {
                 number = (int)cmd.ExecuteScalar();
@@ -964,13 +962,13 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
                     string companyName = "";
 					try
 					{
-						cmd = new OleDbCommand("SELECT ID, PersonName FROM Persons WHERE PersonName = @PersonName;", Database.MainConnection);
+						cmd = new OleDbCommand("SELECT priPersonID, stpName & ' ' & stpFamily AS PersonName FROM tblPersons WHERE stpName & ' ' & stpFamily = @PersonName;", Database.MainConnection);
 						cmd.Parameters.AddWithValue("@PersonName", (string)rows[i].Values[1]);
 						dr = cmd.ExecuteReader();
 						if (dr.HasRows)
 						{
 							dr.Read();
-							personId = (int)dr["ID"];
+							personId = (int)dr["priPersonID"];
 							personName = dr["PersonName"].ToString();
 						}
 						dr.Close();
@@ -1018,24 +1016,21 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 							// The number advances only on insert, so updated or ignored rows use
 							// no DocNumber.
 							number++;
-							// OleDb binds parameters by position, not by name. Each placeholder
-							// takes the value added at the same position in the AddWithValue
-							// sequence, whatever name that value was given.
-							cmd = new OleDbCommand("INSERT INTO BuyCheck (CheckNumber, DocNumber, DocDate,ValueDate,Amount,CheckFamily,Currency,Serial,Memo,CROSS_PERSON,CrossCompany,IsFinished, IsPayment, CUser) Values (@CheckNumber, @DocNumber, @DocDate,@ValueDate,@Amount,@CheckFamily,@Currency,@Serial,@Memo,@CROSS_PERSON,@CrossCompany,@Value,@Value,@UserID)", Database.MainConnection);
-							cmd.Parameters.AddWithValue("@ID", number);
-							cmd.Parameters.AddWithValue("@Serial", (string)rows[i].Values[0]);
-							cmd.Parameters.AddWithValue("@CROSS_PERSON", personId);
-							cmd.Parameters.AddWithValue("@PersonName", personName);
-							cmd.Parameters.AddWithValue("@CrossCompany", companyId );
-							cmd.Parameters.AddWithValue("@CompanyName", companyName);
-							cmd.Parameters.AddWithValue("@CheckFamily", (string)rows[i].Values[2]);
+							// OleDb binds parameters by position, not by name, so they are added in
+							// the order of the placeholders.
+							cmd = new OleDbCommand("INSERT INTO BuyCheck (CheckNumber, DocNumber, DocDate,ValueDate,Amount,CheckFamily,Currency,Serial,Memo,CROSS_PERSON,CrossCompany,IsFinished, CUser) Values (@CheckNumber, @DocNumber, @DocDate,@ValueDate,@Amount,@CheckFamily,@Currency,@Serial,@Memo,@CROSS_PERSON,@CrossCompany,@Value,@UserID)", Database.MainConnection);
+							cmd.Parameters.AddWithValue("@CheckNumber", (string)rows[i].Values[7]);
+							cmd.Parameters.AddWithValue("@DocNumber", number);
+							cmd.Parameters.AddWithValue("@DocDate", (DateTime)rows[i].Values[3]);
 							cmd.Parameters.AddWithValue("@ValueDate", (DateTime)rows[i].Values[5]);
 							cmd.Parameters.AddWithValue("@Amount", (double)rows[i].Values[6]);
-							cmd.Parameters.AddWithValue("@Value", "0");
-							cmd.Parameters.AddWithValue("@Memo", (string)rows[i].Values[8]);
-							cmd.Parameters.AddWithValue("@DocDate", (DateTime)rows[i].Values[3]);
+							cmd.Parameters.AddWithValue("@CheckFamily", (string)rows[i].Values[2]);
 							cmd.Parameters.AddWithValue("@Currency", "");
-							cmd.Parameters.AddWithValue("@CheckNumber", (string)rows[i].Values[7]);
+							cmd.Parameters.AddWithValue("@Serial", (string)rows[i].Values[0]);
+							cmd.Parameters.AddWithValue("@Memo", (string)rows[i].Values[8]);
+							cmd.Parameters.AddWithValue("@CROSS_PERSON", personId);
+							cmd.Parameters.AddWithValue("@CrossCompany", companyId );
+							cmd.Parameters.AddWithValue("@Value", "0");
 							cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
 							cmd.ExecuteNonQuery();
 							rows[i].AddResult = AddDBResult.Insert;
@@ -1044,20 +1039,18 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 						{
 							if (cancelUpdate)
 							{
-								cmd = new OleDbCommand("UPDATE BuyCheck SET CheckNumber = @CheckNumber, DocDate = @DocDate, ValueDate = @ValueDate, Amount = @Amount, CheckFamily = @CheckFamily, Currency = @Currency, Serial = @Serial, Memo = @Memo, CROSS_PERSON = @CROSS_PERSON, CrossCompany = @CrossCompany, IsFinished = @Value, IsPayment = @Value, CUser=@UserID, DocNumber = @DocNumber WHERE ID = @ID", Database.MainConnection);
-								cmd.Parameters.AddWithValue("@Serial", (string)rows[i].Values[0]);
-								cmd.Parameters.AddWithValue("@CROSS_PERSON", personId);
-								cmd.Parameters.AddWithValue("@PersonName", personName);
-								cmd.Parameters.AddWithValue("@CrossCompany", companyId );
-								cmd.Parameters.AddWithValue("@CompanyName", companyName);
-								cmd.Parameters.AddWithValue("@CheckFamily", (string)rows[i].Values[2]);
+								cmd = new OleDbCommand("UPDATE BuyCheck SET CheckNumber = @CheckNumber, DocDate = @DocDate, ValueDate = @ValueDate, Amount = @Amount, CheckFamily = @CheckFamily, Currency = @Currency, Serial = @Serial, Memo = @Memo, CROSS_PERSON = @CROSS_PERSON, CrossCompany = @CrossCompany, IsFinished = @Value, CUser=@UserID WHERE ID = @ID", Database.MainConnection);
+								cmd.Parameters.AddWithValue("@CheckNumber", (string)rows[i].Values[7]);
+								cmd.Parameters.AddWithValue("@DocDate", (DateTime)rows[i].Values[3]);
 								cmd.Parameters.AddWithValue("@ValueDate", (DateTime)rows[i].Values[5]);
 								cmd.Parameters.AddWithValue("@Amount", (double)rows[i].Values[6]);
-								cmd.Parameters.AddWithValue("@Value", "0");
-								cmd.Parameters.AddWithValue("@Memo", (string)rows[i].Values[8]);
-								cmd.Parameters.AddWithValue("@DocDate", (DateTime)rows[i].Values[3]);
+								cmd.Parameters.AddWithValue("@CheckFamily", (string)rows[i].Values[2]);
 								cmd.Parameters.AddWithValue("@Currency", "");
-								cmd.Parameters.AddWithValue("@CheckNumber", (string)rows[i].Values[7]);
+								cmd.Parameters.AddWithValue("@Serial", (string)rows[i].Values[0]);
+								cmd.Parameters.AddWithValue("@Memo", (string)rows[i].Values[8]);
+								cmd.Parameters.AddWithValue("@CROSS_PERSON", personId);
+								cmd.Parameters.AddWithValue("@CrossCompany", companyId );
+								cmd.Parameters.AddWithValue("@Value", "0");
 								cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
 								cmd.Parameters.AddWithValue("@ID", id);
 								cmd.ExecuteNonQuery();
@@ -1193,7 +1186,7 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			// 
 			// columnHeader5
 			// 
-			this.columnHeader5.Text = "شماره چک";
+			this.columnHeader5.Text = "شماره سند";
 			this.columnHeader5.Width = 76;
 			// 
 			// columnHeader55
@@ -1208,22 +1201,22 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			// 
 			// columnHeader8
 			// 
-			this.columnHeader8.Text = "";
+			this.columnHeader8.Text = "شماره چک";
 			this.columnHeader8.Width = 86;
 			// 
 			// columnHeader2
 			// 
-			this.columnHeader2.Text = "مبلغ";
+			this.columnHeader2.Text = "تاریخ سند";
 			this.columnHeader2.Width = 83;
 			// 
 			// columnHeader6
 			// 
-			this.columnHeader6.Text = "";
+			this.columnHeader6.Text = "مبلغ";
 			this.columnHeader6.Width = 116;
 			// 
 			// columnHeader12
 			// 
-			this.columnHeader12.Text = "تاریخ سند";
+			this.columnHeader12.Text = "تاریخ چک";
 			this.columnHeader12.Width = 97;
 			// 
 			// columnHeader13
@@ -1238,7 +1231,7 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			// 
 			// columnHeader3
 			// 
-			this.columnHeader3.Text = "شماره سند";
+			this.columnHeader3.Text = "";
 			this.columnHeader3.Width = 100;
 			// 
 			// columnHeader14
@@ -1408,8 +1401,8 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			this.cbType2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbType2.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 			this.cbType2.Items.AddRange(new object[] {
-			"مبلغ",
-			"تاریخ سند"});
+			"تاریخ سند",
+			"تاریخ چک"});
 			this.cbType2.Name = "cbType2";
 			this.cbType2.Size = new System.Drawing.Size(89, 25);
 			// 
@@ -1473,7 +1466,7 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			// 
 			// toolBarButton1
 			// 
-			this.toolBarButton1.Image = LanriTix.Properties.Resources.GetBitmapRefresh();
+			this.toolBarButton1.Image = LanriTix.Properties.Resources.GetRefreshBitmap();
 			this.toolBarButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolBarButton1.Name = "toolBarButton1";
 			this.toolBarButton1.Size = new System.Drawing.Size(91, 22);
@@ -1556,7 +1549,7 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			// toolBarButton3
 			// 
 			this.toolBarButton3.Enabled = false;
-			this.toolBarButton3.Image = LanriTix.Properties.Resources.GetBitmapDelete();
+			this.toolBarButton3.Image = LanriTix.Properties.Resources.GetDeleteBitmap();
 			this.toolBarButton3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.toolBarButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolBarButton3.Name = "toolBarButton3";
@@ -1704,7 +1697,7 @@ INNER JOIN Users ON BuyCheck.CUser = Users.ID " +
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.Name = "BuyCheckListForm";
-			this.Text = "";
+			this.Text = "چک های دریافتی";
 			this.Activated += new System.EventHandler(this.BuyCheckListForm_Activated);
 			this.Load += new System.EventHandler(this.BuyCheckListForm_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BuyCheckListForm_KeyDown);
