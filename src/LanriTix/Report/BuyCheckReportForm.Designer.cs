@@ -387,10 +387,10 @@ namespace LanriTix.Report
             this.cbup.Font = new System.Drawing.Font(StringLookup.Get(3108), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbup.Items.AddRange(new object[] {
             StringLookup.Get(473764),
-            "در لیست هیم نیست",
-            "هیم نشده",
-            "رزروی است",
-            "هیم شده است"});
+            ValdaLor.Classes.Constants.NotFinished,
+            ValdaLor.Classes.Constants.Finished,
+            ValdaLor.Classes.Constants.NotPassed,
+            ValdaLor.Classes.Constants.NotReceived});
             this.cbup.Name = StringLookup.Get(473826);
             this.cbup.Size = new System.Drawing.Size(85, 25);
             // 

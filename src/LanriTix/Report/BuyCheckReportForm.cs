@@ -26,21 +26,21 @@ namespace LanriTix.Report
         /// </summary>
         string[] fieldValues = new[]
                                    {
-                                       "Date_0",
-                                       "No_0",
-                                       "AccTafs_0",
-                                       "Name_0",
-                                       "Name",
-                                       "Address_0",
-                                       "City_0",
-                                       "Zipcod",
-                                       "SApplMobile_0",
-                                       "ConfirmDat",
-                                       "LoanDate_0",
-                                       "SloanEndDa",
-                                       "DateDeliv_",
-                                       "ApplState",
-                                       "Price"
+                                       "DocDate",
+                                       "DocNumber",
+                                       "CheckNumber",
+                                       "CheckFamily",
+                                       "PersonName",
+                                       "UserName",
+                                       "stpMobile",
+                                       "Serial",
+                                       "DocDate",
+                                       "Memo",
+                                       "Currency",
+                                       "ValueDate",
+                                       "CompanyName",
+                                       "IsFinished",
+                                       "Amount"
                                    };
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -108,16 +108,16 @@ namespace LanriTix.Report
             cefcbCustomer.Items.Add("<همه>");
             cefcbSupplier.Items.Add("<همه>");
             Utils.OpenConnection();
-            OleDbDataReader myrData = new OleDbCommand("SELECT ID, Name&' '&FatherName AS FName,Name&' '&FatherName&' '&ShBShen as Customer,MobileNumber FROM CheckCustomer ORDER BY Name&' '&FatherName", Database.MainConnection).ExecuteReader();
+            OleDbDataReader myrData = new OleDbCommand("SELECT priPersonID, stpName & ' ' & stpFamily AS FName FROM tblPersons ORDER BY stpName & ' ' & stpFamily", Database.MainConnection).ExecuteReader();
             while (myrData.Read())
             {
                 ReportItem myStructure = new ReportItem();
-                myStructure.Id = (int)myrData["ID"];
+                myStructure.Id = (int)myrData["priPersonID"];
                 myStructure.Text = myrData["FName"].ToString();
                 cefcbCustomer.Items.Add(myStructure);
             }
             myrData.Close();
-            myrData = new OleDbCommand("SELECT * FROM CheckCompany ORDER BY CompanyName", Database.MainConnection).ExecuteReader();
+            myrData = new OleDbCommand("SELECT * FROM FinancialCompanies ORDER BY CompanyName", Database.MainConnection).ExecuteReader();
             while (myrData.Read())
             {
                 ReportItem Customer = new ReportItem();
@@ -183,7 +183,7 @@ namespace LanriTix.Report
                 try
                 {
                     ReportItem Customer = (ReportItem)cefcbCustomer.SelectedItem;
-                    wCustomer = "AND CheckApplication.ApplicantID=" + Customer.Id + StringLookup.Get(65022);
+                    wCustomer = " AND BuyCheck.Cross_Person=" + Customer.Id + StringLookup.Get(65022);
                     wCustomerTitle = " مشتری:" + Customer.Text;
                 }
                 catch
@@ -197,7 +197,7 @@ namespace LanriTix.Report
                 try
                 {
                     ReportItem Supplier = (ReportItem)cefcbSupplier.SelectedItem;
-                    wSupplier = "AND CheckApplication.CompanyID=" + Supplier.Id + StringLookup.Get(65022);
+                    wSupplier = " AND BuyCheck.CrossCompany=" + Supplier.Id + StringLookup.Get(65022);
                     wSupplierTitle = " تامین کننده:" + Supplier.Text;
                 }
                 catch
@@ -211,7 +211,7 @@ namespace LanriTix.Report
                 try
                 {
                     ReportItem Customer = (ReportItem)cbEmployee.SelectedItem;
-                    wEmployee = "AND CheckApplication.SAppEmployeeID=" + Customer.Id + StringLookup.Get(65022);
+                    wEmployee = " AND BuyCheck.CUser=" + Customer.Id + StringLookup.Get(65022);
                     wEmployeeTitle = " کارمند:" + Customer.Text;
                 }
                 catch
@@ -225,76 +225,44 @@ namespace LanriTix.Report
                 wTitle += " از تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dtFrom.Value));
             if (dtTo != null)
                 wTitle += " تا تاریخ " + Converters.DateFormatter.ToPersianDigits(Converters.DateFormatter.ToPersianDate(dtTo.Value));
-            string[] headers = new[] { "ReportHeader0", "" };
+            string[] headers = new[] { "جمع کل", "" };
             bool printLandscape = true;
             if (cbPaperSize.SelectedIndex == 1) printLandscape = false;
             string wUp = fieldValues[cbFieldName.SelectedIndex];
-            // Any choice but index 0 adds character 37 to the sort name. If the name holds a '$',
-            // the character goes in just before it and again at the end, so "Ab$c" becomes "Ab" +
-            // ch + "$c" + ch.
+            // Any choice but index 0 sorts in descending order.
             if (cbP.SelectedIndex != 0)
             {
-                if (wUp.Contains("$"))
-                {
-                    int Position = wUp.IndexOf("$");
-                    wUp = wUp.Substring(0, Position) + Convert.ToChar(37) + wUp.Substring(Position) + Convert.ToChar(37);
-                }
-                else
-                {
-                    wUp += Convert.ToChar(37);
-                }
+                wUp += " DESC";
             }
             foreach (object itemChecked in ltvFields.CheckedItems)
             {
                 fields.Add(itemChecked.ToString());
             }
             string wAppState = "";
-            // Index 0 adds no state condition. Each other index adds one Like test on ApplState.
-            if (cbup.SelectedIndex == 1)
-                wAppState = " WHERE (((CheckApplication.ApplState) Like '%BEHSPORD%')) ";
-            if (cbup.SelectedIndex == 2)
-                wAppState = " WHERE (((CheckApplication.ApplState) Like '%REZARV%')) ";
-            else
-                if (cbup.SelectedIndex == 3)
-                    wAppState = " WHERE (((CheckApplication.ApplState) Like '%HATMY%')) ";
-                else
-                    if (cbup.SelectedIndex == 4)
-                        wAppState = " WHERE (((CheckApplication.ApplState) Like '%DEST%')) ";
+            // Index 0 adds no state condition. Index n keeps the cheques whose state is n - 1.
+            if (cbup.SelectedIndex > 0)
+                wAppState = " AND BuyCheck.IsFinished = " + (cbup.SelectedIndex - 1);
             string wCurrency = "";
             if (cbCurrency.SelectedIndex == 1)
-                wCurrency = " AND (((CheckApplication.Currency)='FARS'))";
+                wCurrency = " AND (((BuyCheck.Currency)='FARS'))";
             if (cbCurrency.SelectedIndex == 2)
-                wCurrency = " AND (((CheckApplication.Currency)='DOLL'))";
+                wCurrency = " AND (((BuyCheck.Currency)='DOLL'))";
             // This chooses which date column GetDateCmd compares with the range. cbOnvan's two
             // items use the same lookup entries as ltvFields items 9 and 13.
-            string wFollow = "ConfirmDat";
+            string wFollow = "DocDate";
             if (cbOnvan.SelectedIndex == 1)
-                wFollow = "SloanEndDa";
+                wFollow = "ValueDate";
             Utils.OpenConnection();
-            OleDbDataReader myrData = Utils.GetDateCmd("SELECT CheckApplication.Date_0,CheckApplication.No_0,CheckApplication.AccTafs_0,CheckApplication.Name_0,CheckCustomer.Name,CheckApplication.Address_0,CheckApplication.City_0,CheckApplication.Zipcod,CheckApplication.SApplMobile_0,CheckApplication.ConfirmDat,CheckApplication.LoanDate_0,CheckApplication.SloanEndDa,CheckApplication.DateDeliv_,CheckApplication.MhlatTahvi,CheckApplication.Notes_0,CheckApplication.Price  FROM CheckApplication INNER JOIN CheckCustomer ON CheckApplication.ApplicantID = CheckCustomer.ID" + wAppState + wCurrency + wCustomer + wEmployee + wSupplier + @" AND (((CheckApplication.TypeTani)=False))" + wUp, wFollow, dtFrom, dtTo).ExecuteReader();
+            OleDbDataReader myrData = Utils.GetDateCmd("SELECT BuyCheck.DocDate,BuyCheck.DocNumber,BuyCheck.CheckNumber,BuyCheck.CheckFamily,tblPersons.stpName & ' ' & tblPersons.stpFamily AS PersonName,dUser.UserName,tblPersons.stpMobile,BuyCheck.Serial,BuyCheck.ValueDate,BuyCheck.Memo,BuyCheck.Currency,FinancialCompanies.CompanyName,BuyCheck.IsFinished,BuyCheck.Amount FROM ((BuyCheck INNER JOIN tblPersons ON BuyCheck.Cross_Person = tblPersons.priPersonID) LEFT JOIN dUser ON BuyCheck.CUser = dUser.ID) LEFT JOIN FinancialCompanies ON BuyCheck.CrossCompany = FinancialCompanies.ID WHERE 1=1" + wAppState + wCurrency + wCustomer + wEmployee + wSupplier + " ORDER BY " + wUp, wFollow, dtFrom, dtTo).ExecuteReader();
             double dSum = 0;
             // rowIndex is incremented before use, so rows are numbered from 1.
             int rowIndex = 0;
             while (myrData.Read())
             {
                 rowIndex++;
-                string appState = "در لیست هیم نیست";
-                // Codes t, z and x get their own labels. Any other value, empty included, keeps
-                // the default label.
-                if (myrData["ApplState"].ToString() == "t")
-                {
-                    appState = "هیم نشده";
-                }
-                else
-                    if (myrData["ApplState"].ToString() == "z")
-                    {
-                        appState = "رزروی است";
-                    }
-                    else
-                        if (myrData["ApplState"].ToString() == "x")
-                        {
-                            appState = "هیم شده است";
-                        }
+                // The state codes 0-3 are shown by the labels the state filter offers.
+                string[] states = { Constants.NotFinished, Constants.Finished, Constants.NotPassed, Constants.NotReceived };
+                string appState = myrData[fieldValues[13]] is int ? states[(int)myrData[fieldValues[13]]] : "";
                 int colIndex = 0;
                 // There is one slot per ltvFields item, and the slots are filled strictly in item
                 // order below: 17 assignments for 17 items. The copy loop then keeps the checked
@@ -307,15 +275,15 @@ namespace LanriTix.Report
                 values[colIndex++] = myrData[fieldValues[2]].ToString();
                 values[colIndex++] = myrData[fieldValues[3]].ToString();
                 values[colIndex++] = myrData[fieldValues[4]].ToString();
-                values[colIndex++] = myrData["Saaypr"].ToString();
+                values[colIndex++] = myrData[fieldValues[5]].ToString();
                 values[colIndex++] = myrData[fieldValues[6]].ToString();
                 values[colIndex++] = myrData[fieldValues[7]].ToString();
-                values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData["ConfirmDat"].ToString()));
-                values[colIndex++] = Converters.DateFormatter.ToPersianLongDate(DateTime.Parse(myrData[StringLookup.Get(473050)].ToString()));
+                values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData[fieldValues[8]].ToString()));
+                values[colIndex++] = myrData[fieldValues[11]] is DateTime ? Converters.DateFormatter.ToPersianLongDate((DateTime)myrData[fieldValues[11]]) : "";
                 values[colIndex++] = myrData[fieldValues[9]].ToString();
                 values[colIndex++] = myrData[fieldValues[10]].ToString();
-                // Only this date is tested for empty before parsing. The other parsed dates must
-                // hold a value DateTime.Parse accepts, or the whole report fails.
+                // The due date may be empty; the document date must hold a value DateTime.Parse
+                // accepts, or the whole report fails.
                 if (myrData[fieldValues[11]].ToString() != "")
                 {
                     values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData[fieldValues[11]].ToString()));
@@ -459,7 +427,8 @@ namespace LanriTix.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripComboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The employee list is narrowed to employees on the selected customer's applications.
+            // The employee list is narrowed to the users who registered the selected customer's
+            // cheques.
             // Index 0 lists all of them.
             string wCustomer = "";
             if (cefcbCustomer.SelectedIndex > 0)
@@ -467,7 +436,7 @@ namespace LanriTix.Report
                 try
                 {
                     ReportItem Customer = (ReportItem)cefcbCustomer.SelectedItem;
-                    wCustomer = "AND CheckApplication.ApplicantID=" + Customer.Id + StringLookup.Get(65022);
+                    wCustomer = " WHERE BuyCheck.Cross_Person=" + Customer.Id + StringLookup.Get(65022);
                 }
                 catch
                 {
@@ -479,18 +448,12 @@ namespace LanriTix.Report
             cbEmployee.Items.Clear();
             cbEmployee.Items.Add("<همه>");
             Utils.OpenConnection();
-            OleDbDataReader myrData = new OleDbCommand("SELECT CheckApplication.SAppEmployeeID, SaayadSabad.Saaypr FROM (SELECT DISTINCT  CheckApplication.SAppEmployeeID FROM CheckApplication " + wCustomer + ") CheckApplication INNER JOIN SaayadSabad ON CheckApplication.SAppEmployeeID = SaayadSabad.Saysab", Database.MainConnection).ExecuteReader();
+            OleDbDataReader myrData = new OleDbCommand("SELECT DISTINCT dUser.ID, dUser.UserName FROM BuyCheck INNER JOIN dUser ON BuyCheck.CUser = dUser.ID" + wCustomer, Database.MainConnection).ExecuteReader();
             while (myrData.Read())
             {
                 ReportItem myStructure = new ReportItem();
-                myStructure.Id = (int)myrData["SAppEmployeeID"];
-                myStructure.Text = myrData["Saaypr"].ToString();
-                // With ShowMobile set to 2, a non-empty mobile number is added to the display
-                // text. That text also goes into the report title.
-                if (Utils.DisplayData.ShowMobile == 2 && myrData["SayMobile"].ToString() != "")
-                {
-                    myStructure.Text += " - " + myrData["SayMobile"].ToString();
-                }
+                myStructure.Id = (int)myrData["ID"];
+                myStructure.Text = myrData["UserName"].ToString();
                 customers.Add(myStructure);
                 cbEmployee.Items.Add(myStructure);
             }
