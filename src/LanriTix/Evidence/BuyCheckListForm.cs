@@ -812,9 +812,9 @@ namespace LanriTix.Evidence
                 var id = int.Parse(strid1[0]);
                 int strid2 = int.Parse(strid1[1]);
                 // Builds "BuyCheck.ID = 5 OR BuyCheck.ID = 9 OR ", and removing the last 3 characters
-                // leaves "BuyCheck.ID = 5 OR BuyCheck.ID = 9 ". At least one row must be selected, otherwise the Substring length
-                // goes negative. The button is enabled only with a selection, and Ctrl+M checks
-                // for one.
+                // leaves "BuyCheck.ID = 5 OR BuyCheck.ID = 9 ". At least one row must be selected,
+                // otherwise the Substring length goes negative. The button is enabled only with a
+                // selection, and Ctrl+M checks for one.
                 lststr += "BuyCheck.ID = " + id.ToString() + @" OR ";
             }
 
@@ -938,9 +938,9 @@ INNER JOIN FinancialCompanies ZT ON BuyCheck.CrossCompany = ZT.ID " +
             Utils.OpenConnection();
             OleDbDataReader dr;
             int number = 0;
-            // Imported cheques continue the highest DocNumber. If the highest is 120, the imports get 121, 122 and so on. If the query throws,
-            // including when the result cannot be cast to int, number stays 0 and the first insert
-            // gets 1.
+            // Imported cheques continue the highest DocNumber. If the highest is 120, the imports
+            // get 121, 122 and so on. If the query throws, including when the result cannot be
+            // cast to int, number stays 0 and the first insert gets 1.
             OleDbCommand cmd = new OleDbCommand("SELECT Max(BuyCheck.DocNumber) FROM BuyCheck;", Database.MainConnection);
             try
             {
