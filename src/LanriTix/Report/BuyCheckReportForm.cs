@@ -279,7 +279,7 @@ namespace LanriTix.Report
                 values[colIndex++] = myrData[fieldValues[6]].ToString();
                 values[colIndex++] = myrData[fieldValues[7]].ToString();
                 values[colIndex++] = Converters.DateFormatter.ToPersianDate(DateTime.Parse(myrData[fieldValues[8]].ToString()));
-                values[colIndex++] = myrData[fieldValues[11]] is DateTime ? Converters.DateFormatter.ToPersianLongDate((DateTime)myrData[fieldValues[11]]) : "";
+                values[colIndex++] = Converters.DateFormatter.ToPersianLongDate(DateTime.Parse(myrData[StringLookup.Get(473050)].ToString()));
                 values[colIndex++] = myrData[fieldValues[9]].ToString();
                 values[colIndex++] = myrData[fieldValues[10]].ToString();
                 // The due date may be empty; the document date must hold a value DateTime.Parse
