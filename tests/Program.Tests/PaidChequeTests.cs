@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using AppState;
 using LanriTix.Evidence;
+using LanriTix.Financial;
 using LanriTix.Report;
 using ValdaLor;
 using ValdaLor.Classes;
@@ -129,6 +130,48 @@ namespace ProgramTests
 			Assert.Equal("1|2024-04-01 00:00:00|1|1250000.0;2|2024-04-06 00:00:00|2|300.0",
 				TestDb.Scalar("SELECT group_concat(DueNo & '|' & DueDate & '|' & TankhahFa & '|' & TotalDue, ';') FROM (SELECT * FROM DueCheckTable ORDER BY DueNo)"));
 			Assert.Equal("1001|2|1;1002|2|2", TestDb.Scalar("SELECT group_concat(chshsab & '|' & DueStatus & '|' & DueRemaining, ';') FROM (SELECT * FROM CheckFaktor ORDER BY id)"));
+		}
+
+		[Fact]
+		public void TheListStopsAtItsHiddenQueryWhileItsButtonsOpenTheSavedCheque()
+		{
+			AddPersonsAndAccounts();
+			Ui.WhenShown<SellCheckAddForm>(f => { Fill(f, "1001", 0, 1, "1250000", new DateTime(2024, 4, 1)); Ui.Click(f, "OkCmd"); }, () => new SellCheckAddForm(0).ShowDialog());
+			SellCheckListForm list = new SellCheckListForm(0, "");
+			list.Show();
+			// Refresh (as each activation) reloads the list; its query is a hidden string (it stops there).
+			Assert.Contains("544074", Assert.ThrowsAny<Exception>(() => Ui.Click(list, "NewToolStripButton")).Message);
+			// Two rows as the hidden query would give them (Tag id#..., column 12 the state); only
+			// the second may be transferred.
+			ListView rows = Ui.Get<ListView>(list, "ListViewData");
+			foreach (string state in new[] { "472990", "472970" })
+			{
+				string[] cells = Enumerable.Repeat("", rows.Columns.Count).ToArray();
+				cells[12] = state;
+				rows.Items.Add(new ListViewItem(cells) { Tag = "1#2" });
+			}
+			ToolStripButton transfer = Ui.Get<ToolStripButton>(list, "TransferToolStripButton");
+			rows.Items[1].Selected = true;
+			Assert.True(transfer.Enabled);
+			rows.Items[0].Selected = true;
+			Assert.False(transfer.Enabled);
+			rows.Items[0].Selected = false;
+
+			List<string> shown = new List<string>();
+			WithHiddenFailures(() => Ui.WhenShown<Form>(f =>
+			{
+				if (f is BuyCheckAddForm) shown.Add(Ui.Get<int>(f, "Mode") + "," + Ui.Get<int>(f, "BCID"));
+				if (f is SellCheckAddForm) shown.Add(Ui.Get<TextBox>(f, "txtCheckNo").Text);
+				if (f is FinancialPrintForm) shown.Add(((FinancialPrintForm)f).Lines[1]);
+				if (f.Modal) f.Close();
+			}, () =>
+			{
+				Ui.Click(list, "TransferToolStripButton");
+				Ui.Click(list, "EditToolStripButton");
+				Ui.Click(list, "SelectAndPrintToolStripButton");
+			}));
+			Assert.Equal(new[] { "-1,1", "1001", "شماره: 1001" }, shown);
+			list.Close();
 		}
 
 		[Fact]
