@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.EasyExcel;
 using ValdaLor.Forms;
 
 namespace LanriTix
@@ -546,7 +545,7 @@ namespace LanriTix
 
 		private void TrainingFilesForm(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("راهنمای الکترونیکی"))
+			if (this.ActivateExistingChild("راهنمای توابع برنامه"))
 			{
 				new About.PdfForm(@"Learn\Forms", "راهنمای توابع برنامه") { MdiParent = this }.Show();
 			}
@@ -554,7 +553,7 @@ namespace LanriTix
 
 		private void ReportsHelpForm(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("راهنمای الکترونیکی گزارشات"))
+			if (this.ActivateExistingChild("راهنمای گزارشات"))
 			{
 				new About.PdfForm(@"Learn\Reports", "راهنمای گزارشات") { MdiParent = this }.Show();
 			}
@@ -694,6 +693,7 @@ namespace LanriTix
 			if (this.ActivateExistingChild("ویرایش مشخصات فردی"))
 			{
 				new About.ProfileForm().ShowDialog();
+				this.RefreshUserLabel();
 			}
 		}
 

@@ -155,6 +155,13 @@ namespace LanriTix
 			d.AutoSizeList = chkAutoSizeList.Checked ? 1 : 2;
 			d.ShowMobile = chkShowMobile.Checked ? 2 : 1;
 			d.Save();
+			MainForm main = MdiParent as MainForm;
+			if (main != null)
+			{
+				main.SetSoftwareFont();
+				main.SetToolbarImageSize();
+				main.SetBackground();
+			}
 			Close();
 		}
 
