@@ -448,7 +448,7 @@ namespace LanriTix
 
 		private void BankForm(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("حساب های بانکی"))
+			if (this.ActivateExistingChild(StringLookup.RbmHx0PjplI(409250)))
 			{
 				new Framework.BankListForm { MdiParent = this }.Show();
 			}
@@ -468,7 +468,7 @@ namespace LanriTix
 		#region Checkbook
 		private void SellCheckListForm(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("چک های انتقالی"))
+			if (this.ActivateExistingChild(StringLookup.Get(409278)))
 			{
 				new Evidence.SellCheckListForm(0, "") { MdiParent = this }.Show();
 			}
@@ -595,7 +595,7 @@ namespace LanriTix
 
 		private void BuyCheckReportWindow(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("گزارش چک های دریافتی"))
+			if (this.ActivateExistingChild(StringLookup.Get(473906)))
 			{
 				new Report.BuyCheckReportForm { MdiParent = this }.Show();
 			}
@@ -603,7 +603,7 @@ namespace LanriTix
 
 		private void SellCheckReportWindow(object sender, EventArgs e)
 		{
-			if (this.ActivateExistingChild("گزارش چک های پرداختی"))
+			if (this.ActivateExistingChild("گزارش چک های مشتری"))
 			{
 				new Report.SellCheckReportForm { MdiParent = this }.Show();
 			}

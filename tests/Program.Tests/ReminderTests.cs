@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using LanriTix.Report;
@@ -41,25 +40,6 @@ namespace ProgramTests
 			return f;
 		}
 
-		/// <summary>
-		/// Runs sql with today as its parameter, as MainForm_Load does, and returns column of each
-		/// row. The program's OleDb stand-in hides the framework's, so it is reached by reflection.
-		/// </summary>
-		static List<object> MainFormQuery(string sql, string column)
-		{
-			Type type = typeof(Data.Database).Assembly.GetType("System.Data.OleDb.OleDbCommand");
-			object cmd = Activator.CreateInstance(type, sql, Data.Database.MainConnection);
-			object parameters = type.GetProperty("Parameters").GetValue(cmd);
-			parameters.GetType().GetMethod("AddWithValue").Invoke(parameters, new object[] { "@Today", DateTime.Today });
-			List<object> values = new List<object>();
-			Utils.OpenConnection();
-			using (DbDataReader reader = (DbDataReader)type.GetMethod("ExecuteReader").Invoke(cmd, null))
-				while (reader.Read())
-					values.Add(reader[column]);
-			Data.Database.MainConnection.Close();
-			return values;
-		}
-
 		[Fact]
 		public void RemindersAreAddedEditedAndDeletedButNotWithoutText()
 		{
@@ -85,14 +65,11 @@ namespace ProgramTests
 		public void TheDueReminderIsFoundAtStartAndListedWithTodaysMonthlyOne()
 		{
 			AddThree().Close();
-			// MainForm_Load's own queries.
-			Assert.Equal(new object[] { "قسط وام" }, MainFormQuery("SELECT * FROM Reminder WHERE ReminderDate <= @ReminderDate", "ReminderText"));
-			Assert.Equal(new object[] { "اجاره" }, MainFormQuery("SELECT * FROM ReminderMonth WHERE ReminderMonth = @ReminderMonth", "ReminderMonthText"));
-
-			ReminderForm r = new ReminderForm();
-			r.Show();
+			LanriTix.MainForm m = MainWindowTests.Open();
+			Form r = m.MdiChildren.Single(f => f is ReminderForm);
 			Assert.Equal(new[] { "قسط وام", "اجاره" }, Texts(Ui.Get<ListView>(r, "lstReminders")));
-			r.Close();
+			Assert.Equal("اجاره", Ui.Get<ToolStripStatusLabel>(m, "reminderLabel").Text);
+			m.Close();
 		}
 
 		[Fact]
