@@ -19,14 +19,19 @@ namespace ProgramTests
 			// The fonts folder beside the program is empty here, so the second font comes from the system.
 			if (Utils.SoftwareFonts.Families.Length == 0)
 				Utils.SoftwareFonts.AddFontFile(Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).First());
-			MainSettingsForm f = new MainSettingsForm(0);
-			f.Show();
+			MainForm main = MainWindowTests.Open();
+			Ui.Invoke(main, "SettingsForm", main, System.EventArgs.Empty);
+			MainSettingsForm f = (MainSettingsForm)main.MdiChildren.Single(c => c is MainSettingsForm);
 			Ui.Get<ComboBox>(f, "cmbFont").SelectedIndex = 1;
 			Ui.Get<ComboBox>(f, "cmbMainToolbar").SelectedIndex = 0;
 			Ui.Get<Button>(f, "btnBackColor").BackColor = Color.FromArgb(10, 20, 30);
 			Ui.Get<NumericUpDown>(f, "numSearchCount").Value = 50;
 			Ui.Click(f, "btnSave");
-			f.Dispose();
+			// The main window shows them at once.
+			Assert.Equal(Utils.SoftwareFonts.Families[0].Name, Ui.Get<MenuStrip>(main, "menuStrip1").Font.Name);
+			Assert.Equal(TextImageRelation.ImageBeforeText, Ui.Get<ToolStrip>(main, "mainToolbar").Items[0].TextImageRelation);
+			Assert.Equal(Color.FromArgb(10, 20, 30), Ui.Get<MdiClient>(main, "mdiClient").BackColor);
+			main.Close();
 
 			Utils.InitValues();
 			Assert.Equal(1, Utils.DisplayData.SoftwareFontIndex);
