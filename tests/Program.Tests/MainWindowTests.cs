@@ -92,6 +92,13 @@ namespace ProgramTests
 					Ui.Messages(() => { Ui.Invoke(m, handler, m, EventArgs.Empty); Ui.Invoke(m, handler, m, EventArgs.Empty); });
 					Assert.True(m.MdiChildren.GroupBy(f => f.GetType() + f.Text).All(g => g.Count() == 1), handler);
 				}
+				// The tab strip shows each open window; Ctrl+W closes the active one, and close-all the rest.
+				Assert.Equal(m.MdiChildren.Length, Ui.Get<ValdaLor.MdiTabStrip.MdiTabStrip>(m, "mdiTabStrip").Tabs.Count);
+				int open = m.MdiChildren.Length;
+				Ui.Invoke(m, "MainKeyDown", m, new KeyEventArgs(Keys.Control | Keys.W));
+				Assert.Equal(open - 1, m.MdiChildren.Length);
+				Ui.Click(m, "closeAllMenuItem");
+				Assert.Empty(m.MdiChildren);
 			}
 			finally
 			{
