@@ -51,10 +51,15 @@ namespace ProgramTests
 		}
 
 		[Fact]
-		public void TheMainWindowShowsTodaysPersianDateAndTheUser()
+		public void TheMainWindowShowsTodaysPersianDateAndTheUserAndAsksForADueBackup()
 		{
 			TestDb.LoggedIn();
-			MainForm m = Open();
+			// Installed over a week ago: the start asks for a backup.
+			TestDb.Exec("UPDATE ProgStatus SET InstallDate = datetime('now', '-10 days') WHERE ProgID = 14");
+			bool prompted = false;
+			MainForm m = null;
+			Ui.WhenShown<LanriTix.Backup.CheckBackupForm>(f => { prompted = true; f.Close(); }, () => m = Open());
+			Assert.True(prompted);
 			PersianCalendar pc = new PersianCalendar();
 			string date = Ui.Get<ToolStripStatusLabel>(m, "dateLabel").Text;
 			Assert.Contains(pc.GetDayOfMonth(DateTime.Today) + " ", date);
