@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using LanriTix.Evidence;
 using LanriTix.Report;
@@ -16,22 +15,6 @@ namespace ProgramTests
 {
 	public class DocumentTests : ProgramTest
 	{
-		/// <summary>
-		/// Runs body as the program runs under the hidden-string stand-in: the add window's Load
-		/// stops at the account list (SchemaUpgrader.GetCategories, a hidden query), and the
-		/// failure goes to Application.ThreadException, after which the window stays open as
-		/// .NET's "Continue" leaves it. Returns the failures.
-		/// </summary>
-		static List<Exception> WithHiddenFailures(Action body)
-		{
-			List<Exception> failures = new List<Exception>();
-			ThreadExceptionEventHandler handler = (s, e) => failures.Add(e.Exception);
-			Application.ThreadException += handler;
-			try { body(); }
-			finally { Application.ThreadException -= handler; }
-			return failures;
-		}
-
 		/// <summary>
 		/// Gives the add window the two accounts the hidden account list would hold, and picks
 		/// the first as source and the second as destination.
@@ -89,7 +72,7 @@ namespace ProgramTests
 			TransferListForm list = new TransferListForm();
 			list.Show();
 			ListView items = Ui.Get<ListView>(list, "lvItems");
-			List<Exception> failures = WithHiddenFailures(() =>
+			List<Exception> failures = Ui.HiddenFailures(() =>
 			{
 				Ui.WhenShown<TransferAddForm>(f => { GiveAccounts(f); Save(f, "1250000", "اول"); }, () => Ui.Click(list, "btnAdd"));
 				Ui.WhenShown<TransferAddForm>(f => { GiveAccounts(f); Save(f, "300", "دوم"); }, () => Ui.Click(list, "btnAdd"));
@@ -119,7 +102,7 @@ namespace ProgramTests
 		{
 			TestDb.LoggedIn();
 			TransferAddForm f = new TransferAddForm(0);
-			WithHiddenFailures(f.Show);
+			Ui.HiddenFailures(f.Show);
 			GiveAccounts(f);
 			Assert.Equal(new[] { "مبلغ را وارد کنید." }, Ui.Messages(() => Save(f, "", "")));
 			// Another document takes the number this window was given.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using LanriTix;
 using ValdaLor.Classes;
@@ -25,8 +24,6 @@ namespace ProgramTests
 			Ui.Messages(() => { m = new MainForm(); m.Show(); Application.DoEvents(); });
 			return m;
 		}
-
-		static ThreadExceptionEventHandler dropped = (s, e) => { };
 
 		[Fact]
 		public void TheAdministratorLogsInAndAWrongPasswordIsRefused()
@@ -88,8 +85,7 @@ namespace ProgramTests
 		{
 			TestDb.LoggedIn();
 			MainForm m = Open();
-			Application.ThreadException += dropped;
-			try
+			Ui.HiddenFailures(() =>
 			{
 				foreach (string handler in new[] { "PersonForm", "UserForm", "BankForm", "SellCheckListForm", "BuyCheckListForm", "TellListForm", "AllBankListForm", "BankReportForm", "ReminderListForm",
 					"TrainingFilesForm", "ReportsHelpForm", "DocumentForm", "SellCheckReportWindow", "CheckHistoryForm", "SettingsForm", "PredefinedGroupMenu" })
@@ -104,12 +100,8 @@ namespace ProgramTests
 				Assert.Equal(open - 1, m.MdiChildren.Length);
 				Ui.Click(m, "closeAllMenuItem");
 				Assert.Empty(m.MdiChildren);
-			}
-			finally
-			{
-				Application.ThreadException -= dropped;
 				m.Close();
-			}
+			});
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using AppState;
 using LanriTix.Evidence;
@@ -46,20 +45,6 @@ namespace ProgramTests
 		{
 			return (string)TestDb.Scalar("SELECT chshsab & '|' & TankhahFa & '|' & hesab_kol & '|' & CFaEntity & '|' & hesab_tafsili & '|' & mablaghfaktor & '|' & TarikhFaktor & '|' & mDateCheck"
 				+ " & '|' & Information & '|' & tozih & '|' & MNsorat & '|' & pcshrh & '|' & Tedad & '|' & Reference & '|' & Marj & VaziatCheck FROM CheckFaktor WHERE id = " + id);
-		}
-
-		/// <summary>
-		/// Runs body; failures of hidden queries in a window's Load go to Application.ThreadException
-		/// (the window stays open). Returns them.
-		/// </summary>
-		static List<Exception> WithHiddenFailures(Action body)
-		{
-			List<Exception> failures = new List<Exception>();
-			ThreadExceptionEventHandler handler = (s, e) => failures.Add(e.Exception);
-			Application.ThreadException += handler;
-			try { body(); }
-			finally { Application.ThreadException -= handler; }
-			return failures;
 		}
 
 		[Fact]
@@ -158,7 +143,7 @@ namespace ProgramTests
 			rows.Items[0].Selected = false;
 
 			List<string> shown = new List<string>();
-			WithHiddenFailures(() => Ui.WhenShown<Form>(f =>
+			Ui.HiddenFailures(() => Ui.WhenShown<Form>(f =>
 			{
 				if (f is BuyCheckAddForm) shown.Add(Ui.Get<int>(f, "Mode") + "," + Ui.Get<int>(f, "BCID"));
 				if (f is SellCheckAddForm) shown.Add(Ui.Get<TextBox>(f, "txtCheckNo").Text);
@@ -182,7 +167,7 @@ namespace ProgramTests
 			TestDb.Exec("INSERT INTO currentstore (ID, Title) VALUES (1, 'انبار مرکزی')");
 			SellCheckReportForm f = new SellCheckReportForm();
 			// Load ends at the counterparty list, a hidden query.
-			List<Exception> failures = WithHiddenFailures(f.Show);
+			List<Exception> failures = Ui.HiddenFailures(f.Show);
 			Assert.Contains("473152", failures.Single().Message);
 			Assert.Equal(new[] { "471302", "اجاره" }, Ui.Get<ToolStripComboBox>(f, "fcmbTafsil").Items.Cast<object>().Select(i => i.ToString()));
 			Assert.Equal(new[] { "471334", "انبار مرکزی" }, Ui.Get<ToolStripComboBox>(f, "fcmbAnbar").Items.Cast<object>().Select(i => i.ToString()));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AppState;
 using LanriTix.Evidence;
@@ -59,20 +58,6 @@ namespace ProgramTests
 		{
 			foreach (ListViewItem i in Ui.Get<ListView>(list, "listView1").Items)
 				i.Selected = numbers.Contains(i.SubItems[4].Text);
-		}
-
-		/// <summary>
-		/// Runs body; the add window's Load stops at its hidden payer query, and that failure goes
-		/// to Application.ThreadException as it does in the program. Returns the failures.
-		/// </summary>
-		static List<Exception> WithHiddenFailures(Action body)
-		{
-			List<Exception> failures = new List<Exception>();
-			ThreadExceptionEventHandler handler = (s, e) => failures.Add(e.Exception);
-			Application.ThreadException += handler;
-			try { body(); }
-			finally { Application.ThreadException -= handler; }
-			return failures;
 		}
 
 		[Fact]
@@ -165,7 +150,7 @@ namespace ProgramTests
 			AddCheques();
 			BuyCheckListForm list = ShowList(0);
 			List<int> ids = new List<int>();
-			List<Exception> failures = WithHiddenFailures(() => Ui.WhenShown<BuyCheckAddForm>(f => { ids.Add(Ui.Get<int>(f, "BCID")); f.Close(); }, () =>
+			List<Exception> failures = Ui.HiddenFailures(() => Ui.WhenShown<BuyCheckAddForm>(f => { ids.Add(Ui.Get<int>(f, "BCID")); f.Close(); }, () =>
 			{
 				Ui.Click(list, "toolBarButton9");
 				Select(list, "102");
@@ -182,7 +167,7 @@ namespace ProgramTests
 		{
 			TestDb.LoggedIn();
 			BuyCheckAddForm f = new BuyCheckAddForm(0, 0);
-			WithHiddenFailures(f.Show);
+			Ui.HiddenFailures(f.Show);
 			// An empty number is refused first (its message is a hidden string).
 			Assert.Equal(new[] { "420022" }, Ui.Messages(() => Ui.Click(f, "buttonOK")));
 			Ui.Get<TextBox>(f, "textBoxN").Text = "101";

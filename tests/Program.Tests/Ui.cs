@@ -45,6 +45,21 @@ namespace ProgramTests
 			return texts;
 		}
 
+		/// <summary>
+		/// Runs body as the program runs under the hidden-string stand-in: a window's Load that
+		/// stops at a hidden query sends the failure to Application.ThreadException, after which
+		/// the window stays open as .NET's "Continue" leaves it. Returns the failures.
+		/// </summary>
+		public static List<Exception> HiddenFailures(Action body)
+		{
+			List<Exception> failures = new List<Exception>();
+			System.Threading.ThreadExceptionEventHandler handler = (s, e) => failures.Add(e.Exception);
+			Application.ThreadException += handler;
+			try { body(); }
+			finally { Application.ThreadException -= handler; }
+			return failures;
+		}
+
 		public static T Get<T>(object owner, string name)
 		{
 			FieldInfo field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
