@@ -1,22 +1,19 @@
 namespace LanriTix.Properties {
     /// <summary>
     /// Members the person list asks for that the resource class lacks: blank placeholder art from
-    /// LanriTix.Properties.Resources.Persons.resx, and the list's texts.
+    /// LanriTix.Properties.Resources.resx, and the list's texts.
     /// </summary>
     internal partial class Resources {
-        
-        private static readonly global::System.Resources.ResourceManager personResources = new global::System.Resources.ResourceManager("LanriTix.Properties.Resources.Persons", typeof(Resources).Assembly);
-        
         internal static global::System.Drawing.Bitmap GetBitmapDelete() {
-            return (global::System.Drawing.Bitmap)personResources.GetObject("Delete");
+            return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Delete", resourceCulture);
         }
         
         internal static global::System.Drawing.Bitmap GetBitmapModify() {
-            return (global::System.Drawing.Bitmap)personResources.GetObject("Modify");
+            return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Modify", resourceCulture);
         }
         
         internal static global::System.Drawing.Bitmap GetBitmapClear() {
-            return (global::System.Drawing.Bitmap)personResources.GetObject("Clear");
+            return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Clear", resourceCulture);
         }
         
         internal static string PersonList_PersonListForN_All {
