@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LanriTix;
 using ValdaLor.Classes;
-using ValdaLor.Code;
 using Xunit;
 
 namespace ProgramTests
@@ -13,13 +12,11 @@ namespace ProgramTests
 	public class MainWindowTests : ProgramTest
 	{
 		/// <summary>
-		/// Opens the main window as Program.Main does after the log-in, answering the messages its
-		/// start-up shows. The windows whose queries are hidden strings fail in their Load; those
-		/// failures go to Application.ThreadException, as the program reports them, and are dropped.
+		/// Opens the main window as Program.Main does after the log-in and Utils.InitValues (which
+		/// TestDb.LoggedIn runs), answering the messages its start-up shows.
 		/// </summary>
 		public static MainForm Open()
 		{
-			Utils.InitValues();
 			MainForm m = null;
 			Ui.Messages(() => { m = new MainForm(); m.Show(); Application.DoEvents(); });
 			return m;
