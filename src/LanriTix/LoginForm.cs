@@ -27,7 +27,7 @@ namespace LanriTix
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			User user = User.GetList().Find(u => u.UserName == txtUserName.Text.Trim() && u.Password == txtPassword.Text);
+			User user = User.GetList().Find(u => u.UserName == txtUserName.Text.Trim() && u.Password == txtPassword.Text.Trim());
 			if (user == null)
 			{
 				MessageBoxFa.Show("نام کاربری یا رمز عبور اشتباه است.", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);

@@ -240,7 +240,7 @@ namespace LanriTix
 				this.BackgroundImage = null;
 				if (Utils.DisplayData.BackgroundIndex > 0)
 				{
-					this.BackgroundImage = Image.FromFile(AppState.AppSettings.AppDirectory + "\\Images\\Backgrounds\\");
+					this.BackgroundImage = DisplayInfo.Backgrounds[Utils.DisplayData.BackgroundIndex - 1];
 				}
 			}
 			catch

@@ -31,7 +31,7 @@ namespace LanriTix
 
 		private TabControl tabControl;
 		private TabPage pageGeneral, pageLists, pageDelete;
-		private ComboBox cmbFont, cmbMainToolbar, cmbToolbar, cmbDateLanguage, cmbEnterDateLanguage, cmbPaperSize;
+		private ComboBox cmbFont, cmbBackground, cmbBackgroundLayout, cmbMainToolbar, cmbToolbar, cmbDateLanguage, cmbEnterDateLanguage, cmbPaperSize;
 		private Button btnBackColor, btnSave, btnClose, btnDelete;
 		private CheckBox chkAutoUpdate, chkAutoSizeList, chkShowMobile;
 		private TextBox txtCurrency;
@@ -57,6 +57,9 @@ namespace LanriTix
 			cmbEnterDateLanguage.SelectedIndex = d.EnterDateLanguage == 1 ? 0 : 1;
 			cmbPaperSize.SelectedIndex = d.PaperSize == 1 ? 0 : 1;
 			btnBackColor.BackColor = d.BackgroundColor;
+			// BackgroundIndex 0 is no picture; i is DisplayInfo.Backgrounds[i - 1].
+			cmbBackground.SelectedIndex = d.BackgroundIndex < cmbBackground.Items.Count ? d.BackgroundIndex : 0;
+			cmbBackgroundLayout.SelectedIndex = d.BackgroundLayoutIndex < cmbBackgroundLayout.Items.Count ? d.BackgroundLayoutIndex : 0;
 			chkAutoUpdate.Checked = d.AutoUpdate == 2;
 			txtCurrency.Text = d.Currency;
 			numSearchCount.Value = Math.Max(0, Math.Min(d.SearchCount, (int)numSearchCount.Maximum));
@@ -77,14 +80,21 @@ namespace LanriTix
 			cmbToolbar = NewCombo("cmbToolbar", "کوچک", "بزرگ");
 			btnBackColor = new Button { Name = "btnBackColor", Size = new Size(200, 23), FlatStyle = FlatStyle.Flat };
 			btnBackColor.Click += new EventHandler(btnBackColor_Click);
+			cmbBackground = NewCombo("cmbBackground", "بدون تصویر");
+			for (int i = 1; i <= DisplayInfo.Backgrounds.Length; i++)
+				cmbBackground.Items.Add("تصویر " + i);
+			// In the order of ImageLayout: None, Tile, Center, Stretch, Zoom.
+			cmbBackgroundLayout = NewCombo("cmbBackgroundLayout", "عادی", "کاشی", "وسط", "کشیده", "بزرگنمایی");
 			chkAutoUpdate = new CheckBox { Name = "chkAutoUpdate" };
 			txtCurrency = new TextBox { Name = "txtCurrency", Size = new Size(200, 21) };
 			AddRow(pageGeneral, 0, "قلم نرم افزار", cmbFont);
 			AddRow(pageGeneral, 1, "اندازه تصاویر نوار ابزار اصلی", cmbMainToolbar);
 			AddRow(pageGeneral, 2, "اندازه تصاویر نوار ابزار فرم ها", cmbToolbar);
 			AddRow(pageGeneral, 3, "رنگ پس زمینه", btnBackColor);
-			AddRow(pageGeneral, 4, "بررسی خودکار به روز رسانی", chkAutoUpdate);
-			AddRow(pageGeneral, 5, "واحد پول", txtCurrency);
+			AddRow(pageGeneral, 4, "تصویر پس زمینه", cmbBackground);
+			AddRow(pageGeneral, 5, "چیدمان تصویر پس زمینه", cmbBackgroundLayout);
+			AddRow(pageGeneral, 6, "بررسی خودکار به روز رسانی", chkAutoUpdate);
+			AddRow(pageGeneral, 7, "واحد پول", txtCurrency);
 
 			cmbDateLanguage = NewCombo("cmbDateLanguage", "میلادی", "شمسی");
 			cmbEnterDateLanguage = NewCombo("cmbEnterDateLanguage", "میلادی", "شمسی");
@@ -146,6 +156,8 @@ namespace LanriTix
 			d.MainToolbarImageSize = cmbMainToolbar.SelectedIndex + 1;
 			d.ToolbarImageSize = cmbToolbar.SelectedIndex + 1;
 			d.BackgroundColor = btnBackColor.BackColor;
+			d.BackgroundIndex = cmbBackground.SelectedIndex;
+			d.BackgroundLayoutIndex = cmbBackgroundLayout.SelectedIndex;
 			d.AutoUpdate = chkAutoUpdate.Checked ? 2 : 1;
 			d.Currency = txtCurrency.Text;
 			d.DateLanguage = cmbDateLanguage.SelectedIndex + 1;

@@ -1,7 +1,8 @@
 // Stand-in for the vendor's servers (its web services and update downloads), which can't be had:
 // one small HTTP server on this machine, at the port of the addresses in
 // LanriTix.Properties.Settings. It answers the SOAP 1.1 calls of the EasyWS proxies (comments are
-// kept and returned, searched, counted in the profile; AddSystem is accepted) and serves the files
+// kept and returned, searched, counted in the profile; AddSystem, the licence
+// server's record of a system, is always refused) and serves the files
 // of the Updates folder beside it by name (the update version file and the installer).
 using System;
 using System.Collections.Generic;
@@ -88,7 +89,7 @@ namespace Stubs
 					case "GetFormat":
 						return Format;
 					case "AddSystem":
-						return "true";
+						return "false";
 				}
 			throw new NotSupportedException(op);
 		}

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LanriTix.Backup;
 using LanriTix.Report;
+using LanriTix.Setting;
 using Mono.Data.Sqlite;
 using ValdaLor.Code;
 using Xunit;
@@ -133,6 +134,23 @@ namespace ProgramTests
 			Assert.Equal(0, Count("tblPersons"));
 			Assert.Equal(1, Count("dUser"));
 			Assert.Equal(18, Count("tblConfig"));
+		}
+
+		[Fact]
+		public void ResetKeepsTheChequePrintOffsets()
+		{
+			TestDb.LoggedIn();
+			PrintSettingForm s = new PrintSettingForm();
+			s.Show();
+			Ui.Get<NumericUpDown>(s, "numX").Value = 25;
+			Ui.Get<NumericUpDown>(s, "numY").Value = -10;
+			Ui.Click(s, "btnSave");
+			s.Dispose();
+			Run(new DatabaseResetForm());
+			s = new PrintSettingForm();
+			s.Show();
+			Assert.Equal(new[] { 25m, -10m }, new[] { Ui.Get<NumericUpDown>(s, "numX").Value, Ui.Get<NumericUpDown>(s, "numY").Value });
+			s.Dispose();
 		}
 
 		[Fact]

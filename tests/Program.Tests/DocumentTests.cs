@@ -160,5 +160,23 @@ namespace ProgramTests
 			Assert.Equal(new[] { "700", "1,000", "2,500", "4,200" }, table.Skip(1).Select(row => row.Last()));
 			r.Close();
 		}
+
+		[Fact]
+		public void TheFinancialReportShowsEachChequesOwnAccountAndBranch()
+		{
+			TestDb.LoggedIn();
+			string today = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
+			TestDb.Exec("INSERT INTO FinancialCompanies (ID, CompanyName, Branch) VALUES (1, 'ملت', 'مرکزی'), (2, 'صادرات', 'ونک')");
+			TestDb.Exec("INSERT INTO BuyCheck (ID, CheckNumber, DocDate, ValueDate, Amount, CrossCompany) VALUES (1, '501', '" + today + "', '" + today + "', 4000, 1)");
+			TestDb.Exec("INSERT INTO CheckFaktor (id, chshsab, TarikhFaktor, mDateCheck, mablaghfaktor, TankhahFa, hesab_kol, CFaEntity, hesab_tafsili) VALUES (1, '601', '" + today + "', '" + today + "', 300, 1, 'حسن کریمی', 2, 'صادرات')");
+			FinancialReportForm r = new FinancialReportForm();
+			r.Show();
+			Ui.Get<ToolStripEasyDateTime>(r, "DateFrom").Value = DateTime.Today;
+			Ui.Click(r, "btn_ShowReport");
+			string[][] table = Table(r, "_BrowserReport");
+			r.Close();
+			// The received cheque's bank and branch, then the paid cheque's own account and branch.
+			Assert.Equal(new[] { "ملت|مرکزی", "صادرات|ونک" }, table.Skip(2).Take(2).Select(row => row[2] + "|" + row[3]));
+		}
 	}
 }

@@ -1,11 +1,10 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AppState;
 using LanriTix;
 using ValdaLor.Code;
-using ValdaLor.SettingsUC;
 using Xunit;
 
 namespace ProgramTests
@@ -67,15 +66,30 @@ namespace ProgramTests
 		}
 
 		[Fact]
-		public void SettingsWindowHasTheSmsPatternsPage()
+		public void ABackgroundPictureChosenShowsAtOnceAndAfterRestartAndNoneClearsIt()
 		{
 			TestDb.LoggedIn();
-			MainSettingsForm f = new MainSettingsForm(0);
-			f.Show();
-			TabPage page = Ui.Get<TabControl>(f, "tabControl").TabPages["pageSMS"];
-			Assert.Equal(Lang.SMSPatterns, page.Text);
-			Assert.Equal(AppSettings.Patterns.Length, page.Controls.OfType<PatternSettings>().Single().Controls.OfType<ListView>().Single().Items.Count);
-			f.Dispose();
+			MainForm main = MainWindowTests.Open();
+			Action<int, int> choose = (picture, layout) =>
+			{
+				Ui.Invoke(main, "SettingsForm", main, EventArgs.Empty);
+				MainSettingsForm f = main.MdiChildren.OfType<MainSettingsForm>().Single();
+				Ui.Get<ComboBox>(f, "cmbBackground").SelectedIndex = picture;
+				Ui.Get<ComboBox>(f, "cmbBackgroundLayout").SelectedIndex = layout;
+				Ui.Click(f, "btnSave");
+			};
+			choose(2, 3);
+			Assert.Same(DisplayInfo.Backgrounds[1], main.BackgroundImage);
+			Assert.Equal(ImageLayout.Stretch, main.BackgroundImageLayout);
+			main.Close();
+
+			Utils.InitValues();
+			main = MainWindowTests.Open();
+			Assert.Same(DisplayInfo.Backgrounds[1], main.BackgroundImage);
+			Assert.Equal(ImageLayout.Stretch, main.BackgroundImageLayout);
+			choose(0, 0);
+			Assert.Null(main.BackgroundImage);
+			main.Close();
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using LanriTix;
 using LanriTix.Framework;
 using LanriTix.Report;
 using ValdaLor.Classes;
@@ -67,6 +68,28 @@ namespace ProgramTests
 			Assert.Equal("2.1", TestDb.Scalar("SELECT Access FROM dAccess WHERE UserID = 2"));
 			Assert.Equal(1, TestDb.Scalar("SELECT Count(*) FROM dAccess"));
 			f.Close();
+		}
+
+		[Fact]
+		public void APasswordSavedWithATrailingSpaceLogsInAsGivenAndAsStored()
+		{
+			TestDb.LoggedIn();
+			UserListForm f = new UserListForm();
+			f.Show();
+			Save(f, "ali", "pw ");
+			f.Close();
+			foreach (string typed in new[] { "pw ", "pw" })
+			{
+				User.CurrentUser = null;
+				Ui.WhenShown<LoginForm>(l =>
+				{
+					Ui.Get<TextBox>(l, "txtUserName").Text = "ali";
+					Ui.Get<TextBox>(l, "txtPassword").Text = typed;
+					Ui.Messages(() => Ui.Click(l, "btnOK"));
+					l.Close();
+				}, () => new LoginForm().ShowDialog());
+				Assert.Equal("ali", User.CurrentUser?.UserName);
+			}
 		}
 
 		[Fact]

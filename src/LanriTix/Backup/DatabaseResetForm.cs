@@ -11,10 +11,10 @@ namespace LanriTix.Backup
 	public class DatabaseResetForm : CareForm
 	{
 		/// <summary>
-		/// The tables reset keeps: program state, settings, users and their access, and the log
-		/// (which lists the copy holding the data reset removes).
+		/// The tables reset keeps: program state, settings (the cheque print settings among them),
+		/// users and their access, and the log (which lists the copy holding the data reset removes).
 		/// </summary>
-		static readonly string[] Kept = { "ProgStatus", "tblConfig", "dUser", "dAccess", "Logs" };
+		static readonly string[] Kept = { "ProgStatus", "tblConfig", "SettingCheck", "dUser", "dAccess", "Logs" };
 
 		public DatabaseResetForm() : base("بازنشانی پایگاه داده", "پس از گرفتن یک نسخه پشتیبان، همه اطلاعات به جز کاربران و تنظیمات پاک می شود.", "بازنشانی", false)
 		{

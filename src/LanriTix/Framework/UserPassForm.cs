@@ -34,7 +34,7 @@ namespace LanriTix.Framework
         private void btnOK_Click(object sender, EventArgs e)
         {
             User user = User.Get(userId);
-            if (txtOldPass.Text != user.Password)
+            if (txtOldPass.Text.Trim() != user.Password)
             {
                 MessageBoxFa.Show("کلمه عبور فعلی درست نیست.", Text, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;

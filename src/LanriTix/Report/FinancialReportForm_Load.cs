@@ -64,7 +64,7 @@ namespace LanriTix.Report
         /// date.
         /// </summary>
         private const string Movements = "(SELECT 6 AS MoveNumber, 'چک دریافتی' AS MoveDesc, b.CheckNumber AS checkNumber, b.ID AS checkIndex, b.DocDate AS checkDate, f.CompanyName AS checkBank, f.Branch AS checkBranch, b.ValueDate AS checkDateE, NULL AS DateCashed, b.Memo AS MoveComment, b.Amount AS checkAmount FROM BuyCheck AS b LEFT JOIN FinancialCompanies AS f ON b.CrossCompany = f.ID"
-            + " UNION ALL SELECT 7, 'چک پرداختی', chshsab, id, TarikhFaktor, hesab_kol, hesab_tafsili, mDateCheck, NULL, tozih, mablaghfaktor FROM CheckFaktor"
+            + " UNION ALL SELECT 7, 'چک پرداختی', c.chshsab, c.id, c.TarikhFaktor, f.CompanyName, f.Branch, c.mDateCheck, NULL, c.tozih, c.mablaghfaktor FROM CheckFaktor AS c LEFT JOIN FinancialCompanies AS f ON c.CFaEntity = f.ID"
             + " UNION ALL SELECT DocType, 'سند', DocNo, DocID, [Date], SourceSub, DestSub, [Date], NULL, Description, Amount FROM BankDoc) AS a";
 
         /// <summary>
