@@ -167,6 +167,7 @@ namespace LanriTix
 			d.AutoSizeList = chkAutoSizeList.Checked ? 1 : 2;
 			d.ShowMobile = chkShowMobile.Checked ? 2 : 1;
 			d.Save();
+			((ValdaLor.SettingsUC.PatternSettings)tabControl.TabPages["pageSMS"].Controls[0]).Save();
 			MainForm main = MdiParent as MainForm;
 			if (main != null)
 			{

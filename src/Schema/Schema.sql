@@ -30,7 +30,10 @@ INSERT INTO tblConfig (ID, Name, Value) VALUES
 (15, 'SoftwareFont', '0'),
 (16, 'SearchCount', '100'),
 (17, 'Tax', ''),
-(18, 'ExtraFonts', 'Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt');
+(18, 'ExtraFonts', 'Tahoma, 10pt#Tahoma, 10pt#Tahoma, 10pt'),
+(19, 'Sms', 'False'),
+(20, 'Sms41', 'False#'),
+(21, 'Sms42', 'False#');
 
 -- Users and the menu items each may use.
 CREATE TABLE dUser (ID INTEGER PRIMARY KEY, UserName TEXT(50), Password TEXT(50), FirstName TEXT(50), LastName TEXT(50), RegTime DATETIME);

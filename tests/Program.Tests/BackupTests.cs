@@ -133,7 +133,7 @@ namespace ProgramTests
 			Assert.Equal(0, Count("FinancialCompanies"));
 			Assert.Equal(0, Count("tblPersons"));
 			Assert.Equal(1, Count("dUser"));
-			Assert.Equal(18, Count("tblConfig"));
+			Assert.Equal(21, Count("tblConfig"));
 		}
 
 		[Fact]

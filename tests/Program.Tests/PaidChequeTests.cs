@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AppState;
@@ -73,6 +74,22 @@ namespace ProgramTests
 			Ui.WhenShown<SellCheckAddForm>(f => { Fill(f, "1003", 0, 1, "700", due); Ui.Click(f, "OkCmd"); }, () => new SellCheckAddForm(2).ShowDialog());
 			Assert.Equal("1003|1|علی رضایی - 09121111111|2|صادرات|700.0|2024-03-02 00:00:00|2024-04-01 00:00:00|Su1003|De1003|S1003|Br1003|Ac1003|Re1003|SP", Row(2));
 			Assert.Equal(2, TestDb.Scalar("SELECT Count(*) FROM CheckFaktor"));
+		}
+
+		[Fact]
+		public void WithSmsOnAndSection42AutomaticASavedChequeSendsItsPayeeTheFilledText()
+		{
+			AddPersonsAndAccounts();
+			string outbox = SmsTests.Outbox();
+			string text = "چک %CheckNo% به مبلغ %DueAccount% سررسید %DueDate% از %CheckAccount% برای %Account%";
+			SettingsTests.SaveSms(true, 42, text, true);
+			DateTime due = new DateTime(2024, 4, 1);
+			Ui.WhenShown<SellCheckAddForm>(f => { Fill(f, "1001", 0, 1, "1250000", due); Ui.Click(f, "OkCmd"); }, () => new SellCheckAddForm(0).ShowDialog());
+			Assert.StartsWith("09121111111\tچک 1001 به مبلغ 1,250,000 سررسید 1403/01/13 از صادرات برای علی رضایی - 09121111111\t", File.ReadAllText(outbox));
+
+			SettingsTests.SaveSms(false, 42, text, true);
+			Ui.WhenShown<SellCheckAddForm>(f => { Fill(f, "1002", 0, 1, "500", due); Ui.Click(f, "OkCmd"); }, () => new SellCheckAddForm(0).ShowDialog());
+			Assert.Single(File.ReadAllLines(outbox));
 		}
 
 		[Fact]

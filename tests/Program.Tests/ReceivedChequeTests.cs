@@ -192,13 +192,11 @@ namespace ProgramTests
 		{
 			TestDb.LoggedIn();
 			AddCheques();
-			SMSSection section = Array.Find(AppSettings.SmsSections, c => c.ID == 41);
-			section.Text = "@NUMBER @AMOUNT @BANK @VALUEDATE @MEMO";
+			SettingsTests.SaveSms(false, 41, "@NUMBER @AMOUNT @BANK @VALUEDATE @MEMO", false);
 			BuyCheckListForm list = ShowList(0);
 			Select(list, "101", "102");
 			List<SMSMessage> messages = null;
 			Ui.WhenShown<SMSSendingForm>(f => { messages = Ui.Get<List<SMSMessage>>(f, "_messages"); f.Close(); }, () => Ui.Click(list, "toolBarButton12"));
-			section.Text = "";
 			Assert.Equal(new[] { "علی رضایی", "09121112222", "1 1,000,000 ملت " + Converters.DateFormatter.ToPersianDate(DateTime.Today.AddDays(30)) + " بابت کالا" },
 				new[] { messages[0].Name, messages[0].Mobile, messages[0].Message });
 			// A cheque with no due date still gets its message.

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Data;
 using LanriTix;
 using ValdaLor.Code;
 using Xunit;
@@ -11,6 +12,20 @@ namespace ProgramTests
 {
 	public class SettingsTests : ProgramTest
 	{
+		/// <summary>
+		/// Sets SMS on or off and one section's text and automatic sending on the settings
+		/// window's SMS page, and saves.
+		/// </summary>
+		public static void SaveSms(bool on, int section, string text, bool autoSend)
+		{
+			MainSettingsForm f = new MainSettingsForm(0);
+			f.Show();
+			Ui.Get<CheckBox>(f, "chkSmsEnable").Checked = on;
+			Ui.Get<TextBox>(f, "txtSms" + section).Text = text;
+			Ui.Get<CheckBox>(f, "chkAutoSend" + section).Checked = autoSend;
+			Ui.Click(f, "btnSave");
+		}
+
 		[Fact]
 		public void FontToolbarAndBackgroundHoldAfterRestart()
 		{
@@ -90,6 +105,28 @@ namespace ProgramTests
 			choose(0, 0);
 			Assert.Null(main.BackgroundImage);
 			main.Close();
+		}
+
+		[Fact]
+		public void SmsTextsAndSwitchesHoldAfterRestart()
+		{
+			TestDb.LoggedIn();
+			SaveSms(true, 41, "چک @NUMBER", true);
+			SaveSms(true, 42, "چک %CheckNo%", false);
+			string saved = TestDb.DataFile + ".saved";
+			File.Copy(TestDb.DataFile, saved, true);
+			// A start on another data file: SMS off, no texts; then the start on the saved one.
+			TestDb.LoggedIn();
+			Assert.False(SMS.Enable);
+			Database.MainConnection.Close();
+			File.Copy(saved, TestDb.DataFile, true);
+			Utils.InitValues();
+
+			MainSettingsForm f = new MainSettingsForm(0);
+			f.Show();
+			Assert.Equal(new object[] { true, "چک @NUMBER", true, "چک %CheckNo%", false }, new object[] { Ui.Get<CheckBox>(f, "chkSmsEnable").Checked,
+				Ui.Get<TextBox>(f, "txtSms41").Text, Ui.Get<CheckBox>(f, "chkAutoSend41").Checked, Ui.Get<TextBox>(f, "txtSms42").Text, Ui.Get<CheckBox>(f, "chkAutoSend42").Checked });
+			f.Dispose();
 		}
 	}
 }

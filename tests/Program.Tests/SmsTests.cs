@@ -14,7 +14,7 @@ namespace ProgramTests
 {
 	public class SmsTests : ProgramTest
 	{
-		static string Outbox()
+		public static string Outbox()
 		{
 			string outbox = Path.Combine(Path.GetDirectoryName((AppSettings.AppDirectory + AppSettings.SmsSenderId).Replace('\\', '/')), "Outbox.txt");
 			File.Delete(outbox);
@@ -73,26 +73,6 @@ namespace ProgramTests
 			Assert.False(messages[1].Send);
 			Assert.Equal("شماره گیرنده نادرست است: 0912-abc", messages[1].Result);
 			Assert.False(File.Exists(outbox));
-		}
-
-		[Fact]
-		public void AChequesAutomaticMessageGoesToItsPersonWithTheSectionsFieldsFilled()
-		{
-			TestDb.LoggedIn();
-			string outbox = Outbox();
-			TestDb.Exec("INSERT INTO tblPersons (priPersonID, stpName, stpFamily, stpMobile) VALUES (7, 'رضا', 'کریمی', '09123334444')");
-			TestDb.Exec("INSERT INTO BuyCheck (ID, Serial, Amount, ValueDate, Cross_Person) VALUES (1, '55', 1250000, #03/20/2025 00:00:00#, 7)");
-			SMSSection section = Array.Find(AppSettings.SmsSections, c => c.ID == 41);
-			section.Text = "چک @SERIAL به مبلغ @AMOUNT سررسید @VALUEDATE";
-			string error;
-			// The cheque forms pass a hidden query (it stops there); this is the query's plain kind.
-			bool sent = SMS.SendAutoSectionSMS(41, "SELECT Serial, Amount, ValueDate, stpMobile AS Mobile FROM BuyCheck INNER JOIN tblPersons ON BuyCheck.Cross_Person = tblPersons.priPersonID WHERE BuyCheck.ID = 1",
-				new[] { "Serial", "Amount", "ValueDate" }, out error);
-			section.Text = "";
-
-			Assert.True(sent, error);
-			Assert.StartsWith("09123334444\tچک 55 به مبلغ 1,250,000 سررسید 1403/12/30\t", File.ReadAllText(outbox));
-			Assert.False(SMS.SendAutoSectionSMS(41, StringLookup.RbmHx0PjplI(555854) + "1", new string[0], out error));
 		}
 	}
 }

@@ -440,7 +440,7 @@ namespace ValdaLor.Code
             Database.MainConnection.Close();
 
         }
-        private void SaveRow(string name, string value)
+        internal static void SaveRow(string name, string value)
         {
             OleDbCommand cmd = new OleDbCommand("update [tblConfig] set [Value]=? where [Name]=?", Database.MainConnection);
             cmd.Parameters.AddWithValue("@Value", value);

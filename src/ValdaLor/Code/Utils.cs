@@ -58,6 +58,7 @@ namespace ValdaLor.Code
 		{
 			DisplayData = new DisplayInfo();
 			DisplayData.Read();
+			SMS.ReadSettings();
 		}
 
 		/// <summary>

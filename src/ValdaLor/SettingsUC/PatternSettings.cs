@@ -1,25 +1,50 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using AppState;
+using ValdaLor.Code;
 
 namespace ValdaLor.SettingsUC
 {
 	/// <summary>
-	/// The settings page that lists the numbering and message patterns of AppSettings.Patterns.
+	/// The settings page of the text messages: SMS on or off, and for each section of
+	/// AppSettings.SmsSections its text and automatic sending. Save stores them (SMS.SaveSettings).
 	/// </summary>
 	public class PatternSettings : UserControl
 	{
-		private ListView lvPatterns;
+		/// <summary>
+		/// The windows each section serves and the markers they fill in its text.
+		/// </summary>
+		private static readonly Dictionary<int, string> Captions = new Dictionary<int, string> {
+			{ 41, "چک های دریافتی : @FAMILY @AMOUNT @SERIAL @NUMBER @BANK @DOCDATE @VALUEDATE @USER @MEMO @TODAY" },
+			{ 42, "چک های پرداختی : %CheckNo% %CheckDate% %CheckSerial% %CheckAccount% #MobileTel# %Account% %CheckNumber% %DueDate% %DueAccount% %Title% %EditUser%" } };
+
+		private CheckBox chkSmsEnable;
 
 		public void Init()
 		{
-			lvPatterns = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, RightToLeft = RightToLeft.Yes, RightToLeftLayout = true };
-			lvPatterns.Columns.Add("کد", 60);
-			lvPatterns.Columns.Add("نام", 200);
-			lvPatterns.Columns.Add("الگو", 100);
-			lvPatterns.Columns.Add("شماره شروع", 100);
-			foreach (ValdaLor.Code.Pattern pattern in AppSettings.Patterns)
-				lvPatterns.Items.Add(new ListViewItem(new string[] { pattern.ID.ToString(), pattern.Name, pattern.PatternCode, pattern.Start.ToString() }));
-			Controls.Add(lvPatterns);
+			AutoScroll = true;
+			chkSmsEnable = new CheckBox { Name = "chkSmsEnable", Text = "ارسال پیامک", Location = new Point(10, 8), Size = new Size(300, 20), Checked = SMS.Enable };
+			Controls.Add(chkSmsEnable);
+			int top = 34;
+			foreach (SMSSection section in AppSettings.SmsSections)
+			{
+				Controls.Add(new Label { Text = Captions[section.ID], Location = new Point(10, top), Size = new Size(500, 30) });
+				Controls.Add(new TextBox { Name = "txtSms" + section.ID, Text = section.Text, Multiline = true, Location = new Point(10, top + 32), Size = new Size(500, 50) });
+				Controls.Add(new CheckBox { Name = "chkAutoSend" + section.ID, Text = "ارسال خودکار", Location = new Point(10, top + 86), Size = new Size(300, 20), Checked = section.AutoSend });
+				top += 114;
+			}
+		}
+
+		public void Save()
+		{
+			SMS.Enable = chkSmsEnable.Checked;
+			foreach (SMSSection section in AppSettings.SmsSections)
+			{
+				section.Text = Controls["txtSms" + section.ID].Text;
+				section.AutoSend = ((CheckBox)Controls["chkAutoSend" + section.ID]).Checked;
+			}
+			SMS.SaveSettings();
 		}
 	}
 }
