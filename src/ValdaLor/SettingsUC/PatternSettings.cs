@@ -24,15 +24,15 @@ namespace ValdaLor.SettingsUC
 		public void Init()
 		{
 			AutoScroll = true;
-			chkSmsEnable = new CheckBox { Name = "chkSmsEnable", Text = "ارسال پیامک", Location = new Point(10, 8), Size = new Size(300, 20), Checked = SMS.Enable };
+			chkSmsEnable = new CheckBox { Name = "chkSmsEnable", Text = "ارسال پیامک", Location = new Point(10, 6), Size = new Size(300, 20), Checked = SMS.Enable };
 			Controls.Add(chkSmsEnable);
-			int top = 34;
+			int top = 30;
 			foreach (SMSSection section in AppSettings.SmsSections)
 			{
-				Controls.Add(new Label { Text = Captions[section.ID], Location = new Point(10, top), Size = new Size(500, 30) });
-				Controls.Add(new TextBox { Name = "txtSms" + section.ID, Text = section.Text, Multiline = true, Location = new Point(10, top + 32), Size = new Size(500, 50) });
-				Controls.Add(new CheckBox { Name = "chkAutoSend" + section.ID, Text = "ارسال خودکار", Location = new Point(10, top + 86), Size = new Size(300, 20), Checked = section.AutoSend });
-				top += 114;
+				Controls.Add(new Label { Text = Captions[section.ID], Location = new Point(10, top), Size = new Size(500, 58) });
+				Controls.Add(new TextBox { Name = "txtSms" + section.ID, Text = section.Text, Multiline = true, Location = new Point(10, top + 58), Size = new Size(500, 48) });
+				Controls.Add(new CheckBox { Name = "chkAutoSend" + section.ID, Text = "ارسال خودکار", Location = new Point(10, top + 108), Size = new Size(300, 20), Checked = section.AutoSend });
+				top += 132;
 			}
 		}
 
