@@ -724,7 +724,7 @@ namespace LanriTix
             // 
             this.newYearMenuItem.Name = "newYearMenuItem";
             this.newYearMenuItem.Size = new System.Drawing.Size(195, 22);
-            this.newYearMenuItem.Text = "تغییر رمز ورود";
+            this.newYearMenuItem.Text = "ایجاد سال مالی جدید";
             this.newYearMenuItem.Click += new System.EventHandler(this.GenYearForm);
             // 
             // resetDatabaseMenuItem
@@ -922,7 +922,7 @@ namespace LanriTix
             // ctxSellChecksMenuItem
             // 
             this.ctxSellChecksMenuItem.Name = "ctxSellChecksMenuItem";
-            this.ctxSellChecksMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4;
+            this.ctxSellChecksMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.ctxSellChecksMenuItem.Size = new System.Drawing.Size(222, 22);
             this.ctxSellChecksMenuItem.Tag = "2.2";
             this.ctxSellChecksMenuItem.Text = "چک های پرداختی";
