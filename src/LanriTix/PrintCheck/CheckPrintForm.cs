@@ -214,6 +214,7 @@ namespace LanriTix.PrintCheck
                 r = new RectangleF(152, 165, 165, 45);
                 Draw(Converters.DateFormatter.FarsiToEnglishNo(descTxt.Text), NumberFont, r, Brushes.Black, g);
             }
+            g.Dispose();
             RefreshCeck = false;
         }
         //---------------------------------------------------------
