@@ -83,7 +83,7 @@ namespace Licensing
                     string idList = "";
                     sql = yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(118246);
                     command = new OleDbCommand(sql, Data.Database.MainConnection);
-                    command.Parameters.AddWithValue(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(112796), date);
+                    command.Parameters.AddWithValue(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(112796), (object)date ?? DBNull.Value);
                     reader = command.ExecuteReader();
                     while (reader.Read())
                     {
@@ -123,6 +123,7 @@ namespace Licensing
             OleDbDataReader reader = command.ExecuteReader();
             // All rows are buffered before any update, so the reader is closed by the time the
             // updates run on the same connection. With no rows nothing is updated.
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = default(DailyRecord);
@@ -165,6 +166,7 @@ namespace Licensing
                 command.Parameters.AddWithValue(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(152168), date);
                 reader = command.ExecuteReader();
                 int lastSequence;
+                using (reader)
                 while (reader.Read())
                 {
                     DailyRecord record = default(DailyRecord);
@@ -290,7 +292,8 @@ namespace Licensing
 
         /// <summary>
         /// Fills the template of SMS section 41 (received cheques: the payer is told what they still
-        /// owe) from the row for id and sends it. Returns without sending when AutoSend is off.
+        /// owe) from the row for id and sends it. Returns without sending when AutoSend is off or
+        /// no row has the id.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SendAutoSms(int id)
@@ -305,37 +308,51 @@ namespace Licensing
             ValdaLor.Code.Utils.OpenConnection();
             OleDbDataReader reader = new OleDbCommand(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158226) + id.ToString(), Data.Database.MainConnection).ExecuteReader();
             string error;
-            if (reader.Read())
+            bool found = false;
+            try
             {
-                phone = reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158964)].ToString();
-                // Replacements run in order on the text built so far, so a field value that
-                // contains a later placeholder is replaced as well.
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158992), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159010)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159020), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159034)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159058), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159090)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159122), Converters.DateFormatter.ToPersianDate((DateTime)reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159140)]));
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159160), ValdaLor.Code.Utils.ToNumberString(double.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159176)].ToString()), true));
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159198), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159230)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159254), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159276)].ToString());
-                text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159296), Converters.DateFormatter.ToPersianDate(DateTime.Today));
-                if (AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
+                if (reader.Read())
                 {
-                    double balance = GetAccountBalance(int.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(120964)].ToString()));
-                    // A negative balance is shown as the positive amount owed, and anything else
-                    // as 0. For example, -250 becomes 250 and 120 becomes 0.
-                    if (balance < 0.0)
+                    found = true;
+                    phone = reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158964)].ToString();
+                    // Replacements run in order on the text built so far, so a field value that
+                    // contains a later placeholder is replaced as well.
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(158992), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159010)].ToString());
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159020), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159034)].ToString());
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159058), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159090)].ToString());
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159122), Converters.DateFormatter.ToPersianDate((DateTime)reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159140)]));
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159160), ValdaLor.Code.Utils.ToNumberString(double.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159176)].ToString()), true));
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159198), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159230)].ToString());
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159254), reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159276)].ToString());
+                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159296), Converters.DateFormatter.ToPersianDate(DateTime.Today));
+                    if (AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || AppState.AppSettings.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                     {
-                        balance *= -1.0;
+                        int balanceAccountId = int.Parse(reader[yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(120964)].ToString());
+                        reader.Close();
+                        double balance = GetAccountBalance(balanceAccountId);
+                        // A negative balance is shown as the positive amount owed, and anything else
+                        // as 0. For example, -250 becomes 250 and 120 becomes 0.
+                        if (balance < 0.0)
+                        {
+                            balance *= -1.0;
+                        }
+                        else
+                        {
+                            balance = 0.0;
+                        }
+                        text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159326), ValdaLor.Code.Utils.ToNumberString(balance, true));
                     }
-                    else
-                    {
-                        balance = 0.0;
-                    }
-                    text = text.Replace(yK9r96aFGciXalOJend.StringLookup.RbmHx0PjplI(159326), ValdaLor.Code.Utils.ToNumberString(balance, true));
                 }
             }
-            reader.Close();
-            Data.Database.MainConnection.Close();
+            finally
+            {
+                reader.Close();
+                Data.Database.MainConnection.Close();
+            }
+            if (!found)
+            {
+                return;
+            }
             error = "";
             ValdaLor.Code.SMS.SendSMS(phone, text, out error);
         }
