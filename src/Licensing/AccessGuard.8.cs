@@ -17,6 +17,7 @@ namespace Licensing {
 
 			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader ();
 
+			using (reader)
 			while (reader.Read ()) {
 				DailyRecord record = new DailyRecord ();
 
@@ -117,6 +118,7 @@ namespace Licensing {
 
 			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader ();
 
+			using (reader)
 			while (reader.Read ()) {
 				DailyRecord record = new DailyRecord ();
 
@@ -174,6 +176,7 @@ namespace Licensing {
 
 			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader ();
 
+			using (reader)
 			while (reader.Read ()) {
 				DailyRecord record = new DailyRecord ();
 
@@ -229,6 +232,7 @@ namespace Licensing {
 
 			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader ();
 
+			using (reader)
 			while (reader.Read ()) {
 				DailyRecord record = new DailyRecord ();
 
@@ -292,6 +296,7 @@ namespace Licensing {
 
 			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader ();
 
+			using (reader)
 			while (reader.Read ()) {
 				DailyRecord record = new DailyRecord ();
 
