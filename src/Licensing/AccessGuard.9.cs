@@ -19,6 +19,7 @@ namespace Licensing
             // command in this file.
             selectCommand.Parameters.AddWithValue(Strings.StringLookup.Get(112796), date);
             System.Data.OleDb.OleDbDataReader reader = selectCommand.ExecuteReader();
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = new DailyRecord();
@@ -98,6 +99,7 @@ namespace Licensing
             System.Data.OleDb.OleDbCommand selectCommand = new System.Data.OleDb.OleDbCommand(Strings.StringLookup.Get(128546), MainConnection);
             selectCommand.Parameters.AddWithValue(Strings.StringLookup.Get(112796), date);
             System.Data.OleDb.OleDbDataReader reader = selectCommand.ExecuteReader();
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = new DailyRecord();
@@ -150,6 +152,7 @@ namespace Licensing
             System.Data.OleDb.OleDbCommand selectCommand = new System.Data.OleDb.OleDbCommand(Strings.StringLookup.Get(129810), MainConnection);
             selectCommand.Parameters.AddWithValue(Strings.StringLookup.Get(112796), date);
             System.Data.OleDb.OleDbDataReader reader = selectCommand.ExecuteReader();
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = new DailyRecord();
@@ -202,6 +205,7 @@ namespace Licensing
             System.Data.OleDb.OleDbCommand selectCommand = new System.Data.OleDb.OleDbCommand(Strings.StringLookup.Get(130976), MainConnection);
             selectCommand.Parameters.AddWithValue(Strings.StringLookup.Get(112796), date);
             System.Data.OleDb.OleDbDataReader reader = selectCommand.ExecuteReader();
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = new DailyRecord();
@@ -266,6 +270,7 @@ namespace Licensing
             System.Data.OleDb.OleDbCommand selectCommand = new System.Data.OleDb.OleDbCommand(query, MainConnection);
             selectCommand.Parameters.AddWithValue(Strings.StringLookup.Get(112796), date);
             System.Data.OleDb.OleDbDataReader reader = selectCommand.ExecuteReader();
+            using (reader)
             while (reader.Read())
             {
                 DailyRecord record = new DailyRecord();
