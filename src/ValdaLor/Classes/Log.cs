@@ -143,14 +143,20 @@ namespace ValdaLor.Classes
             OleDbDataReader r = Utils.GetDateCmd(QueryText + " Order By " + sort + (asc ? "" : " Desc"),
                 "DateAndTime", from, to).ExecuteReader();
 
-            while (r.Read())
+            try
             {
-                list.Add(Convert(r));
+                while (r.Read())
+                {
+                    list.Add(Convert(r));
+                }
             }
-            r.Close();
+            finally
+            {
+                r.Close();
 
-            // The reader is closed before the connection it reads from.
-            Data.Database.MainConnection.Close();
+                // The reader is closed before the connection it reads from.
+                Data.Database.MainConnection.Close();
+            }
 
             return list;
         }
@@ -170,13 +176,19 @@ namespace ValdaLor.Classes
             OleDbDataReader r = cmd.ExecuteReader();
 
             // Only the first row is read. Null is returned when no row has this ID.
-            if (r.Read())
+            try
             {
-                log = Convert(r);
+                if (r.Read())
+                {
+                    log = Convert(r);
+                }
             }
-            r.Close();
+            finally
+            {
+                r.Close();
 
-            Data.Database.MainConnection.Close();
+                Data.Database.MainConnection.Close();
+            }
 
             return log;
         }
