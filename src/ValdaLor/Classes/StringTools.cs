@@ -70,11 +70,12 @@ namespace ValdaLor.Classes
             if (string.IsNullOrEmpty(str))
                 return false;
 
-            // These lone signs are checked before trimming.
+            str = str.Trim();
+
+            // These lone signs are checked after trimming.
             if (str == "." || str == "-." || str == "-")
                 return false;
 
-            str = str.Trim();
             if (string.IsNullOrEmpty(str))
                 return false;
 
@@ -93,7 +94,7 @@ namespace ValdaLor.Classes
                 if (c == '.')
                 {
                     dotCount++;
-                    if (dotCount > 1)
+                    if (dotCount + slashCount > 1)
                         return false;
                 }
                 //DateSeperator
@@ -102,7 +103,7 @@ namespace ValdaLor.Classes
                     // The slash counts as a decimal separator, and GetExcellNumber turns it into a
                     // dot.
                     slashCount++;
-                    if (slashCount > 1)
+                    if (dotCount + slashCount > 1)
                         return false;
                 }
                 //DashSymbol
@@ -137,7 +138,7 @@ namespace ValdaLor.Classes
         {
             // The maximum capacity is 20, so input longer than 20 characters after trimming makes
             // Append throw.
-            StringBuilder sb = new StringBuilder(str.Length, 20);
+            StringBuilder sb = new StringBuilder(Math.Min(str.Length, 20), 20);
             sb.Append(Converters.DateFormatter.FarsiToEnglishNo(str.Trim()));
             // A trailing minus is moved to the front, so "250-" becomes "-250".
             if (sb.Length > 0 && sb[sb.Length - 1] == '-')
