@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LanriTix;
 using LanriTix.Backup;
 using LanriTix.Report;
 using LanriTix.Setting;
@@ -159,7 +160,11 @@ namespace ProgramTests
 			TestDb.LoggedIn();
 			TestDb.Exec("INSERT INTO BankDoc (DocNo, [Date]) VALUES ('1', #01/01/2020 00:00:00#)");
 			TestDb.Exec("INSERT INTO BankDoc (DocNo, [Date]) VALUES ('2', Now())");
-			Run(new NewYearForm());
+			// Opened from the support menu's item of that name.
+			MainForm m = MainWindowTests.Open();
+			ToolStripItem item = Ui.Get<ToolStripMenuItem>(m, "supportMenu").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ایجاد سال مالی جدید");
+			Ui.WhenShown<NewYearForm>(Run, item.PerformClick);
+			m.Close();
 			Assert.Equal("2", TestDb.Scalar("SELECT DocNo FROM BankDoc"));
 			string copy = Directory.GetFiles(Utils.BackupFolder, "Data_Year" + (new PersianCalendar().GetYear(DateTime.Today) - 1) + "_*").Single();
 			using (SqliteConnection c = new SqliteConnection("Data Source=" + copy.Replace('\\', '/')))
