@@ -558,7 +558,7 @@ namespace LanriTix.Framework
             //deleteButton
             //
             deleteButton.Enabled = false;
-            deleteButton.Image = LanriTix.Properties.Resources.BEbieXUOlS();
+            deleteButton.Image = LanriTix.Properties.Resources.GetBitmapDelete();
             deleteButton.ImageScaling = ToolStripItemImageScaling.None;
             deleteButton.ImageTransparentColor = Color.Magenta;
             deleteButton.Name = StringLookup.RbmHx0PjplI(420770);
@@ -571,7 +571,7 @@ namespace LanriTix.Framework
             //favoritesButton
             //
             favoritesButton.Enabled = false;
-            favoritesButton.Image = LanriTix.Properties.Resources.LekiAL1egW();
+            favoritesButton.Image = LanriTix.Properties.Resources.GetBitmapFavorite();
             favoritesButton.ImageScaling = ToolStripItemImageScaling.None;
             favoritesButton.ImageTransparentColor = Color.Magenta;
             favoritesButton.Name = StringLookup.RbmHx0PjplI(423912);
@@ -716,7 +716,7 @@ namespace LanriTix.Framework
             //
             //reloadButton
             //
-            reloadButton.Image = LanriTix.Properties.Resources.DfF87tQueh();
+            reloadButton.Image = LanriTix.Properties.Resources.GetBitmapReload();
             reloadButton.ImageTransparentColor = Color.Magenta;
             reloadButton.Name = StringLookup.RbmHx0PjplI(410544);
             reloadButton.Size = new Size(91, 22);

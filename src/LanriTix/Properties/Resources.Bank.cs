@@ -4,15 +4,11 @@ namespace LanriTix.Properties {
     /// LanriTix.Properties.Resources.resx, and the bank report's texts.
     /// </summary>
     internal partial class Resources {
-        internal static global::System.Drawing.Bitmap BEbieXUOlS() {
-            return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Delete", resourceCulture);
-        }
-        
-        internal static global::System.Drawing.Bitmap LekiAL1egW() {
+        internal static global::System.Drawing.Bitmap GetBitmapFavorite() {
             return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Favorite", resourceCulture);
         }
         
-        internal static global::System.Drawing.Bitmap DfF87tQueh() {
+        internal static global::System.Drawing.Bitmap GetBitmapReload() {
             return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Reload", resourceCulture);
         }
         

@@ -146,7 +146,7 @@ namespace LanriTix.Tools
 			//deleteButton
 			//
 			deleteButton.Enabled = false;
-			deleteButton.Image = LanriTix.Properties.Resources.BEbieXUOlS();
+			deleteButton.Image = LanriTix.Properties.Resources.GetBitmapDelete();
 			deleteButton.Name = "deleteButton";
 			deleteButton.Text = "حذف";
 			deleteButton.TextImageRelation = TextImageRelation.ImageAboveText;
