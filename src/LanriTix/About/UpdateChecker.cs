@@ -3,9 +3,8 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using AppState;
-using LanriTix.About;
 
-namespace Me4bHOKhqe53wMCQoX
+namespace LanriTix.About
 {
     /// <summary>
     /// What the version file tells: the latest version, the installer's address and its size.

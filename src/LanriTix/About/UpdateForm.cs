@@ -4,7 +4,6 @@ namespace LanriTix.About
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
-    using Me4bHOKhqe53wMCQoX;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using LanriTix.About;
-using Me4bHOKhqe53wMCQoX;
 
 namespace ValdaLor.Code
 {
