@@ -1,4 +1,4 @@
-namespace fvPCoLlueFZ0RGGAd7
+namespace App.Errors
 {
 	/// <summary>
 	/// The codes of data-check findings that ErrorDetail describes.

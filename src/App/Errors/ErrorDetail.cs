@@ -10,7 +10,7 @@ namespace App.Errors
 	{
 		public string ObjectName;
 
-		public fvPCoLlueFZ0RGGAd7.ErrorCode Code;
+		public ErrorCode Code;
 
 		public int Line;
 
@@ -19,7 +19,7 @@ namespace App.Errors
 		public int Severity;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ErrorDetail(string objectName, fvPCoLlueFZ0RGGAd7.ErrorCode code, int line)
+		public ErrorDetail(string objectName, ErrorCode code, int line)
 		{
 			// These defaults stand for Code3, Code10, Code11 and any unlisted code, which end with
 			// an empty message at severity 4.
@@ -31,61 +31,61 @@ namespace App.Errors
 			// Codes 0 to 3 and 12 to 14 get severity 4, and codes 4 to 9 get severity 3.
 			switch (code)
 			{
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code0:
+			case ErrorCode.Code0:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369450);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code1:
+			case ErrorCode.Code1:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(25220);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code2:
+			case ErrorCode.Code2:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369474);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code3:
+			case ErrorCode.Code3:
 				Message = "";
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code12:
+			case ErrorCode.Code12:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369498);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code13:
+			case ErrorCode.Code13:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369610);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code14:
+			case ErrorCode.Code14:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369718);
 				Severity = 4;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code4:
+			case ErrorCode.Code4:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(21980);
 				Severity = 3;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code5:
+			case ErrorCode.Code5:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369790);
 				Severity = 3;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code6:
+			case ErrorCode.Code6:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369814);
 				Severity = 3;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code7:
+			case ErrorCode.Code7:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(22004);
 				Severity = 3;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code8:
+			case ErrorCode.Code8:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369838);
 				Severity = 3;
 				break;
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code9:
+			case ErrorCode.Code9:
 				Message = yK9r96aFGciXalOJend.StringLookup.GetString(369862);
 				Severity = 3;
 				break;
 			// Code10 and Code11 set nothing, so they keep the defaults above.
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code10:
-			case fvPCoLlueFZ0RGGAd7.ErrorCode.Code11:
+			case ErrorCode.Code10:
+			case ErrorCode.Code11:
 			default:
 				break;
 			}
