@@ -29,10 +29,10 @@ namespace LanriTix.Report
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.clbColumns = new System.Windows.Forms.CheckedListBox();
             this.pnlOptions = new System.Windows.Forms.Panel();
-            this.lblHiddenColumn = new System.Windows.Forms.Label();
-            this.cmbHiddenColumn = new System.Windows.Forms.ComboBox();
-            this.lblReportType = new System.Windows.Forms.Label();
-            this.cmbReportType = new System.Windows.Forms.ComboBox();
+            this.lblSortColumn = new System.Windows.Forms.Label();
+            this.cmbSortColumn = new System.Windows.Forms.ComboBox();
+            this.lblSortOrder = new System.Windows.Forms.Label();
+            this.cmbSortOrder = new System.Windows.Forms.ComboBox();
             this.ulnkChangeColumns = new System.Windows.Forms.Button();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.btnCheckAll = new System.Windows.Forms.ToolStripButton();
@@ -43,7 +43,7 @@ namespace LanriTix.Report
             this.toolStripReport = new System.Windows.Forms.ToolStrip();
             this.btnTogglePanel = new System.Windows.Forms.ToolStripButton();
             this.lblUser = new System.Windows.Forms.ToolStripLabel();
-            this.cmbPurchaseOrder = new ValdaLor.Controls.EasyCompletionToolStripComboBox();
+            this.cmbUser = new ValdaLor.Controls.EasyCompletionToolStripComboBox();
             this.lblDateFrom = new System.Windows.Forms.ToolStripLabel();
             this.tedDateFrom = new ValdaLor.ToolStripEasyDateTime();
             this.lblDateTo = new System.Windows.Forms.ToolStripLabel();
@@ -86,7 +86,7 @@ namespace LanriTix.Report
             this.btnPrint.Size = new System.Drawing.Size(49, 22);
             this.btnPrint.Text = "";
             this.btnPrint.ToolTipText = "";
-            this.btnPrint.Click += new System.EventHandler(this.ExcelPageSetup_Click);
+            this.btnPrint.Click += new System.EventHandler(this.Print_Click);
             // 
             // toolStripMain
             // 
@@ -204,60 +204,60 @@ namespace LanriTix.Report
             // 
             // pnlOptions
             // 
-            this.pnlOptions.Controls.Add(this.lblHiddenColumn);
-            this.pnlOptions.Controls.Add(this.cmbHiddenColumn);
-            this.pnlOptions.Controls.Add(this.lblReportType);
-            this.pnlOptions.Controls.Add(this.cmbReportType);
+            this.pnlOptions.Controls.Add(this.lblSortColumn);
+            this.pnlOptions.Controls.Add(this.cmbSortColumn);
+            this.pnlOptions.Controls.Add(this.lblSortOrder);
+            this.pnlOptions.Controls.Add(this.cmbSortOrder);
             this.pnlOptions.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlOptions.Location = new System.Drawing.Point(0, 60);
             this.pnlOptions.Name = "pnlOptions";
             this.pnlOptions.Size = new System.Drawing.Size(200, 60);
             this.pnlOptions.TabIndex = 22;
             // 
-            // lblHiddenColumn
+            // lblSortColumn
             // 
-            this.lblHiddenColumn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblHiddenColumn.AutoSize = true;
-            this.lblHiddenColumn.Location = new System.Drawing.Point(112, 33);
-            this.lblHiddenColumn.Name = "lblHiddenColumn";
-            this.lblHiddenColumn.Size = new System.Drawing.Size(52, 13);
-            this.lblHiddenColumn.TabIndex = 19;
-            this.lblHiddenColumn.Text = "مرتب سازی";
+            this.lblSortColumn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSortColumn.AutoSize = true;
+            this.lblSortColumn.Location = new System.Drawing.Point(112, 33);
+            this.lblSortColumn.Name = "lblSortColumn";
+            this.lblSortColumn.Size = new System.Drawing.Size(52, 13);
+            this.lblSortColumn.TabIndex = 19;
+            this.lblSortColumn.Text = "مرتب سازی";
             // 
-            // cmbHiddenColumn
+            // cmbSortColumn
             // 
-            this.cmbHiddenColumn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.cmbSortColumn.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cmbHiddenColumn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbHiddenColumn.FormattingEnabled = true;
-            this.cmbHiddenColumn.Location = new System.Drawing.Point(1, 30);
-            this.cmbHiddenColumn.Name = "cmbHiddenColumn";
-            this.cmbHiddenColumn.Size = new System.Drawing.Size(105, 21);
-            this.cmbHiddenColumn.TabIndex = 18;
+            this.cmbSortColumn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSortColumn.FormattingEnabled = true;
+            this.cmbSortColumn.Location = new System.Drawing.Point(1, 30);
+            this.cmbSortColumn.Name = "cmbSortColumn";
+            this.cmbSortColumn.Size = new System.Drawing.Size(105, 21);
+            this.cmbSortColumn.TabIndex = 18;
             // 
-            // lblReportType
+            // lblSortOrder
             // 
-            this.lblReportType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblReportType.AutoSize = true;
-            this.lblReportType.Location = new System.Drawing.Point(112, 3);
-            this.lblReportType.Name = "lblReportType";
-            this.lblReportType.Size = new System.Drawing.Size(66, 13);
-            this.lblReportType.TabIndex = 17;
-            this.lblReportType.Text = "ترتیب";
+            this.lblSortOrder.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSortOrder.AutoSize = true;
+            this.lblSortOrder.Location = new System.Drawing.Point(112, 3);
+            this.lblSortOrder.Name = "lblSortOrder";
+            this.lblSortOrder.Size = new System.Drawing.Size(66, 13);
+            this.lblSortOrder.TabIndex = 17;
+            this.lblSortOrder.Text = "ترتیب";
             // 
-            // cmbReportType
+            // cmbSortOrder
             // 
-            this.cmbReportType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.cmbSortOrder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cmbReportType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbReportType.FormattingEnabled = true;
-            this.cmbReportType.Items.AddRange(new object[] {
+            this.cmbSortOrder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSortOrder.FormattingEnabled = true;
+            this.cmbSortOrder.Items.AddRange(new object[] {
             "صعودی",
             "نزولی"});
-            this.cmbReportType.Location = new System.Drawing.Point(1, 0);
-            this.cmbReportType.Name = "cmbReportType";
-            this.cmbReportType.Size = new System.Drawing.Size(105, 21);
-            this.cmbReportType.TabIndex = 15;
+            this.cmbSortOrder.Location = new System.Drawing.Point(1, 0);
+            this.cmbSortOrder.Name = "cmbSortOrder";
+            this.cmbSortOrder.Size = new System.Drawing.Size(105, 21);
+            this.cmbSortOrder.TabIndex = 15;
             // 
             // ulnkChangeColumns
             // 
@@ -334,7 +334,7 @@ namespace LanriTix.Report
             this.toolStripReport.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnTogglePanel,
             this.lblUser,
-            this.cmbPurchaseOrder,
+            this.cmbUser,
             this.lblDateFrom,
             this.tedDateFrom,
             this.lblDateTo,
@@ -362,16 +362,16 @@ namespace LanriTix.Report
             this.lblUser.Size = new System.Drawing.Size(51, 22);
             this.lblUser.Text = "کاربر :";
             // 
-            // cmbPurchaseOrder
+            // cmbUser
             // 
-            this.cmbPurchaseOrder.AccessibleName = "";
-            this.cmbPurchaseOrder.DropDownWidth = 121;
-            this.cmbPurchaseOrder.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.cmbPurchaseOrder.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cmbPurchaseOrder.HighlightMatches = false;
-            this.cmbPurchaseOrder.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.cmbPurchaseOrder.Name = "cmbPurchaseOrder";
-            this.cmbPurchaseOrder.Size = new System.Drawing.Size(121, 25);
+            this.cmbUser.AccessibleName = "";
+            this.cmbUser.DropDownWidth = 121;
+            this.cmbUser.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.cmbUser.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbUser.HighlightMatches = false;
+            this.cmbUser.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
+            this.cmbUser.Name = "cmbUser";
+            this.cmbUser.Size = new System.Drawing.Size(121, 25);
             // 
             // lblDateFrom
             // 
@@ -483,7 +483,7 @@ namespace LanriTix.Report
         private System.Windows.Forms.ToolStripLabel lblUser;
         private System.Windows.Forms.ToolStripLabel lblDateFrom;
         private System.Windows.Forms.ToolStripLabel lblDateTo;
-        private ValdaLor.Controls.EasyCompletionToolStripComboBox cmbPurchaseOrder;
+        private ValdaLor.Controls.EasyCompletionToolStripComboBox cmbUser;
         private System.Windows.Forms.ToolStripButton btnExportPdf;
         private System.Windows.Forms.ToolStripLabel lblRangeDate;
         private System.Windows.Forms.ToolStripComboBox cmbRangeDate;
@@ -496,10 +496,10 @@ namespace LanriTix.Report
         private System.Windows.Forms.ToolStripButton btnUncheckAll;
         private System.Windows.Forms.ToolStripButton btnShowAll;
         private System.Windows.Forms.Panel pnlOptions;
-        private System.Windows.Forms.Label lblHiddenColumn;
-        private System.Windows.Forms.ComboBox cmbHiddenColumn;
-        private System.Windows.Forms.Label lblReportType;
-        private System.Windows.Forms.ComboBox cmbReportType;
+        private System.Windows.Forms.Label lblSortColumn;
+        private System.Windows.Forms.ComboBox cmbSortColumn;
+        private System.Windows.Forms.Label lblSortOrder;
+        private System.Windows.Forms.ComboBox cmbSortOrder;
         private System.Windows.Forms.Button ulnkChangeColumns;
     }
 }

@@ -4,8 +4,8 @@
  * columns of each row and renders them
  * as an HTML table in the embedded browser. The header list and row arrays it builds stay in
  * fields so the Excel export can reuse them, while printing and PDF export work from the browser's
- * rendered document. The Load handler must run first, because it fills the user and table pickers
- * whose indexes TableReport maps back into userList and TableNames.
+ * rendered document. The Load handler must run first, because it fills the user and sort pickers
+ * whose indexes TableReport maps back into userList and SortColumns.
  */
 using System;
 using System.Collections.Generic;
@@ -29,20 +29,20 @@ namespace LanriTix.Report
         List<string> ColumnHeaders;
         List<string[]> Items;
         /// <summary>
-        /// Index k in this list sits at index k+1 in cmbPurchaseOrder, because Load inserts a fixed
+        /// Index k in this list sits at index k+1 in cmbUser, because Load inserts a fixed
         /// first entry before the user names.
         /// </summary>
         List<User> userList;
-        string[] TableNames;
+        string[] SortColumns;
 
         public BackupReportForm()
         {
             InitializeComponent();
             userList = new List<User>();
             // Order matters here. TableReport indexes these sort keys (the log's columns) with
-            // cmbHiddenColumn's selected index, and Load fills that combo with the clbColumns
+            // cmbSortColumn's selected index, and Load fills that combo with the clbColumns
             // entries after the first. Both therefore hold four entries aligned by position.
-            TableNames = Array.ConvertAll(Log.SortItems, item => item.DBName);
+            SortColumns = Array.ConvertAll(Log.SortItems, item => item.DBName);
             ControlTools.SetFormFont(this);
             Utils.EditCheckedListCurrency(ref clbColumns);
             ulnkChangeColumns.Font = ControlTools.GetSoftwareFont();
@@ -72,36 +72,35 @@ namespace LanriTix.Report
                 tedDateTo.UsePersianFormat = false;
             }
 
-            cmbReportType.SelectedIndex = 1;
+            cmbSortOrder.SelectedIndex = 1;
 
-            // Every column starts checked. cmbHiddenColumn receives items 1 to 4, skipping the
-            // first, so its index 0 pairs with TableNames[0].
+            // Every column starts checked. cmbSortColumn receives items 1 to 4, skipping the
+            // first, so its index 0 pairs with SortColumns[0].
             for (int i = 0; i < clbColumns.Items.Count; i++)
             {
                 clbColumns.SetItemChecked(i, true);
                 if (i != 0)
                 {
-                    cmbHiddenColumn.Items.Add(clbColumns.Items[i]);
+                    cmbSortColumn.Items.Add(clbColumns.Items[i]);
                 }
             }
-            cmbHiddenColumn.SelectedIndex = 0;
+            cmbSortColumn.SelectedIndex = 0;
 
             userList = User.GetList();
             // This fixed first entry means no user filter: when it is selected, TableReport passes
             // a null user id.
-            cmbPurchaseOrder.Items.Add("همه");
+            cmbUser.Items.Add("همه");
             foreach (User user in userList)
             {
-                cmbPurchaseOrder.Items.Add(user.UserName);
+                cmbUser.Items.Add(user.UserName);
             }
-            cmbPurchaseOrder.SelectedIndex = 0;
+            cmbUser.SelectedIndex = 0;
             clbColumns.Dock = DockStyle.Fill;
         }
 
-        private void ExcelPageSetup_Click(object sender, EventArgs e)
+        private void Print_Click(object sender, EventArgs e)
         {
-            // The designer wires this to the print button, so it opens the print dialog for the
-            // rendered HTML.
+            // Opens the print dialog for the rendered HTML.
             webBrowser1.ShowPrintDialog();
         }
 
@@ -146,14 +145,14 @@ namespace LanriTix.Report
             int? uid = null;
 
             // Combo index 3 maps to userList[2]; index 0 leaves uid null.
-            if (cmbPurchaseOrder.SelectedIndex >= 1)
+            if (cmbUser.SelectedIndex >= 1)
             {
-                uid = userList[cmbPurchaseOrder.SelectedIndex - 1].ID;
+                uid = userList[cmbUser.SelectedIndex - 1].ID;
             }
 
             // The second argument is true only when the first report type is selected. Only the
             // entries of backups and database care are listed.
-            List<Log> List = Log.GetList(TableNames[cmbHiddenColumn.SelectedIndex], cmbReportType.SelectedIndex == 0, accStart, accEnd, uid).FindAll(l => l.Type == Utils.BackupLogType);
+            List<Log> List = Log.GetList(SortColumns[cmbSortColumn.SelectedIndex], cmbSortOrder.SelectedIndex == 0, accStart, accEnd, uid).FindAll(l => l.Type == Utils.BackupLogType);
 
             foreach (var item in clbColumns.CheckedItems)
             {
