@@ -8,6 +8,7 @@ using LanriTix.Evidence;
 using LanriTix.Report;
 using Subjects;
 using ValdaLor;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
 
@@ -89,6 +90,17 @@ namespace ProgramTests
 			Assert.All(failures, e => Assert.Contains("175068", e.Message));
 			Assert.Equal(new[] { "1001", "1,500" }, new[] { Rows(items)[0][0], Rows(items)[0][4] });
 			Assert.Equal(1800.0, TestDb.Scalar("SELECT Sum(Amount) FROM BankDoc WHERE DocType = 8"));
+
+			// Above the search limit, Refresh shows every row again and clears the search.
+			int searchCount = Utils.DisplayData.SearchCount;
+			Utils.DisplayData.SearchCount = 1;
+			Ui.Get<ToolStripTextBox>(list, "tbSearch").Text = "دوم";
+			Ui.Click(list, "tsbListSearch");
+			Assert.Single(Rows(items));
+			Ui.Click(list, "tsbShowSearch");
+			Utils.DisplayData.SearchCount = searchCount;
+			Assert.Equal(new[] { "1001", "1002" }, Rows(items).Select(r => r[0]));
+			Assert.StartsWith("مجموع: 1,800", Ui.Get<ToolStripStatusLabel>(list, "lbTotalValue").Text);
 
 			items.Items[1].Selected = true;
 			Ui.Messages(() => Ui.Click(list, "btnRemove"));

@@ -1,4 +1,4 @@
-/*
+﻿/*
  * Shows the transfer documents of BankDoc whose Date falls between two pickers. Every loaded
  * row is kept in tempItems and their summed Amount in totalAmount, so searches can refilter and
  * retotal without another query. loadListView is the only step that reads the database: it
@@ -373,11 +373,10 @@ namespace LanriTix.Evidence
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void refreshBtn_Click(object sender, EventArgs e)
 		{
-			// Loads first, then clears the text. Clearing non-empty text fires
-			// tbSearch_TextChanged, which reruns searchListView on the fresh cache unless the row
-			// count is over SearchCount.
-			loadListView();
+			// Clears the text before loading, as F5 does, so loadListView skips its search step
+			// whatever the row count.
 			this.tbSearch.Text = "";
+			loadListView();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
