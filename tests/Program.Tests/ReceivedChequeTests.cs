@@ -178,10 +178,14 @@ namespace ProgramTests
 			EasyCompletionComboBox payer = Ui.Get<EasyCompletionComboBox>(f, "textBoxPC");
 			payer.Text = "علی";
 			Assert.Equal(new[] { "423266" }, Ui.Messages(() => Ui.Click(f, "buttonOK")));
-			// With a listed payer every field passes; the save stops at the duplicate check's
-			// hidden table name.
+			// With a listed payer and no bank the save is refused; with a bank every field
+			// passes and the save stops at the duplicate check's hidden table name.
 			payer.Items.Add("علی");
 			payer.SelectedIndex = 0;
+			Assert.Equal(new[] { "لطفاً این مقدار را وارد کنید." }, Ui.Messages(() => Ui.Click(f, "buttonOK")));
+			ComboBox bank = Ui.Get<ComboBox>(f, "comboBoxC");
+			bank.Items.Add("ملت");
+			bank.SelectedIndex = 0;
 			Exception e = Assert.Throws<TargetInvocationException>(() => Ui.Messages(() => Ui.Click(f, "buttonOK")));
 			Assert.Contains("551294", e.InnerException.Message);
 			f.Close();

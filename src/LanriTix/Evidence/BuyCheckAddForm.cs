@@ -701,6 +701,7 @@ namespace LanriTix.Evidence
 			this.comboBoxC.Name = StringLookup.RbmHx0PjplI(543682);
 			this.comboBoxC.Size = new System.Drawing.Size(165, 21);
 			this.comboBoxC.TabIndex = 6;
+			this.validatorExtender1.SetRequired(this.comboBoxC, true);
 			// 
 			// textBoxRPEBC
 			// 
