@@ -782,10 +782,10 @@ namespace LanriTix.Evidence
 				text2 = text2.Replace(StringLookup.Get(159160), Utils.ToNumberString(double.Parse(oleDbDataReader[StringLookup.Get(417788)].ToString()), true));
 				text2 = text2.Replace(StringLookup.Get(546204), oleDbDataReader[StringLookup.Get(500886)].ToString());
 				text2 = text2.Replace(StringLookup.Get(546228), oleDbDataReader[StringLookup.Get(417812)].ToString());
-				// Both dates are cast directly to DateTime, so both columns must be non-null. A
-				// DBNull value throws InvalidCastException.
+				// The first date is cast directly to DateTime, so its column must be non-null. The
+				// second date can be empty, as in GetList, and then fills its marker with nothing.
 				text2 = text2.Replace(StringLookup.Get(546248), Converters.DateFormatter.ToPersianDate((DateTime)oleDbDataReader[StringLookup.Get(112338)]));
-				text2 = text2.Replace(StringLookup.Get(546272), Converters.DateFormatter.ToPersianDate((DateTime)oleDbDataReader[StringLookup.Get(471230)]));
+				text2 = text2.Replace(StringLookup.Get(546272), oleDbDataReader[StringLookup.Get(471230)] is DateTime ? Converters.DateFormatter.ToPersianDate((DateTime)oleDbDataReader[StringLookup.Get(471230)]) : "");
 				text2 = text2.Replace(StringLookup.Get(159254), oleDbDataReader[StringLookup.Get(471208)].ToString());
 				text2 = text2.Replace(StringLookup.Get(159296), Converters.DateFormatter.ToPersianDate(DateTime.Today));
 				this.smsSections.Add(new SMSMessage(oleDbDataReader[StringLookup.Get(175036)].ToString().Trim(), oleDbDataReader[StringLookup.Get(158964)].ToString(), text2));
