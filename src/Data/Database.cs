@@ -270,7 +270,7 @@ namespace Data
 
 			foreach (DBQueryField query in queries)
 			{
-				if (query.Value != DBNull.Value && query.DataType == DBDataType.DateTime)
+				if (query.Value != DBNull.Value && query.Value != null && query.DataType == DBDataType.DateTime)
 				{
 					Fields += ", " + query.Name;
 					// Jet date literal written month-first, e.g. #03/07/2020 14:05:00#. A null
@@ -300,7 +300,7 @@ namespace Data
 			string Params = "";
 			for (int i = 1; i < queries.Count; i++)
 			{
-				if (queries[i].Value != DBNull.Value && queries[i].DataType == DBDataType.DateTime)
+				if (queries[i].Value != DBNull.Value && queries[i].Value != null && queries[i].DataType == DBDataType.DateTime)
 				{
 					Params += ", " + queries[i].Name + " = #" + ((DateTime)queries[i].Value).ToString("MM/dd/yyyy HH:mm:ss") + "#";
 				}
@@ -333,7 +333,7 @@ namespace Data
 			string Params = "";
 			for (int i = 1; i < queries.Count; i++)
 			{
-				if (queries[i].Value != DBNull.Value && queries[i].DataType == DBDataType.DateTime)
+				if (queries[i].Value != DBNull.Value && queries[i].Value != null && queries[i].DataType == DBDataType.DateTime)
 				{
 					Params += ", " + queries[i].Name + " = #" + ((DateTime)queries[i].Value).ToString("MM/dd/yyyy HH:mm:ss") + "#";
 				}
@@ -410,7 +410,7 @@ namespace Data
 					break;
 				}
 
-			int tmpID = 1;
+			int tmpID = 0;
 			int rCode = Pattern.GetResetID(AppSettings.Patterns[IdPattern].ResetCode);
 			bool rRangDate = (rCode < 4);
 			int rangDate = 0;
@@ -462,7 +462,7 @@ namespace Data
 			else
 			{
 				// The cached MaxNumber is reused only when MaxDate falls inside the current reset
-				// window. Otherwise tmpID stays 1 and numbering restarts.
+				// window. Otherwise tmpID stays 0 and numbering restarts.
 				bool isCorrect = true;
 
 				if (dFrom != null)
@@ -483,7 +483,7 @@ namespace Data
 
 				if (isCorrect)
 				{
-					tmpID = AppSettings.Patterns[IdPattern].MaxNumber + 1;
+					tmpID = AppSettings.Patterns[IdPattern].MaxNumber;
 				}
 			}
 
@@ -533,7 +533,7 @@ namespace Data
 		public static bool ValueExistsWithFilter(string tableName, string fieldName, int ID, string Where)
 		{
 			Utils.OpenConnection();
-			int count = (int)ExecuteScalarQuery("SELECT Count(" + tableName + ") FROM " + tableName + " WHERE " + fieldName + " = " + ID.ToString() + Where);
+			int count = (int)ExecuteScalarQuery("SELECT Count(" + fieldName + ") FROM " + tableName + " WHERE " + fieldName + " = " + ID.ToString() + Where);
 			MainConnection.Close();
 			return count > 0;
 		}
