@@ -1,4 +1,4 @@
-﻿/*
+/*
  * Shows the transfer documents of BankDoc whose Date falls between two pickers. Every loaded
  * row is kept in tempItems and their summed Amount in totalAmount, so searches can refilter and
  * retotal without another query. loadListView is the only step that reads the database: it
